@@ -1,0 +1,60 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+using LanneTia.Controls;
+using System;
+using System.ComponentModel;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace LordeLor.Droid {
+  public class MesiaButtonRenderer : ButtonRenderer {
+
+    public MesiaButtonRenderer(Context context) : base(context) { }
+
+    protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> e) {
+      base.OnElementChanged(e);
+
+      if (Control != null) {
+        var button = Control;
+        button.SetAllCaps(false);
+        button.CompoundDrawablePadding = 8;
+        LoadImage();
+      }
+    }
+
+    protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
+      base.OnElementPropertyChanged(sender, e);
+      if (e.PropertyName == MesiaButton.ImageSourceProperty.PropertyName) {
+        LoadImage();
+      }
+    }
+
+    private void LoadImage() {
+      if (Element == null) return;
+      if (Control == null) return;
+
+      var button = Control;
+      // If Element is not a MesiaButton this is null and the switch throws, which the catch below
+      // absorbs.
+      var mesiaButton = Element as MesiaButton;
+
+      Android.Graphics.Drawables.Drawable imageDrawable = null;
+      try {
+        switch (mesiaButton.ImageSource) {
+          case LocalMesiaImageSource localImageSource:
+            imageDrawable = localImageSource.LoadImageDrawable(Context);
+            break;
+          case RemoteMesiaImageSource remoteImageSource:
+            imageDrawable = remoteImageSource.LoadImageDrawable(Context);
+            break;
+        }
+      } catch (Exception) {
+        // 画像の取得に失敗してもExceptionを吐かせない
+      }
+      // Also runs with null, which clears any earlier image when the source changes or fails.
+      button.SetCompoundDrawablesWithIntrinsicBounds(imageDrawable, null, null, null);
+    }
+  }
+}

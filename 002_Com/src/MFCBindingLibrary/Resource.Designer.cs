@@ -1,0 +1,7 @@
+#pragma warning disable 1591
+
+namespace MFCBindingLibrary {
+	public class Resource : global::_Microsoft.Android.Resource.Designer.Resource {
+	}
+}
+#pragma warning restore 1591

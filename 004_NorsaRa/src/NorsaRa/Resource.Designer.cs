@@ -1,0 +1,10 @@
+namespace NorsaRa
+{
+    public class Resource : _Microsoft.Android.Resource.Designer.ResourceConstant
+    {
+        public Resource() :
+                base()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using BRIVAREN.Helper.Form;
+
+namespace BRIVAREN.Server
+{
+    public class ENUpgradeInputOnDisplayRequestData
+	{
+		[FormParam(Name = "baseVariable")]
+		public string baseVariable;
+
+		[FormParam(Name = "EN_Idm")]
+		public string EN_Idm;
+
+		/// <summary>
+		/// Fixed submit field asking the server for the upgrade input screen for the card given by
+		/// EN_Idm.
+		/// </summary>
+		[FormParam(Name = "DISPLAY")]
+		public string DISPLAY = "DISPLAY";
+	}
+}

@@ -1,0 +1,164 @@
+using System;
+using BRIVAREN.WebAPI.Converters;
+using Newtonsoft.Json;
+
+namespace BRIVAREN.WebAPI.PassPurchase
+{
+    #region 入力パラメータ
+    /// <summary>
+    /// 入力パラメータ
+    /// </summary>
+    public class RequestPayload
+    {
+        /// <summary>
+        /// パス種別
+        /// </summary>
+        [JsonProperty("passType")]
+        [JsonConverter(typeof(EnumValueStringConverter<ePassType>))]
+        public ePassType PassType;
+
+        /// <summary>
+        /// 処理条件
+        /// </summary>
+        [JsonProperty("processType")]
+        [JsonConverter(typeof(EnumValueStringConverter<eProcessingType>))]
+        public eProcessingType ProcessType;
+
+        /// <summary>
+        /// 決済情報
+        /// </summary>
+        [JsonProperty("settlementInformation")]
+        public SettlementInfo SettlementInformation;
+
+        /// <summary>
+        /// 払戻方法
+        /// </summary>
+        [JsonIgnore]
+        public eRefundType? RefundType;
+
+        /// <summary>
+        /// 払戻方法（リクエスト電文用、列挙型から数値型に変換）
+        /// </summary>
+        [JsonProperty("refundType")]
+        public string _RefundType =>
+            (RefundType != null) ? Convert.ToInt32(RefundType).ToString() : "";
+
+        /// <summary>
+        /// 預金口座情報
+        /// </summary>
+        [JsonProperty("bankAccountInformation")]
+        public BankAccountInfo BankAccountInformation;
+    }
+
+    /// <summary>
+    /// 決済情報
+    /// </summary>
+    public class SettlementInfo
+    {
+        /// <summary>
+        /// 決済方法
+        /// </summary>
+        [JsonIgnore]
+        public eSettlementMode? SettlementMode;
+
+        //指定した決済方法の決済情報取得に使用するトークン
+        [JsonProperty("onetimeAccountToken")]
+        public string OnetimeAccountToken;
+
+        //2.0版対応↓
+        //任意設定による決済方式
+        [JsonProperty("accountMethod")]
+        public string AccountMethod;
+
+        /// <summary>
+        /// 決済方法（リクエスト電文用、列挙型から数値型に変換）
+        /// </summary>
+        [JsonProperty("settlementMode")]
+        public string _SettlementMode =>
+            (SettlementMode != null) ? Convert.ToInt32(SettlementMode).ToString() : "";
+
+        /// <summary>
+        /// 決済トークン
+        /// </summary>
+        [JsonProperty("settlementToken")]
+        [JsonConverter(typeof(ByteArrayStringConverter))]
+        public byte[] SettlementToken;
+        //2.0版対応↑
+    }
+
+    /// <summary>
+    /// 預金口座情報
+    /// </summary>
+    public class BankAccountInfo
+    {
+        /// <summary>
+        /// 銀行コード
+        /// </summary>
+        [JsonProperty("bankCode")]
+        public string BankCode;
+
+        /// <summary>
+        /// 支店コード
+        /// </summary>
+        [JsonProperty("branchCode")]
+        public string BranchCode;
+
+        /// <summary>
+        /// 口座種別
+        /// </summary>
+        [JsonIgnore]
+        public eAccountType? AccountType;
+
+        /// <summary>
+        /// 口座種別（リクエスト電文用、列挙型から数値型に変換）
+        /// </summary>
+        [JsonProperty("accountType")]
+        public string _AccountType =>
+            (AccountType != null) ? Convert.ToInt32(AccountType).ToString() : "";
+
+        /// <summary>
+        /// 口座番号
+        /// </summary>
+        [JsonProperty("accountNumber")]
+        public string AccountNumber;
+
+        /// <summary>
+        /// 口座名義人
+        /// </summary>
+        [JsonProperty("accountName")]
+        public string AccountName;
+    }
+    #endregion
+
+    #region 出力パラメータ
+    /// <summary>
+    /// 出力パラメータ
+    /// </summary>
+    public class ResponsePayload
+    {
+        /// <summary>
+        /// 処理要求値情報
+        /// </summary>
+        [JsonProperty("valueType")]
+        public string ValueType;
+
+        /// <summary>
+        /// 処理要求事業者ID
+        /// </summary>
+        [JsonProperty("operationBusinessId")]
+        public string OperationBusinessId;
+
+        /// <summary>
+        /// 処理要求処理ID
+        /// </summary>
+        [JsonProperty("processInfoId")]
+        public string ProcessInfoId;
+
+        /// <summary>
+        /// 処理要求連携情報
+        /// </summary>
+        [JsonProperty("linkageData")]
+        public string LinkageData;
+    }
+    #endregion
+}

@@ -1,0 +1,7 @@
+namespace AlnoTec.Dto.Account.Credit {
+  /// <summary>
+  /// 口座情報変更（クレジット口座）のリクエスト情報です。
+  /// </summary>
+  public class ModifyAccountCreditRequest : RegistAccountCreditRequest {
+  }
+}

@@ -1,0 +1,9 @@
+namespace AlnoTec.Dto.Account.Instant
+{
+    /// <summary>
+    /// 口座情報変更（リアルタイム口座）のリクエスト情報です。
+    /// </summary>
+    public class ModifyAccountInstantRequest : RegistAccountInstantRequest
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using JP.Fenmevan.Sppay.Sdk.Dto.Account;
+namespace AlnoTec.Services
+{
+    //  アカウント無効化 処理結果情報
+    public class DeleteAccountResult : AccountResultBase
+    {
+        //  アカウント無効化 処理結果情報の初期化を行う
+        public DeleteAccountResult():base()
+        {
+        }
+        // DeleteAccountResult の初期化を行う
+        // resultDto アカウント無効化 処理結果情報
+        public DeleteAccountResult(JP.Fenmevan.Sppay.Sdk.Dto.Account.CSPAccountResultDto resultDto):base(resultDto)
+        {
+        }
+    }
+}

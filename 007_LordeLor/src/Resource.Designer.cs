@@ -1,0 +1,7 @@
+namespace LordeLor
+{
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource
+	{
+
+	}
+}

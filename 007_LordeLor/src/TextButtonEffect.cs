@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+
+namespace LordeLor
+{
+    /// <summary>
+    /// The string passed to base must match the name registered on each platform, or the effect is
+    /// not applied.
+    /// </summary>
+    public class TextButtonEffect : RoutingEffect
+    {
+        public TextButtonEffect()
+            : base("LordeLor.TextButtonEffect")
+        {
+        }
+    }
+}
