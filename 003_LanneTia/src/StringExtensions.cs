@@ -13,10 +13,10 @@ namespace LanneTia
                 try
                 {
                     // Code page 932 is Shift-JIS. On .NET Core-style runtimes it is not built in,
-                    // so the first lookup throws ArgumentException.
+                    // so the first lookup throws NotSupportedException.
                     return Encoding.GetEncoding(932);
                 }
-                catch (ArgumentException)
+                catch (Exception e) when (e is ArgumentException || e is NotSupportedException)
                 {
                     // Registering the code-pages provider makes code page 932 available for the
                     // rest of the process, so the retry succeeds and later calls skip the catch.

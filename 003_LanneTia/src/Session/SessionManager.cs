@@ -25,7 +25,8 @@ namespace LanneTia.Session
     public enum SessionType
     {
         Query,
-        J2EE
+        J2EE,
+        USER
     }
 
     public interface ISessionManager

@@ -623,7 +623,7 @@ namespace BRIVAREN.Constants {
         /// to the generic code. Examples: 404 gives H004, 402 is not listed and gives H016, 599
         /// gives H023, 204 gives null, and 302 gives H024.
         /// </summary>
-        public static ApplicationErrorCode? FromHttpServerError(int statusCode)
+        public static ApplicationErrorCode? FromHttpServerError(this int statusCode)
         {
             // Only the status codes listed in this switch get a dedicated H code. 402 and any 4xx
             // above 415 fall through to the range check below.
@@ -673,7 +673,7 @@ namespace BRIVAREN.Constants {
         /// Maps an exception from the HTTP layer to a connection error code. Only N001, N004 and
         /// N045 can come out of this method. The other N codes are never produced here.
         /// </summary>
-        public static ApplicationErrorCode FromConnectionLibraryError(Exception ex)
+        public static ApplicationErrorCode FromConnectionLibraryError(this Exception ex)
         {
             // Type patterns never match null, so a null exception falls through to N045 and does
             // not throw. The two typed cases are unrelated exception types, so swapping their

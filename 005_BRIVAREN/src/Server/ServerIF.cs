@@ -111,7 +111,7 @@ namespace BRIVAREN.Server
                 urlPrefix: uri.AbsoluteUri,
                 type: SessionType.USER,
                 name: "Session",
-                id: sessionID
+                identifier: sessionID
                 );
             // 並列実行での予期しない動作を防ぐためにGetが自動で値を作ることはしない
             SessionManager.StartSession(session);
@@ -135,7 +135,7 @@ namespace BRIVAREN.Server
                 urlPrefix: original.urlPrefix,
                 type: original.type,
                 name: original.name,
-                id: sessionID
+                identifier: sessionID
                 );
             // 並列実行での予期しない動作を防ぐためにGetが自動で値を作ることはしない
             SessionManager.StartSession(session);

@@ -1648,7 +1648,7 @@ namespace BRIVAREN.Server
                                 urlPrefix: requestUri.GetLeftPart(UriPartial.Authority),
                                 type: SessionType.USER,
                                 name: "Session",
-                                id: sessionID
+                                identifier: sessionID
                                 );
                             SessionManager.StartSession(session);
                         }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
-using BRIVAREN.Helper.DateTime;
 using BRIVAREN.Helper.Text;
 using BRIVAREN.Services;
 

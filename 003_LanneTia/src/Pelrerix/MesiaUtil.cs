@@ -4,7 +4,7 @@ using System.Text;
 
 namespace LanneTia.Pelrerix
 {
-    public static class PelrerixUtil
+    public static class MesiaUtil
     {
         private static Encoding SJIS
         {
@@ -16,7 +16,7 @@ namespace LanneTia.Pelrerix
                     // runtimes that do not ship it.
                     return Encoding.GetEncoding(932);
                 }
-                catch (ArgumentException)
+                catch (Exception e) when (e is ArgumentException || e is NotSupportedException)
                 {
                     Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                     return Encoding.GetEncoding(932);
@@ -34,7 +34,7 @@ namespace LanneTia.Pelrerix
             }
         }
 
-        public static string PreProcessPelrerixContents(byte[] content)
+        public static string PreProcessMesiaContents(byte[] content)
         {
             // The named entity "&nbsp;" becomes the numeric form of U+00A0. Unlike the named form,
             // a numeric reference is understood by XML parsers, which know only the five
