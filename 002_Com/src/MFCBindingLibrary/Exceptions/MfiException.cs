@@ -14,6 +14,8 @@ namespace MFCBindingLibrary.Exceptions
         {
             FelicaEvent,
             BaseMfiEvent,
+            FELICA_EVENT = FelicaEvent,
+            BASE_MFI_CALLBACK = BaseMfiEvent,
         }
 
         /// <summary>

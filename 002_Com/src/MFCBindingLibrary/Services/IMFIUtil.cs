@@ -130,6 +130,12 @@ namespace MFCBindingLibrary.Services
         IObservable<ISeInfo> GetSeInformation();
 
         /// <summary>
+        /// サーバオペレーションのプロビジョニング.
+        /// </summary>
+        /// <returns>通信結果.</returns>
+        IObservable<Unit> ProvisionServerOperation();
+
+        /// <summary>
         /// サイレントスタート処理.
         /// </summary>
         /// <param name="code">起動用Intentコード.</param>

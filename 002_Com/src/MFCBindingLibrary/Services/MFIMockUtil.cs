@@ -107,6 +107,10 @@ namespace MFCBindingLibrary.Services
                 SeType = "01",
             });
         }
+        public virtual IObservable<Unit> ProvisionServerOperation()
+        {
+            return Observable.Return(Unit.Default);
+        }
         /// <summary>
         /// These types are protected so that subclasses can build results of the same shape.
         /// </summary>

@@ -912,6 +912,38 @@ namespace MFCBindingLibrary.Services
 
         #endregion
 
+        #region class ServerOperationEventCallbackImpl
+
+        private class ServerOperationEventCallbackImpl : Java.Lang.Object, IServerOperationEventCallback
+        {
+            private Action OnSuccessAction { get; }
+
+            private Action<int, string> OnErrorAction { get; }
+
+            public ServerOperationEventCallbackImpl(Action onSuccessAction, Action<int, string> onErrorAction)
+            {
+                OnSuccessAction = onSuccessAction;
+                OnErrorAction = onErrorAction;
+            }
+
+            public void OnSuccess()
+            {
+                OnSuccessAction();
+            }
+
+            public void OnError(int id, string message)
+            {
+                OnErrorAction(id, message);
+            }
+
+            public IBinder AsBinder()
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
         #region class CardAccessEventCallbackImpl
 
         private class CardAccessEventCallbackImpl : Java.Lang.Object, _CardAccessEventCallback
@@ -1551,6 +1583,35 @@ namespace MFCBindingLibrary.Services
                         SeType = seInfo?.SeType
                     });
                     observer.OnCompleted();
+                }
+                catch (Exception ex)
+                {
+                    observer.OnError(ex);
+                }
+                return Disposable.Create(() => { });
+            });
+        }
+
+        /// <summary>
+        /// Emits once the MFI client reports that the server operation has been provisioned.
+        /// </summary>
+        public IObservable<Unit> ProvisionServerOperation()
+        {
+            return Create<Unit>(observer =>
+            {
+                try
+                {
+                    var callback = new ServerOperationEventCallbackImpl(
+                        () =>
+                        {
+                            observer.OnNext(Unit.Default);
+                            observer.OnCompleted();
+                        },
+                        (id, message) =>
+                        {
+                            observer.OnError(new MfiException(id, BaseMfiEventCallbackErrorMessage(id, message)));
+                        });
+                    Felica.MfiClient.ProvisionServerOperation(callback);
                 }
                 catch (Exception ex)
                 {

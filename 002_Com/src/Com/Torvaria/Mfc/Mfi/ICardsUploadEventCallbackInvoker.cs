@@ -9,7 +9,7 @@ namespace Com.Torvaria.Mfc.Mfi
 	/// invoker that wraps Java implementations of it.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/torvaria/mfc/mfi/ICardsUploadEventCallback", "", "Com.Torvaria.Mfc.Mfi.ICardsUploadEventCallbackInvoker")]
-	interface ICardsUploadEventCallback : global::Android.OS.IInterface {
+	public interface ICardsUploadEventCallback : global::Android.OS.IInterface {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.torvaria.mfc.mfi']/interface[@name='ICardsUploadEventCallback']/method[@name='onError' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String[]']]"
 		[global::Android.Runtime.Register ("onError", "(ILjava/lang/String;[Ljava/lang/String;)V", "GetOnError_ILjava_lang_String_arrayLjava_lang_String_Handler:Com.Torvaria.Mfc.Mfi.ICardsUploadEventCallbackInvoker, MFCBindingLibrary")]

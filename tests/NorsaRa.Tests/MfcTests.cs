@@ -1,0 +1,32 @@
+using System.Reactive.Linq;
+using Com.Torvaria.Mfc;
+using Com.Torvaria.Mfc.Mfi;
+using MFCBindingLibrary.Exceptions;
+using MFCBindingLibrary.Services;
+using Xunit;
+
+namespace NorsaRa.Tests
+{
+    public class MfcTests
+    {
+        // NorsaRaApplication registers MFIUtil as the IMFIUtil singleton; MFIPASMOPassProvider connects it first.
+        [Fact]
+        public async Task Connect_WithNoFelicaDevice_EndsInTheBindMfiException()
+        {
+            IMFIUtil mfiUtil = new MFIUtil();
+
+            var ex = await Assert.ThrowsAsync<MfiException>(async () => await mfiUtil.Connect(new Android.Content.ContextWrapper(null)));
+
+            Assert.Equal(MfiException.eEventSource.BASE_MFI_CALLBACK, ex.EventSource);
+            Assert.Equal(-1, ex.Code);
+        }
+
+        [Fact]
+        public void ErrorMessage_NamesTheIdAndTypeTheExceptionWasMadeWith()
+        {
+            Assert.StartsWith("FelicaException(id:ID_IO_ERROR, type:TYPE_MFC_NOT_FOUND,", MFIUtil.ErrorMessage(new FelicaException(3, 60)));
+            Assert.Equal("MfiClientException(id:2, type:TYPE_MFICLIENT_ALREADY_STARTED, detail:busy)",
+                MFIUtil.ErrorMessage(new MfiClientException(2, 160, "busy")));
+        }
+    }
+}
