@@ -308,6 +308,24 @@ namespace BRIVAREN.Server
             return response;
         }
 
+        // ENMailAddressInput
+        // メール連携入力
+        public async Task<ResponseStream<ENMailAddressInputResponseData>>
+            ENMailAddressInput(ENMailAddressInputRequestData requestData)
+        {
+            Uri uri = RequestUri($"{FRMP}/ka/en/ENMailAddressInput.aspx", addSessionID: true);
+
+            Dictionary<string, string> parameters;
+            FormParamSerializer.Serialize(requestData, out parameters);
+
+            ResponseStream<ENMailAddressInputResponseData> response =
+                await PostFormAsync<ENMailAddressInputResponseData>(uri, parameters);
+
+            response.Expected<TargetDataContents>(
+                (TargetDataContents contents) => response.Set(ENMailAddressInputResponseData.FromTargetDataContents(contents)));
+            return response;
+        }
+
         // ENGeneralInput
         // 科目の新規購入系、経由地修正
         public async Task<ResponseStream<SPNewInitPreResponseData>>
@@ -1322,6 +1340,16 @@ namespace BRIVAREN.Server
             // Only this charge call opts out of the session ID. The other SFrequest callers keep
             // the default, true.
             return await SFrequest(ifPath, requestData, addSessionID: false);
+        }
+
+        // SFAIGooglePayCharge
+        // SFAIStoredFareサイトの処理
+        // ・Google Payでのプリペイド残高チャージ
+        public async Task<ResponseStream<MesiaXML>>
+            SFAIGooglePayCharge(SFAIGooglePayChargeRequestData requestData)
+        {
+            var ifPath = $"{FRMP}/ai/sf/SFAIStoredFare.aspx";
+            return await SFrequest(ifPath, requestData);
         }
 
         // SFAIPayCharge

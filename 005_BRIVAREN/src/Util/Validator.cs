@@ -401,6 +401,15 @@ namespace BRIVAREN.Util
         }
 
         /// <summary>
+        /// 生年月日(入力欄の文字列 yyyyMMdd)のバリデーション: 日付として読めない文字列は未入力と同じ扱い
+        /// </summary>
+        /// <param name="input">入力値</param>
+        public static void validateBirthdayText(string input)
+        {
+            validateBirthday(System.DateTime.TryParseExact(input, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out var date) ? date : null);
+        }
+
+        /// <summary>
         /// 生年月日のバリデーション
         /// </summary>
         /// <param name="input">入力値</param>

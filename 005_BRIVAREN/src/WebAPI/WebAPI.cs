@@ -82,6 +82,9 @@ namespace BRIVAREN.WebAPI
         private const string FLOW_LIMIT_KEY_AUTOCHARGE = "FLOW_LIMIT_KEY_AUTOCHARGE";
         private const string FLOW_LIMIT_KEY_DELETE_CARD = "FLOW_LIMIT_KEY_DELETE_CARD";
         private const string FLOW_LIMIT_KEY_RECOVERY = "FLOW_LIMIT_KEY_RECOVERY";
+        private const string FLOW_LIMIT_KEY_POINT_CHARGE = "FLOW_LIMIT_KEY_POINT_CHARGE";
+        private const string FLOW_LIMIT_KEY_TRAIN_STUDENT_PASS = "FLOW_LIMIT_KEY_TRAIN_STUDENT_PASS";
+        private const string FLOW_LIMIT_KEY_BUS_STUDENT_PASS = "FLOW_LIMIT_KEY_BUS_STUDENT_PASS";
 
         public string BaseURL { get; set; }
         public string UserAgent { get; set; }
@@ -535,6 +538,27 @@ namespace BRIVAREN.WebAPI
         {
             return await CheckFlowLimitAsync("/frna/recovery.json", FLOW_LIMIT_KEY_RECOVERY);
         }
+        /**
+         * ポイントチャージ 輻輳制御チェック
+         */
+        public async Task<CheckFlowLimitResult> CheckFlowLimitForPointChargeAsync()
+        {
+            return await CheckFlowLimitAsync("/frna/pointCharge.json", FLOW_LIMIT_KEY_POINT_CHARGE);
+        }
+        /**
+         * 鉄道通学定期券予約 輻輳制御チェック
+         */
+        public async Task<CheckFlowLimitResult> CheckFlowLimitForTrainStudentPassAsync()
+        {
+            return await CheckFlowLimitAsync("/frna/trainStudentPass.json", FLOW_LIMIT_KEY_TRAIN_STUDENT_PASS);
+        }
+        /**
+         * バス通学定期券予約 輻輳制御チェック
+         */
+        public async Task<CheckFlowLimitResult> CheckFlowLimitForBusStudentPassAsync()
+        {
+            return await CheckFlowLimitAsync("/frna/busStudentPass.json", FLOW_LIMIT_KEY_BUS_STUDENT_PASS);
+        }
 
         /// <summary>
         /// Maps each flow-limit key to the earliest time another probe may be sent. This is a plain
@@ -856,6 +880,55 @@ namespace BRIVAREN.WebAPI
         public async Task<ResponseStream<WebAPIResponse<DeleteCard.ResponsePayload>>> DeleteCard(WebAPIRequest<DeleteCard.RequestPayload> request)
         {
             return await PostJsonAsync<DeleteCard.RequestPayload, DeleteCard.ResponsePayload>(FRMFI + "/va/sp/deleteCard", request);
+        }
+        /***
+         * 通学定期券予約
+         */
+        public async Task<ResponseStream<WebAPIResponse<SchoolPassReserve.ResponsePayload>>> SchoolPassReserve(WebAPIRequest<SchoolPassReserve.RequestPayload> request)
+        {
+            return await PostJsonAsync<SchoolPassReserve.RequestPayload, SchoolPassReserve.ResponsePayload>(FRMFI + "/kh/tk/schoolPassReserve", request);
+        }
+        /***
+         * クレジットカード情報事前登録
+         */
+        public async Task<ResponseStream<WebAPIResponse<PreInsertCreditInfo.ResponsePayload>>> PreInsertCreditInfo(WebAPIRequest<PreInsertCreditInfo.RequestPayload> request)
+        {
+            return await PostJsonAsync<PreInsertCreditInfo.RequestPayload, PreInsertCreditInfo.ResponsePayload>(FRMFI + "/si/ai/preInsertCreditInfo", request);
+        }
+        /***
+         * トークン変換用認証情報取得
+         */
+        public async Task<ResponseStream<WebAPIResponse<GetAuthInfoForTokenConv.ResponsePayload>>> GetAuthInfoForTokenConv(WebAPIRequest<GetAuthInfoForTokenConv.RequestPayload> request)
+        {
+            return await PostJsonAsync<GetAuthInfoForTokenConv.RequestPayload, GetAuthInfoForTokenConv.ResponsePayload>(FRMFI + "/si/ai/getAuthInfoForTokenConv", request);
+        }
+        /***
+         * 3Dセキュア認証要否確認
+         */
+        public async Task<ResponseStream<WebAPIResponse<ThreeDSAuthenticationPaymentCheck.ResponsePayload>>> ThreeDSAuthenticationPaymentCheck(WebAPIRequest<ThreeDSAuthenticationPaymentCheck.RequestPayload> request)
+        {
+            return await PostJsonAsync<ThreeDSAuthenticationPaymentCheck.RequestPayload, ThreeDSAuthenticationPaymentCheck.ResponsePayload>(FRMFI + "/si/ai/threeDSAuthenticationPaymentCheck", request);
+        }
+        /***
+         * プッシュ通知ID更新
+         */
+        public async Task<ResponseStream<WebAPIResponse<UpdatePnsId.ResponsePayload>>> UpdatePnsId(WebAPIRequest<UpdatePnsId.RequestPayload> request)
+        {
+            return await PostJsonAsync<UpdatePnsId.RequestPayload, UpdatePnsId.ResponsePayload>(FRMFI + "/va/sp/updatePnsId", request);
+        }
+        /***
+         * ポイントチャージ完了待ち
+         */
+        public async Task<ResponseStream<WebAPIResponse<PointChargeCompleteWait.ResponsePayload>>> PointChargeCompleteWait(WebAPIRequest<PointChargeCompleteWait.RequestPayload> request)
+        {
+            return await PostJsonAsync<PointChargeCompleteWait.RequestPayload, PointChargeCompleteWait.ResponsePayload>(FRMFI + "/ai/pc/pointChargeCompleteWait", request);
+        }
+        /***
+         * ポイント事業者トークン取得
+         */
+        public async Task<ResponseStream<WebAPIResponse<GetCorporateToken.ResponsePayload>>> GetCorporateToken(WebAPIRequest<GetCorporateToken.RequestPayload> request)
+        {
+            return await PostJsonAsync<GetCorporateToken.RequestPayload, GetCorporateToken.ResponsePayload>(FRMFI + "/ai/pc/getCorporateToken", request);
         }
     }
 }

@@ -11,5 +11,8 @@ namespace BRIVAREN.WebAPI
         /// <summary>復旧実行</summary>
         restoration = 1,
 
+        /// <summary>The header's mode when the screen gives none: 通常実行</summary>
+        NONE = normal,
+
     }
 }

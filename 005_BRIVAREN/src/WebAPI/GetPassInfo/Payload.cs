@@ -98,6 +98,15 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         [JsonProperty("to")]
         [JsonConverter(typeof(DateTimeStringConverter_YYYY_MM_DD))]
         public DateTime? To;
+
+        /// <summary>
+        /// 終了日の調整日数(上限・下限)
+        /// </summary>
+        [JsonProperty("upperAdjustmentDays")]
+        public int UpperAdjustmentDays;
+
+        [JsonProperty("lowerAdjustmentDays")]
+        public int LowerAdjustmentDays;
     }
     #endregion
 

@@ -9,7 +9,18 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         credit = 1,
 
         /// <summary>Apple Pay</summary>
-        applePay = 2
+        applePay = 2,
+
+        /// <summary>Google Pay</summary>
+        GooglePay = 3,
+
+        /// <summary>クレジットカード(トークン決済)</summary>
+        CreditCardToken = 4,
+
+        // Other spellings that the app's screens use.
+        Credit = credit, CreditCardASM = credit, CardMode1_クレジット = credit,
+        Payment = GooglePay, CardMode3_GooglePay = GooglePay,
+        credittkn = CreditCardToken, CardMode4_トークン = CreditCardToken
     }
 
     /// <summary>
@@ -57,7 +68,10 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         Railway = 1,
 
         /// <summary>バス</summary>
-        Bus = 2
+        Bus = 2,
+
+        // Other spellings that the app's screens use.
+        Rail = Railway, TicketDistinguish1_鉄道 = Railway, TicketDistinguish2_バス = Bus
     }
 
     /// <summary>
