@@ -361,6 +361,8 @@ namespace Android.App
 
 		public View FindViewById (int id) => Window.Content.FindViewById (id);
 		public T FindViewById<T> (int id) where T : View => Window.Content.FindViewById<T> (id);
+		/// <summary>The view of that id, made as that type if there is none yet.</summary>
+		public View FindViewById (int id, Type type) => Window.Content.Find (id, type);
 
 		public void RunOnUiThread (Action action) => action ();
 		public void RunOnUiThread (Java.Lang.IRunnable action) => action.Run ();

@@ -72,6 +72,9 @@ namespace Android.Graphics
 		public enum Style { Fill = 0, Stroke = 1, FillAndStroke = 2 }
 	}
 
+	[Register ("android/text/TextPaint", DoNotGenerateAcw = true)]
+	public partial class TextPaint : Paint { }
+
 	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
 
 	[Register ("android/graphics/Typeface", DoNotGenerateAcw = true)]

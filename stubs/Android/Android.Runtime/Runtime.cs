@@ -238,13 +238,16 @@ namespace Android.Runtime
 	{
 		static readonly List<(string [] packages, Converter<string, Type> [] lookups)> registered = new ();
 
-		public static Type LookupTypeMapping (string [] mappings, string javaType)
+		/// <summary>The managed type name mapped to a Java type in a "java:managed" table (or pairs), else null.</summary>
+		public static string LookupTypeMapping (string [] mappings, string javaType)
 		{
 			for (int i = 0; i < mappings.Length; i++) {
 				var s = mappings [i];
 				int sep = s.IndexOf (':');
-				if (sep > 0 ? s.Substring (0, sep) == javaType : s == javaType && i + 1 < mappings.Length)
-					return Type.GetType (sep > 0 ? s.Substring (sep + 1) : mappings [i + 1]);
+				if (sep > 0 && s.Substring (0, sep) == javaType)
+					return s.Substring (sep + 1);
+				if (sep < 0 && s == javaType && i % 2 == 0 && i + 1 < mappings.Length)
+					return mappings [i + 1];
 			}
 			return null;
 		}

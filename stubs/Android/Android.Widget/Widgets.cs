@@ -45,6 +45,11 @@ namespace Android.Widget
 		public Android.Graphics.Color CurrentTextColor { get; private set; }
 		public GravityFlags Gravity { get; set; }
 		public int MaxLines { get; private set; } = int.MaxValue;
+		public bool AllCaps { get; private set; }
+		public int CompoundDrawablePadding { get; set; }
+		/// <summary>The paint the text is measured with (at this view's text size).</summary>
+		public Android.Graphics.TextPaint Paint => new Android.Graphics.TextPaint { TextSize = TextSize * (Resources?.DisplayMetrics.ScaledDensity ?? 1) };
+		public void SetAllCaps (bool allCaps) => AllCaps = allCaps;
 		public float TextSize { get; set; } = 14;
 		public Android.Graphics.Typeface Typeface { get; set; }
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
@@ -246,6 +251,7 @@ namespace Android.Widget
 		public ShowDividers ShowDividers { get; set; }
 		public Android.Graphics.Drawables.Drawable DividerDrawable { get; set; }
 		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
+		public void SetDividerDrawable (Android.Graphics.Drawables.Drawable divider) => DividerDrawable = divider;
 
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
 		{
@@ -492,4 +498,31 @@ namespace Android.Widget
 		public void Show () => Android.App.AndroidHost.Shown (this);
 		public void Cancel () { }
 	}
+
+	[Register ("android/widget/Toolbar", DoNotGenerateAcw = true)]
+	public partial class Toolbar : FrameLayout
+	{
+		public Toolbar (Context context) : base (context) { }
+		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) => Title = attrs?.GetAttributeValue (null, "title");
+		protected Toolbar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public string Title { get; set; }
+		public Android.Graphics.Drawables.Drawable NavigationIcon { get; private set; }
+		public Android.Graphics.Color TitleTextColor { get; private set; }
+		public event EventHandler<NavigationClickEventArgs> NavigationOnClick;
+
+		public void SetNavigationIcon (int resId) => NavigationIcon = resId == 0 ? null : Context.GetDrawable (resId);
+		public void SetNavigationIcon (Android.Graphics.Drawables.Drawable icon) => NavigationIcon = icon;
+		public void SetTitleTextColor (Android.Graphics.Color color) => TitleTextColor = color;
+
+		/// <summary>A tap on the navigation (back) icon.</summary>
+		public void PerformNavigationClick () => NavigationOnClick?.Invoke (this, new NavigationClickEventArgs (this));
+
+		public partial class NavigationClickEventArgs : EventArgs
+		{
+			public NavigationClickEventArgs (View view) => View = view;
+			public View View { get; }
+		}
+	}
+
 }

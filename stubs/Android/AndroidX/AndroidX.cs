@@ -210,29 +210,11 @@ namespace AndroidX.AppCompat.App
 namespace AndroidX.AppCompat.Widget
 {
 	[Register ("androidx/appcompat/widget/Toolbar", DoNotGenerateAcw = true)]
-	public partial class Toolbar : Android.Widget.FrameLayout
+	public partial class Toolbar : Android.Widget.Toolbar
 	{
 		public Toolbar (Context context) : base (context) { }
-		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) => Title = attrs?.GetAttributeValue (null, "title");
+		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected Toolbar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public string Title { get; set; }
-		public Android.Graphics.Drawables.Drawable NavigationIcon { get; private set; }
-		public Android.Graphics.Color TitleTextColor { get; private set; }
-		public event EventHandler<NavigationClickEventArgs> NavigationOnClick;
-
-		public void SetNavigationIcon (int resId) => NavigationIcon = resId == 0 ? null : Context.GetDrawable (resId);
-		public void SetNavigationIcon (Android.Graphics.Drawables.Drawable icon) => NavigationIcon = icon;
-		public void SetTitleTextColor (Android.Graphics.Color color) => TitleTextColor = color;
-
-		/// <summary>A tap on the navigation (back) icon.</summary>
-		public void PerformNavigationClick () => NavigationOnClick?.Invoke (this, new NavigationClickEventArgs (this));
-
-		public partial class NavigationClickEventArgs : EventArgs
-		{
-			public NavigationClickEventArgs (View view) => View = view;
-			public View View { get; }
-		}
 	}
 
 	[Register ("androidx/appcompat/widget/AppCompatTextView", DoNotGenerateAcw = true)]

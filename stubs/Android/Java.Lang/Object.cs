@@ -36,6 +36,7 @@ namespace Java.Lang
 		public static object GetObject (IntPtr handle, JniHandleOwnership transfer, Type type) => JniHost.GetObject (handle, type);
 
 		public override string ToString () => JniHost.ToJavaString (this, handle) ?? base.ToString ();
+		public static explicit operator string (Object value) => value?.ToString ();
 
 		public void Dispose ()
 		{

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using JP.Fenmevan.Sppay.Sdk.Dto;
 using AlnoTec.Exceptions;
 
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// Cafis実行（API呼び出し処理および決済端末連携処理）結果の情報の基底クラスです。

@@ -1,4 +1,4 @@
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 請求返品のリクエスト情報です。

@@ -1,6 +1,6 @@
 using JP.Fenmevan.Sppay.Sdk.Dto.Attribute;
 
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 請求のリクエスト情報です。

@@ -1,6 +1,6 @@
 using JP.Fenmevan.Sppay.Sdk.Dto.Attribute;
 
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 請求/請求返品のリクエスト情報の基底クラスです。

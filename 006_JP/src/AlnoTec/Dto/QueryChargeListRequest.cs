@@ -1,7 +1,7 @@
 using System;
 using JP.Fenmevan.Sppay.Sdk.Dto.Attribute;
 
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 請求一覧のリクエスト情報です。

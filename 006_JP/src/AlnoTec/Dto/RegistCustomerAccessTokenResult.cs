@@ -1,6 +1,6 @@
 using JP.Fenmevan.Sppay.Sdk.Dto;
 
-namespace AlnoTec.Dto
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 店舗アクセストークン登録結果の情報です。

@@ -6,10 +6,6 @@ using Android.Content;
 using Android.OS;
 using JP.Fenmevan.Sppay.Sdk.Constants;
 using JP.Fenmevan.Sppay.Sdk.Dto.Account.Credit;
-using AlnoTec.Dto;
-using AlnoTec.Dto.Account;
-using AlnoTec.Dto.Account.Credit;
-using AlnoTec.Dto.Account.Instant;
 using static AlnoTec.Exceptions.CafisException;
 
 namespace AlnoTec.Services

@@ -13,7 +13,8 @@ namespace AlnoTec.Services
     public enum DelegateType
     {
         Show = 0,
-        Dismiss = 1
+        Dismiss = 1,
+        Activity = Show
     }
 
     /// <summary>
@@ -44,7 +45,7 @@ namespace AlnoTec.Services
 
         Task<QueryAccountInstantInputInformationResult> QueryAccountInstantInputInformationAsync(string bankCode);
 
-        Task<RegistAccountCreditResult> RegistAccountCreditAsync(RegistAccountCreditRequest request, AccountCreditDelegate accountCreditDelegate);
+        Task<RegistAccountCreditResult> RegistAccountCreditAsync(RegistAccountCreditRequest request, AccountCreditDelegate accountCreditDelegate = null);
 
         /// <summary>
         /// Instant registration needs the input information returned by the earlier bank-code

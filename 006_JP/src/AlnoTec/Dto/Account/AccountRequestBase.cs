@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 
-namespace AlnoTec.Dto.Account
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 口座情報登録/口座情報登録（リアルタイム）/口座情報変更/口座情報変更（リアルタイム）のリクエスト情報の基底クラスです。

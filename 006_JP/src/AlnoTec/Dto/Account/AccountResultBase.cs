@@ -1,6 +1,6 @@
 using JP.Fenmevan.Sppay.Sdk.Dto.Account;
 
-namespace AlnoTec.Dto.Account
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 口座情報参照/口座情報参照（リアルタイム）/口座情報削除/口座情報無効化/口座情報登録/口座情報登録（リアルタイム）/口座情報変更/口座情報変更（リアルタイム）/口座情報OTA/口座情報残高参照の結果の情報の基底クラスです。

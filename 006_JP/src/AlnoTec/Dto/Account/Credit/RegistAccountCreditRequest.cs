@@ -1,4 +1,4 @@
-namespace AlnoTec.Dto.Account.Credit
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 口座情報登録（クレジット口座）のリクエスト情報です。

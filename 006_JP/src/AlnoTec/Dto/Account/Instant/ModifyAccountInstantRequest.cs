@@ -1,4 +1,4 @@
-namespace AlnoTec.Dto.Account.Instant
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 口座情報変更（リアルタイム口座）のリクエスト情報です。

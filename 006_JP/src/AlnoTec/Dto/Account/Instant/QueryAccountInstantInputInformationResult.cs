@@ -1,6 +1,6 @@
 using JP.Fenmevan.Sppay.Sdk.Dto.Account.Instant;
 
-namespace AlnoTec.Dto.Account.Instant
+namespace AlnoTec.Services
 {
     /// <summary>
     /// 入力情報参照（リアルタイム口座）の結果の情報です。

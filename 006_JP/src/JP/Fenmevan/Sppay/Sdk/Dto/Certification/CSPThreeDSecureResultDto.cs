@@ -8,7 +8,7 @@ namespace JP.Fenmevan.Sppay.Sdk.Dto.Certification {
 	/// exists in the SDK.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("jp/fenmevan/sppay/sdk/dto/certification/CSPThreeDSecureResultDto", DoNotGenerateAcw=true)]
-	public class CSPThreeDSecureResultDto : JP.Fenmevan.Sppay.Sdk.Dto.Certification.CSPResultDtoBase {
+	public class CSPThreeDSecureResultDto : JP.Fenmevan.Sppay.Sdk.Dto.CSPResultDtoBase {
 		/// <summary>
 		/// This JNI class name must match the SDK class. Every member lookup below resolves against
 		/// it.

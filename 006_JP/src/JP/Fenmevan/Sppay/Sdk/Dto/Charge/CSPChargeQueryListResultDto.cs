@@ -7,7 +7,7 @@ namespace JP.Fenmevan.Sppay.Sdk.Dto.Charge {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='jp.fenmevan.sppay.sdk.dto.charge']/class[@name='CSPChargeQueryListResultDto']"
 	[global::Android.Runtime.Register ("jp/fenmevan/sppay/sdk/dto/charge/CSPChargeQueryListResultDto", DoNotGenerateAcw=true)]
-	public partial class CSPChargeQueryListResultDto : global::JP.Fenmevan.Sppay.Sdk.Dto.Charge.CSPResultDtoBase {
+	public partial class CSPChargeQueryListResultDto : global::JP.Fenmevan.Sppay.Sdk.Dto.CSPResultDtoBase {
 		/// <summary>
 		/// Wraps a Java instance that already exists. The runtime calls this when a Java reference
 		/// reaches .NET, and transfer says whether this wrapper takes over that reference or leaves

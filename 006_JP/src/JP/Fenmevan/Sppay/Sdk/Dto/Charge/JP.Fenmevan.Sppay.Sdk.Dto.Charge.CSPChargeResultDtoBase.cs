@@ -6,7 +6,7 @@ namespace JP.Fenmevan.Sppay.Sdk.Dto.Charge {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='jp.fenmevan.sppay.sdk.dto.charge']/class[@name='CSPChargeResultDtoBase']"
 	[global::Android.Runtime.Register ("jp/fenmevan/sppay/sdk/dto/charge/CSPChargeResultDtoBase", DoNotGenerateAcw=true)]
-	public partial class CSPChargeResultDtoBase : global::JP.Fenmevan.Sppay.Sdk.Dto.Charge.CSPResultDtoBase {
+	public partial class CSPChargeResultDtoBase : global::JP.Fenmevan.Sppay.Sdk.Dto.CSPResultDtoBase {
 
 		/// <summary>
 		/// The new modifier hides the base class_ref, so code in this class gets this class's JNI

@@ -7,7 +7,7 @@ namespace JP.Fenmevan.Sppay.Sdk.Api.Account.Token {
 	/// subclassed in managed code and constructed directly.
 	/// </summary>
 	[global::Android.Runtime.Register ("jp/fenmevan/sppay/sdk/api/account/token/CSPAccountOTATokenRequestImpl", DoNotGenerateAcw=true)]
-	public class CSPAccountOTATokenRequestImpl : global::JP.Fenmevan.Sppay.Sdk.Api.Account.CSPAccountBase, global::JP.Fenmevan.Sppay.Sdk.Api.Account.ICSPAccountOTATokenRequest {
+	public class CSPAccountOTATokenRequestImpl : global::JP.Fenmevan.Sppay.Sdk.Api.Account.CSPAccountBase, global::JP.Fenmevan.Sppay.Sdk.Api.Account.Token.ICSPAccountOTATokenRequest {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("jp/fenmevan/sppay/sdk/api/account/token/CSPAccountOTATokenRequestImpl", typeof (CSPAccountOTATokenRequestImpl));
 
 		internal static IntPtr class_ref {
