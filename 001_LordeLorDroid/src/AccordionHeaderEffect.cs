@@ -3,6 +3,8 @@ using Android.Views;
 
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("LordeLor")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(LordeLor.Droid.AccordionHeaderEffect), "AccordionHeaderEffect")]
 namespace LordeLor.Droid {
   public class AccordionHeaderEffect : PlatformEffect {
     protected override void OnAttached() {

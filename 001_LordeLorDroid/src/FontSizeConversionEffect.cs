@@ -2,6 +2,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(LordeLor.Droid.FontSizeConversionEffect), "FontSizeConversionEffect")]
 namespace LordeLor.Droid {
   public class FontSizeConversionEffect : PlatformEffect {
     protected override void OnAttached() {

@@ -10,6 +10,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Resources = Android.Content.Res.Resources;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(LordeLor.MesiaAnchor), typeof(LordeLor.Droid.MesiaAnchorRenderer))]
 namespace LordeLor.Droid {
   public class MesiaAnchorRenderer : ButtonRenderer {
     public MesiaAnchorRenderer(Context context) : base(context) { }

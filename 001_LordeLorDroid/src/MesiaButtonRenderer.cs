@@ -8,6 +8,7 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(LordeLor.MesiaButton), typeof(LordeLor.Droid.MesiaButtonRenderer))]
 namespace LordeLor.Droid {
   public class MesiaButtonRenderer : ButtonRenderer {
 

@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(LordeLor.Droid.OptionalPasswordMaskingEffect), "OptionalPasswordMaskingEffect")]
 namespace LordeLor.Droid {
   public class OptionalPasswordMaskingEffect : PlatformEffect {
     protected override void OnAttached() {

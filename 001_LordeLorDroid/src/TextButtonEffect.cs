@@ -8,6 +8,7 @@ using Android.Runtime;
 using Android.Views;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(LordeLor.Droid.TextButtonEffect), "TextButtonEffect")]
 namespace LordeLor.Droid {
   public class TextButtonEffect : PlatformEffect {
     protected override void OnAttached() {

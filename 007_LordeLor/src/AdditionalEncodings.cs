@@ -15,7 +15,7 @@ namespace LordeLor
                     // provider is registered once and the lookup retried.
                     encoding = Encoding.GetEncoding(932);
                 }
-                catch (System.ArgumentException)
+                catch (System.Exception e) when (e is System.ArgumentException || e is System.NotSupportedException)
                 {
                     Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                     encoding = Encoding.GetEncoding(932);

@@ -17,6 +17,15 @@ namespace LordeLor
 		/// </summary>
 		private Context Context { get; set; }
 		private IMesiaClient MesiaClient { get; }
+		/// <summary>
+		/// Must run before any Forms view or StringWidthCalculator lookup; it initialises Forms and
+		/// registers the width service.
+		/// </summary>
+		public static void Init(Context context, Android.OS.Bundle bundle)
+		{
+			Xamarin.Forms.Forms.Init(context, bundle);
+			Xamarin.Forms.DependencyService.Register<IStringWidthCalculator, LordeLor.Droid.StringWidthCalculator>();
+		}
 		public AndroidMesiaClient(IAndroidMesiaClientCallback callback, ISessionManager sessionManager, string userAgent, string appVersion)
 		{
 			this.Callback = callback;
@@ -44,6 +53,14 @@ namespace LordeLor
 			// new screen read the previous page.
 			TemporalyMesiaPageData.Set(client, document, context, actionMap, actor);
 			this.Callback.CreateMesiaActivity(this.Context);
+		}
+		/// <summary>
+		/// Called by MesiaClient with the page of each screen; MesiaActivity hosts it.
+		/// </summary>
+		public void ShowMesiaPage(MesiaPage page)
+		{
+			LordeLor.Droid.TemporalyMesiaPage.Page = page;
+			ShowScreenDescription(page.Client, page.Document, page.Context, page.ActionMap, page.Actor);
 		}
 		public void UpdateBaseVariable(string baseVariable)
 		{

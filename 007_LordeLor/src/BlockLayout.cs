@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 
 namespace LordeLor {
+#if false // one copy built: LayoutData.cs and Enums.cs
     internal enum LayoutState {
         NotLayouted,
         Layouting,
@@ -16,6 +17,7 @@ namespace LordeLor {
         public View View { get; set; }
         public SizeRequest SizeRequest { get; set; }
     }
+#endif
 
     internal class BlockLayout : StackLayout {
         private RenderBlock Renderer { get; }

@@ -25,6 +25,7 @@ namespace LordeLor
         Ge,
         Lt,
         Le,
+        Equal = Eq,
     }
 
     /// <summary>
@@ -43,6 +44,7 @@ namespace LordeLor
         Error,
         YesNo,
         YesNoCancel,
+        Ok = Info,
     }
 
     enum Display
@@ -146,6 +148,8 @@ namespace LordeLor
         KanaKanji_2,
         ASCII,
         Number,
+        Default,
+        NumericSingle = Number,
     }
 
     public enum InputType
@@ -261,6 +265,7 @@ namespace LordeLor
         All,
         Includes,
         Excludes,
+        TcffStatus,
     }
 
     public enum SelectType
@@ -275,6 +280,7 @@ namespace LordeLor
     {
         Query,
         J2EE,
+        URL = Query,
     }
 
     public enum SubmitMethod

@@ -10,6 +10,7 @@ using AndroidX.Core.Content;
 using Android.Database;
 using Android.Content;
 using System.Xml.Linq;
+using Xamarin.Forms.Platform.Android;
 
 namespace LordeLor
 {
@@ -44,6 +45,7 @@ namespace LordeLor
         private Renderer Renderer { get; set; }
         private FormController FormController { get; set; }
         private IEnumerable<RadioGroup> RadioGroups { get; set; }
+        private MesiaPage Page { get; set; }
 
         #endregion
 
@@ -70,6 +72,7 @@ namespace LordeLor
             Context = TemporalyMesiaPageData.Context;
             ActionMap = TemporalyMesiaPageData.ActionMap;
             Actor = TemporalyMesiaPageData.Actor;
+            Page = LordeLor.Droid.TemporalyMesiaPage.Page;
 
             // Document and Context are read from the page data before this point, because the
             // title and the soft keys depend on them.
@@ -251,32 +254,12 @@ namespace LordeLor
         #region RenderDocument
 
         /// <summary>
-        /// A fresh form controller is built and handed to the actor before rendering, so the
-        /// actions and the bound views use the same form state.
+        /// Hosts the MesiaPage in the container; the page builds its form controller, renderers and
+        /// bindings each time it appears.
         /// </summary>
         private void RenderDocument()
         {
-            FormController = new FormControllerBuilder(Document, VariableSet).Build();
-            Actor.FormController = FormController;
-
-            Renderer = new RendererBuilder(Document, this, URLResolver, VariableSet, ActionMap).Build();
-            // If no renderer can be built, the container is left empty and no form items or radio
-            // groups are set up.
-            if (Renderer == null)
-            {
-                return;
-            }
-
-            Renderer.InitializeView(this);
-
-            // Form items are bound and radio groups built before the view is added to the
-            // container.
-            BindFormItems();
-            InitializeRadioButtonGroups();
-
-            // Because this runs on each resume, another renderer view is added every time the
-            // activity resumes.
-            RendererContainer.AddView(Renderer.View);
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.RendererContainer, Page.CreateSupportFragment(this)).Commit();
         }
 
         private void BindFormItems()
@@ -338,6 +321,8 @@ namespace LordeLor
 
         #region RendererCallback
         IActor RendererCallback.Actor => Actor;
+        public void ShowMultipleSelection(MultipleSelectionView view) => Page.ShowMultipleSelection(view);
+        public void HideMultipleSelection() => Page.HideMultipleSelection();
         #endregion
     }
 }

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 namespace LordeLor
 {
     #region エラー列挙型拡張メソッド
+#if false // one copy built: the _1_..._6_*ErrorExtensions.cs files
     /// <summary>
     /// Maps each _1_IOError value to a display code, a title and a message. Values with no case
     /// fall back to the category code "1" and the category message, so a new enum member still
@@ -275,6 +276,7 @@ namespace LordeLor
             return erormsg;
         }
     }
+#endif
 
     /// <summary>
     /// _7_0_StatusUndefined reports "7-0", which is distinct from the bare category code "7".

@@ -8,15 +8,14 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace LordeLor {
-    [XamlFilePath("Views\\MesiaPage.xaml")]
     public partial class MesiaPage : ContentPage, RendererCallback {
-        private MesiaClient Client { get; }
-        private XDocument Document { get; }
-        private ContentsContext Context { get; }
+        internal MesiaClient Client { get; }
+        internal XDocument Document { get; }
+        internal ContentsContext Context { get; }
         private URLResolver URLResolver => Context.URLResolver;
         private VariableSet VariableSet => Context.VariableSet;
-        private ActionMap ActionMap { get; }
-        private IActor Actor { get; }
+        internal ActionMap ActionMap { get; }
+        internal IActor Actor { get; }
         public string Soft1KeyLabel { get; private set; }
         public string Soft2KeyLabel { get; private set; }
         private IEnumerable<IMesiaAction> Soft1KeyActions { get; set; }

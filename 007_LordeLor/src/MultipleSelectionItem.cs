@@ -3,7 +3,7 @@ namespace LordeLor
     /// <summary>
     /// Row model for the selection list; IsSelected is the initial switch state the row shows.
     /// </summary>
-    class MultipleSelectionItem
+    public class MultipleSelectionItem
     {
         public string Title { get; set; }
         public bool IsSelected { get; set; }

@@ -61,7 +61,7 @@ namespace LordeLor
                 IsPassword = isPassword,
                 BackgroundColor = Color.FromHex("#fce9f1"),
                 Keyboard = Keyboard,
-                Margin = Thickness.Zero,
+                Margin = new Thickness(0),
             };
 
             // The effect is added before the width is measured, and the measurement reads

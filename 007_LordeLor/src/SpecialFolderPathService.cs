@@ -1,5 +1,6 @@
 using Application = Android.App.Application;
 
+[assembly: Xamarin.Forms.Dependency(typeof(LordeLor.SpecialFolderPathService))]
 namespace LordeLor
 {
     public class SpecialFolderPathService : ISpecialFolderPathService

@@ -70,7 +70,7 @@ namespace LordeLor
             {
                 encoding = Encoding.GetEncoding(932);
             }
-            catch (System.ArgumentException)
+            catch (System.Exception e) when (e is System.ArgumentException || e is System.NotSupportedException)
             {
                 Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                 encoding = Encoding.GetEncoding(932);
