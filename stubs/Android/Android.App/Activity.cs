@@ -163,12 +163,6 @@ namespace Android.App
 		}
 	}
 
-	[Register ("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]
-	public partial class ActivityNotFoundException : Java.Lang.RuntimeException
-	{
-		public ActivityNotFoundException (string message) : base (message) { }
-	}
-
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
 	public partial class Activity : ContextWrapper
 	{
@@ -193,7 +187,6 @@ namespace Android.App
 		Window window;
 		public LayoutInflater LayoutInflater => LayoutInflater.From (this);
 		public IWindowManager WindowManager => Window.WindowManager;
-		public View CurrentFocus => Window.DecorView.Descendants ().FirstOrDefault (v => v.HasFocus);
 		public FragmentManager FragmentManager { get; } = new FragmentManager ();
 
 		internal void Attach (Intent intent, Activity caller, int requestCode)
@@ -298,7 +291,6 @@ namespace Android.App
 		protected virtual void OnNewIntent (Intent intent) { }
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 		protected virtual void OnSaveInstanceState (Bundle outState) { }
-		public virtual void OnWindowFocusChanged (bool hasFocus) { }
 
 		/// <summary>Back starts tracking on key down; key up then calls OnBackPressed.</summary>
 		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e)
@@ -326,12 +318,6 @@ namespace Android.App
 				return;
 			IsFinishing = true;
 			AndroidHost.Finished (this);
-		}
-
-		public void FinishAffinity ()
-		{
-			foreach (var a in AndroidHost.Activities.Reverse ())
-				a.Finish ();
 		}
 
 		public void SetResult ([GeneratedEnum] Result resultCode) => SetResult (resultCode, null);
@@ -414,16 +400,21 @@ namespace Android.App
 		public View DecorView { get; }
 		internal ViewGroup Content { get; }
 		public IWindowManager WindowManager { get; }
-		public SoftInput SoftInputMode { get; private set; }
-		public void SetSoftInputMode (SoftInput mode) => SoftInputMode = mode;
 		public void AddFlags (WindowManagerFlags flags) { }
-		public void ClearFlags (WindowManagerFlags flags) { }
-		public void SetStatusBarColor (Android.Graphics.Color color) { }
 	}
 
 	/// <summary>The old android.app.FragmentManager; the app uses the AndroidX one.</summary>
 	[Register ("android/app/FragmentManager", DoNotGenerateAcw = true)]
 	public partial class FragmentManager : Java.Lang.Object { }
+}
+
+namespace Android.Content
+{
+	[Register ("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]
+	public partial class ActivityNotFoundException : Java.Lang.RuntimeException
+	{
+		public ActivityNotFoundException (string message) : base (message) { }
+	}
 }
 
 namespace Android.Views

@@ -15,12 +15,8 @@ namespace Android.App
 		public bool Exported { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
-		public ConfigChanges ConfigurationChanges { get; set; }
-		public LaunchMode LaunchMode { get; set; }
 		public string Name { get; set; }
 	}
-
-	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
 	public sealed partial class ApplicationAttribute : Attribute
@@ -31,7 +27,6 @@ namespace Android.App
 		public string Theme { get; set; }
 		public string NetworkSecurityConfig { get; set; }
 		public bool UsesCleartextTraffic { get; set; }
-		public bool AllowBackup { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
@@ -47,16 +42,6 @@ namespace Android.App
 		public IntentFilterAttribute (string [] actions) => Actions = actions;
 		public string [] Actions { get; }
 		public string [] Categories { get; set; }
-		public string DataScheme { get; set; }
-		public string DataHost { get; set; }
 	}
 
-	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
-	public sealed partial class MetaDataAttribute : Attribute
-	{
-		public MetaDataAttribute (string name) => Name = name;
-		public string Name { get; }
-		public string Value { get; set; }
-		public string Resource { get; set; }
-	}
 }

@@ -29,7 +29,6 @@ namespace Android.App
 
 		public event EventHandler DismissEvent;
 		public event EventHandler CancelEvent;
-		public event EventHandler ShowEvent;
 
 		public void SetCancelable (bool flag) => Cancelable = flag;
 		public void SetCanceledOnTouchOutside (bool cancel) => CanceledOnTouchOutside = cancel;
@@ -65,7 +64,6 @@ namespace Android.App
 			AndroidHost.Shown (this);
 			OnStart ();
 			Content.Attach ();
-			ShowEvent?.Invoke (this, EventArgs.Empty);
 		}
 
 		public virtual void Dismiss ()
@@ -86,7 +84,6 @@ namespace Android.App
 			Dismiss ();
 		}
 
-		public void Hide () => Dismiss ();
 	}
 
 	[Register ("android/app/AlertDialog", DoNotGenerateAcw = true)]
@@ -101,7 +98,6 @@ namespace Android.App
 		public string Title { get; private set; }
 		public string Message { get; private set; }
 		public View View { get; private set; }
-		public string [] Items { get; private set; }
 
 		public void SetTitle (string title) => Title = title;
 		public void SetTitle (int titleId) => Title = Context.GetString (titleId);
@@ -128,27 +124,12 @@ namespace Android.App
 			buttons [(DialogButtonType) whichButton] = b;
 		}
 
-		internal void SetItems (string [] items, EventHandler<DialogClickEventArgs> handler)
-		{
-			Items = items;
-			for (int i = 0; i < items.Length; i++) {
-				int which = i;
-				var row = new Android.Widget.TextView (Context) { Text = items [i] };
-				row.Click += (s, e) => {
-					handler?.Invoke (this, new DialogClickEventArgs (which));
-					Dismiss ();
-				};
-				Content.AddView (row);
-			}
-		}
 
 		public partial class Builder : Java.Lang.Object
 		{
 			readonly Context context;
 			readonly List<Action<AlertDialog>> steps = new List<Action<AlertDialog>> ();
 			bool cancelable = true;
-			EventHandler dismissed;
-			EventHandler cancelled;
 
 			public Builder (Context context) => this.context = context;
 			public Builder (Context context, int themeResId) => this.context = context;
@@ -172,9 +153,6 @@ namespace Android.App
 			public Builder SetView (View view) => Step (d => d.SetView (view));
 			public Builder SetView (int layoutResId) => Step (d => d.SetView (LayoutInflater.From (context).Inflate (layoutResId, null)));
 			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
-			public Builder SetItems (string [] items, EventHandler<DialogClickEventArgs> handler) => Step (d => d.SetItems (items, handler));
-			public Builder SetOnDismissListener (IDialogInterfaceOnDismissListener listener) { dismissed += (s, e) => listener.OnDismiss ((IDialogInterface) s); return this; }
-			public Builder SetOnCancelListener (IDialogInterfaceOnCancelListener listener) { cancelled += (s, e) => listener.OnCancel ((IDialogInterface) s); return this; }
 
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) => Step (d => d.SetButton ((int) DialogButtonType.Positive, text, handler));
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (Text (textId), handler);
@@ -196,10 +174,6 @@ namespace Android.App
 				foreach (var s in steps)
 					s (d);
 				d.SetCancelable (cancelable);
-				if (dismissed != null)
-					d.DismissEvent += dismissed;
-				if (cancelled != null)
-					d.CancelEvent += cancelled;
 				return d;
 			}
 

@@ -85,7 +85,6 @@ namespace Android.Content.Res
 		public static Resources System { get; } = new Resources (null);
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
 		public AssetManager Assets => new AssetManager (this);
-		public Configuration Configuration { get; } = new Configuration ();
 
 		IEnumerable<ResourceTable> Tables => ResourceTable.Search (assembly);
 
@@ -146,9 +145,6 @@ namespace Android.Content.Res
 		public string GetString (int id) => Text (Value (id)) ?? throw new NotFoundException ("String resource ID #0x" + id.ToString ("x"));
 		public string GetString (int id, params Java.Lang.Object [] formatArgs) => Java.Lang.String.Format (GetString (id), formatArgs);
 		public Java.Lang.ICharSequence GetText (int id) => new Java.Lang.String (GetString (id));
-		public string [] GetStringArray (int id) => Value (id)?.Elements ("item").Select (Text).ToArray () ?? throw new NotFoundException ("Array resource ID #0x" + id.ToString ("x"));
-		public int GetInteger (int id) => int.Parse (Value (id)?.Value ?? throw new NotFoundException ("Integer resource ID #0x" + id.ToString ("x")));
-		public bool GetBoolean (int id) => bool.Parse (Value (id)?.Value ?? "false");
 
 		public int GetColor (int id, Theme theme)
 		{
@@ -161,8 +157,6 @@ namespace Android.Content.Res
 			int id = Resolve (name, defType ?? "id");
 			return id == -1 ? 0 : id;
 		}
-
-		public string GetResourceEntryName (int id) => Lookup (id)?.name ?? throw new NotFoundException ("Unable to find resource ID #0x" + id.ToString ("x"));
 
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id, Theme theme)
 			=> Lookup (id) is { } n ? new Android.Graphics.Drawables.Drawable { ResourceName = n.type + "/" + n.name }
@@ -184,12 +178,6 @@ namespace Android.Content.Res
 		{
 			public NotFoundException (string message) : base (message) { }
 		}
-	}
-
-	[Register ("android/content/res/Configuration", DoNotGenerateAcw = true)]
-	public partial class Configuration : Java.Lang.Object
-	{
-		public float FontScale { get; set; } = 1;
 	}
 
 	[Register ("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
@@ -220,8 +208,6 @@ namespace Android.Content.Res
 		public Java.Lang.ICharSequence GetText (int index) => GetString (index) is string s ? new Java.Lang.String (s) : null;
 		public bool GetBoolean (int index, bool defValue) => Raw (index) is string s ? s == "true" : defValue;
 		public int GetInt (int index, int defValue) => int.TryParse (Raw (index), out var v) ? v : defValue;
-		public int GetInteger (int index, int defValue) => GetInt (index, defValue);
-		public float GetDimension (int index, float defValue) => Raw (index) is string s && float.TryParse (new string (s.TakeWhile (c => char.IsDigit (c) || c == '.').ToArray ()), out var v) ? v : defValue;
 
 		public int GetResourceId (int index, int defValue)
 		{

@@ -100,7 +100,12 @@ namespace Android.Content
 	public partial class Intent : Java.Lang.Object
 	{
 		public Intent () { }
+		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+
 		public Intent (string action) => Action = action;
+		public Intent (string action, Android.Net.Uri uri) : this (action) => Data = uri;
 		public Intent (Context packageContext, Type type) => SetClass (packageContext, type);
 		public Intent (Intent o)
 		{
@@ -155,19 +160,10 @@ namespace Android.Content
 		public Intent PutExtra (string name, int value) { Put ().PutInt (name, value); return this; }
 		public Intent PutExtra (string name, long value) { Put ().PutLong (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { Put ().PutBoolean (name, value); return this; }
-		public Intent PutExtra (string name, double value) { Put ().PutDouble (name, value); return this; }
-		public Intent PutExtra (string name, Bundle value) { Put ().PutBundle (name, value); return this; }
-		public Intent PutExtras (Bundle extras) { Put ().PutAll (extras); return this; }
-		public Intent PutStringArrayListExtra (string name, IList<string> value) { Put ().PutStringArrayList (name, value); return this; }
 
-		public bool HasExtra (string name) => Extras?.ContainsKey (name) == true;
 		public string GetStringExtra (string name) => Extras?.GetString (name);
 		public int GetIntExtra (string name, int defaultValue) => Extras == null ? defaultValue : Extras.GetInt (name, defaultValue);
-		public long GetLongExtra (string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong (name, defaultValue);
 		public bool GetBooleanExtra (string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean (name, defaultValue);
-		public Bundle GetBundleExtra (string name) => Extras?.GetBundle (name);
-		public IList<string> GetStringArrayListExtra (string name) => Extras?.GetStringArrayList (name);
-		public void RemoveExtra (string name) => Extras?.Remove (name);
 	}
 }
 

@@ -11,11 +11,7 @@ namespace Android.Content
 	{
 		public const string ClipboardService = "clipboard";
 		public const string InputMethodService = "input_method";
-		public const string WindowService = "window";
-		public const string AccountService = "account";
-		public const string TelephonySubscriptionService = "telephony_subscription_service";
 		public const string LayoutInflaterService = "layout_inflater";
-		public const string ConnectivityService = "connectivity";
 
 		Android.Content.Res.Resources resources;
 		/// <summary>The resources of the assembly this context's class lives in.</summary>
@@ -26,13 +22,14 @@ namespace Android.Content
 		public string GetString (int resId) => Resources.GetString (resId);
 		public string GetString (int resId, params Java.Lang.Object [] formatArgs) => Resources.GetString (resId, formatArgs);
 		public Java.Lang.ICharSequence GetText (int resId) => Resources.GetText (resId);
-		public string GetTextFormatted (int resId) => Resources.GetString (resId);
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) => Resources.GetDrawable (id);
 		public int GetColor (int id) => Resources.GetColor (id, null);
 
 		public Android.Content.Res.TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int [] attrs) => Theme.ObtainStyledAttributes (set, attrs);
 		public Android.Content.Res.TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int [] attrs, int defStyleAttr, int defStyleRes)
 			=> Theme.ObtainStyledAttributes (set, attrs);
+
+		public Android.OS.Looper MainLooper => Android.OS.Looper.MainLooper;
 
 		public virtual void StartActivity (Intent intent) => Android.App.AndroidHost.Start (this, intent, -1);
 		public void StartActivity (Type type) => StartActivity (new Intent (this, type));
@@ -76,7 +73,6 @@ namespace Android.Content
 
 		public Java.IO.File FilesDir => Folder ("files");
 		public Java.IO.File CacheDir => Folder ("cache");
-		public Java.IO.File GetExternalFilesDir (string type) => Folder ("external");
 
 		public ContentResolver ContentResolver { get; } = new ContentResolver ();
 		public Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager (this);
@@ -92,7 +88,6 @@ namespace Android.Content
 		int GetInt (string key, int defValue);
 		long GetLong (string key, long defValue);
 		bool GetBoolean (string key, bool defValue);
-		float GetFloat (string key, float defValue);
 		IDictionary<string, object> All { get; }
 	}
 
@@ -103,7 +98,6 @@ namespace Android.Content
 		ISharedPreferencesEditor PutInt (string key, int value);
 		ISharedPreferencesEditor PutLong (string key, long value);
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
-		ISharedPreferencesEditor PutFloat (string key, float value);
 		ISharedPreferencesEditor Remove (string key);
 		ISharedPreferencesEditor Clear ();
 		bool Commit ();
@@ -127,7 +121,6 @@ namespace Android.Content
 		public int GetInt (string key, int defValue) => Get (key, defValue);
 		public long GetLong (string key, long defValue) => Get (key, defValue);
 		public bool GetBoolean (string key, bool defValue) => Get (key, defValue);
-		public float GetFloat (string key, float defValue) => Get (key, defValue);
 		public ISharedPreferencesEditor Edit () => new Editor (this);
 
 		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
@@ -151,7 +144,6 @@ namespace Android.Content
 			public ISharedPreferencesEditor PutInt (string key, int value) => Put (key, value);
 			public ISharedPreferencesEditor PutLong (string key, long value) => Put (key, value);
 			public ISharedPreferencesEditor PutBoolean (string key, bool value) => Put (key, value);
-			public ISharedPreferencesEditor PutFloat (string key, float value) => Put (key, value);
 			public ISharedPreferencesEditor Remove (string key) => Put (key, null);
 
 			public ISharedPreferencesEditor Clear ()
@@ -178,7 +170,6 @@ namespace Android.Content
 	public partial class ClipboardManager : Java.Lang.Object
 	{
 		public ClipData PrimaryClip { get; set; }
-		public bool HasPrimaryClip => PrimaryClip != null;
 	}
 
 	[Register ("android/content/ClipData", DoNotGenerateAcw = true)]
@@ -193,7 +184,6 @@ namespace Android.Content
 			return c;
 		}
 
-		public int ItemCount => items.Count;
 		public Item GetItemAt (int index) => items [index];
 
 		public partial class Item : Java.Lang.Object
@@ -234,15 +224,11 @@ namespace Android.Content.PM
 {
 	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, SensorPortrait = 7, FullSensor = 10, Locked = 14 }
 
-	[Flags]
-	public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32, UiMode = 512 }
-
 	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
 	public partial class PackageInfo : Java.Lang.Object
 	{
 		public string PackageName { get; set; }
 		public string VersionName { get; set; }
-		public long LongVersionCode { get; set; }
 	}
 
 	[Register ("android/content/pm/ApplicationInfo", DoNotGenerateAcw = true)]
@@ -264,7 +250,6 @@ namespace Android.Content.PM
 
 		public PackageInfo GetPackageInfo (string packageName, int flags) => GetPackageInfo (packageName, PackageInfoFlags.Of (flags));
 
-		public Intent GetLaunchIntentForPackage (string packageName) => null;
 
 		public sealed partial class PackageInfoFlags : Java.Lang.Object
 		{

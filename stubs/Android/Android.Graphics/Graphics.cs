@@ -55,35 +55,16 @@ namespace Android.Graphics
 		public PaintFlags Flags { get; set; }
 		public Color Color { get; set; }
 		public float TextSize { get; set; } = 12;
-		public bool AntiAlias { get; set; }
-		public Typeface Typeface { get; set; }
 		public Xfermode Xfermode { get; private set; }
 		public Xfermode SetXfermode (Xfermode xfermode) => Xfermode = xfermode;
-		public void SetStyle (Style style) { }
 
 		/// <summary>An estimate: half the text size for a narrow character, the text size for a wide one.</summary>
 		public float MeasureText (string text) => (text ?? "").Sum (c => c < 0x100 || (c >= 0xFF61 && c <= 0xFF9F) ? TextSize / 2 : TextSize);
 
-		public void GetTextBounds (string text, int start, int end, Rect bounds)
-		{
-			bounds.Set (0, 0, (int) MeasureText (text.Substring (start, end - start)), (int) TextSize);
-		}
-
-		public enum Style { Fill = 0, Stroke = 1, FillAndStroke = 2 }
 	}
 
 	[Register ("android/text/TextPaint", DoNotGenerateAcw = true)]
 	public partial class TextPaint : Paint { }
-
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
-
-	[Register ("android/graphics/Typeface", DoNotGenerateAcw = true)]
-	public partial class Typeface : Java.Lang.Object
-	{
-		public static Typeface Default { get; } = new Typeface ();
-		public static Typeface DefaultBold { get; } = new Typeface ();
-		public static Typeface Create (Typeface family, TypefaceStyle style) => new Typeface ();
-	}
 
 	[Register ("android/graphics/Xfermode", DoNotGenerateAcw = true)]
 	public partial class Xfermode : Java.Lang.Object { }
@@ -140,23 +121,6 @@ namespace Android.Graphics
 		}
 	}
 
-	[Register ("android/graphics/RectF", DoNotGenerateAcw = true)]
-	public partial class RectF : Java.Lang.Object
-	{
-		public RectF (float left, float top, float right, float bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
-
-		public float Left { get; set; }
-		public float Top { get; set; }
-		public float Right { get; set; }
-		public float Bottom { get; set; }
-	}
-
 	[Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
 	public partial class Canvas : Java.Lang.Object
 	{
@@ -171,11 +135,7 @@ namespace Android.Graphics
 		public int Height { get; }
 		public void DrawRect (Rect r, Paint paint) { }
 		public void DrawRect (float left, float top, float right, float bottom, Paint paint) { }
-		public void DrawRoundRect (RectF rect, float rx, float ry, Paint paint) { }
 		public void DrawRoundRect (float left, float top, float right, float bottom, float rx, float ry, Paint paint) { }
-		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) { }
-		public void DrawColor (Color color) { }
-		public void DrawColor (Color color, PorterDuff.Mode mode) { }
 	}
 
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
@@ -195,7 +155,6 @@ namespace Android.Graphics
 		public bool IsRecycled { get; private set; }
 		public void Recycle () => IsRecycled = true;
 
-		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap (width, height, Array.Empty<byte> ());
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap (dstWidth, dstHeight, src.Data);
 
 		/// <summary>Writes the bytes the bitmap came from (no re-encoding here).</summary>
@@ -205,19 +164,11 @@ namespace Android.Graphics
 			return true;
 		}
 
-		public Task<bool> CompressAsync (CompressFormat format, int quality, Stream stream) => Task.FromResult (Compress (format, quality, stream));
 
 		public sealed partial class CompressFormat : Java.Lang.Object
 		{
 			CompressFormat () { }
 			public static CompressFormat Jpeg { get; } = new CompressFormat ();
-			public static CompressFormat Png { get; } = new CompressFormat ();
-		}
-
-		public sealed partial class Config : Java.Lang.Object
-		{
-			Config () { }
-			public static Config Argb8888 { get; } = new Config ();
 		}
 	}
 
@@ -255,12 +206,7 @@ namespace Android.Graphics.Drawables
 		/// <summary>The resource it was loaded from ("drawable/name"), if any.</summary>
 		public string ResourceName { get; internal set; }
 		public Rect Bounds { get; set; } = new Rect (0, 0, 72, 72);
-		public int IntrinsicWidth => Bounds.Width ();
-		public int IntrinsicHeight => Bounds.Height ();
-		public void SetBounds (int left, int top, int right, int bottom) => Bounds = new Rect (left, top, right, bottom);
 		public void SetColorFilter (Color color, PorterDuff.Mode mode) { }
-		public void SetTint (int tintColor) { }
-		public Drawable Mutate () => this;
 	}
 
 	[Register ("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]

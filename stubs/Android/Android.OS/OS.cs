@@ -24,7 +24,6 @@ namespace Android.OS
 	public sealed partial class Looper : Java.Lang.Object
 	{
 		public static Looper MainLooper { get; } = new Looper ();
-		public static Looper MyLooper () => MainLooper;
 	}
 
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
@@ -92,7 +91,6 @@ namespace Android.OS
 					values [kv.Key] = kv.Value;
 		}
 
-		public ICollection<string> KeySet () => values.Keys;
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 		public object Get (string key) => values.TryGetValue (key, out var v) ? v : null;
 		public void Remove (string key) => values.Remove (key);
@@ -108,11 +106,6 @@ namespace Android.OS
 		public void PutInt (string key, int value) => values [key] = value;
 		public void PutLong (string key, long value) => values [key] = value;
 		public void PutBoolean (string key, bool value) => values [key] = value;
-		public void PutDouble (string key, double value) => values [key] = value;
-		public void PutBundle (string key, Bundle value) => values [key] = value;
-		public void PutStringArrayList (string key, IList<string> value) => values [key] = value;
-		public void PutSerializable (string key, Java.IO.ISerializable value) => values [key] = value;
-		public void PutParcelable (string key, IParcelable value) => values [key] = value;
 
 		public string GetString (string key) => Value<string> (key, null);
 		public string GetString (string key, string defaultValue) => Value (key, defaultValue);
@@ -122,11 +115,6 @@ namespace Android.OS
 		public long GetLong (string key, long defaultValue) => Value (key, defaultValue);
 		public bool GetBoolean (string key) => Value (key, false);
 		public bool GetBoolean (string key, bool defaultValue) => Value (key, defaultValue);
-		public double GetDouble (string key) => Value (key, 0d);
-		public Bundle GetBundle (string key) => Value<Bundle> (key, null);
-		public IList<string> GetStringArrayList (string key) => Value<IList<string>> (key, null);
-		public Java.IO.ISerializable GetSerializable (string key) => Value<Java.IO.ISerializable> (key, null);
-		public Java.Lang.Object GetParcelable (string key) => Value<Java.Lang.Object> (key, null);
 	}
 
 	public enum BuildVersionCodes
@@ -138,7 +126,6 @@ namespace Android.OS
 	public static partial class Build
 	{
 		public static string Model => "stand-in";
-		public static string Manufacturer => "stand-in";
 
 		public static partial class VERSION
 		{

@@ -28,7 +28,6 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -110,7 +109,6 @@ namespace Android.Runtime
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHost.CallById (jobject, jmethod, parms);
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => JniHost.As<bool> (JniHost.CallById (jobject, jmethod, null));
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHost.As<bool> (JniHost.CallById (jobject, jmethod, parms));
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => JniHost.As<int> (JniHost.CallById (jobject, jmethod, null));
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => JniHost.ToHandle (JniHost.CallById (jobject, jmethod, null));
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHost.ToHandle (JniHost.CallById (jobject, jmethod, parms));
 

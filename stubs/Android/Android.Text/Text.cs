@@ -77,32 +77,12 @@ namespace Android.Text
 		public IEditable Editable { get; }
 	}
 
-	[Register ("android/text/InputFilter", DoNotGenerateAcw = true)]
-	public partial interface IInputFilter : IJavaObject { }
-
-	public static partial class TextUtils
-	{
-		public static bool IsEmpty (string str) => string.IsNullOrEmpty (str);
-	}
-
-	public static partial class Html
-	{
-		/// <summary>The text of the HTML with its tags taken out.</summary>
-		public static ISpanned FromHtml (string source, FromHtmlOptions flags)
-			=> new SpannableString (System.Net.WebUtility.HtmlDecode (System.Text.RegularExpressions.Regex.Replace (
-				System.Text.RegularExpressions.Regex.Replace (source ?? "", "<br\\s*/?>", "\n"), "<[^>]+>", "")));
-	}
-
-	public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }
 }
 
 namespace Android.Text.Method
 {
 	[Register ("android/text/method/TransformationMethod", DoNotGenerateAcw = true)]
 	public partial interface ITransformationMethod : IJavaObject { }
-
-	[Register ("android/text/method/MovementMethod", DoNotGenerateAcw = true)]
-	public partial interface IMovementMethod : IJavaObject { }
 
 	[Register ("android/text/method/PasswordTransformationMethod", DoNotGenerateAcw = true)]
 	public partial class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
@@ -116,11 +96,6 @@ namespace Android.Text.Method
 		public static HideReturnsTransformationMethod Instance { get; } = new HideReturnsTransformationMethod ();
 	}
 
-	[Register ("android/text/method/LinkMovementMethod", DoNotGenerateAcw = true)]
-	public partial class LinkMovementMethod : Java.Lang.Object, IMovementMethod
-	{
-		public static LinkMovementMethod Instance { get; } = new LinkMovementMethod ();
-	}
 }
 
 namespace Android.Text.Style
@@ -136,10 +111,8 @@ namespace Android.Views.InputMethods
 	[Register ("android/view/inputmethod/InputMethodManager", DoNotGenerateAcw = true)]
 	public partial class InputMethodManager : Java.Lang.Object
 	{
-		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
 	}
 
-	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
 }
 
 namespace Android.Animation
@@ -161,8 +134,8 @@ namespace Android.Animation
 		public int RepeatCount { get; set; }
 		public ObjectAnimator SetDuration (long duration) => this;
 		public void SetInterpolator (ITimeInterpolator value) { }
-		public bool IsPaused { get; private set; }
-		public void Pause () => IsPaused = true;
+		public void Pause () { }
+
 		public void Start ()
 		{
 			if (values?.Length > 0)

@@ -17,8 +17,6 @@ namespace Android.Util
 		public float Density { get; set; } = 3;
 		public float ScaledDensity { get; set; } = 3;
 		public int WidthPixels { get; set; } = 1080;
-		public int HeightPixels { get; set; } = 1920;
-		public int DensityDpi { get; set; } = 480;
 	}
 
 	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
@@ -29,9 +27,6 @@ namespace Android.Util
 		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics) => unit switch {
 			ComplexUnitType.Dip => value * metrics.Density,
 			ComplexUnitType.Sp => value * metrics.ScaledDensity,
-			ComplexUnitType.Pt => value * metrics.DensityDpi / 72f,
-			ComplexUnitType.In => value * metrics.DensityDpi,
-			ComplexUnitType.Mm => value * metrics.DensityDpi / 25.4f,
 			_ => value,
 		};
 
@@ -73,11 +68,6 @@ namespace Android.Util
 			return s;
 		}
 
-		public static byte [] Decode (string str, Base64Flags flags)
-		{
-			var s = new string (str.Where (c => !char.IsWhiteSpace (c)).ToArray ()).Replace ('-', '+').Replace ('_', '/');
-			return Convert.FromBase64String (s.PadRight ((s.Length + 3) / 4 * 4, '='));
-		}
 	}
 
 	[Register ("android/util/AndroidRuntimeException", DoNotGenerateAcw = true)]

@@ -35,14 +35,11 @@ namespace Android.Views
 		public bool Clickable { get; set; }
 		public bool LongClickable { get; set; }
 		public bool Focusable { get; set; } = true;
-		public bool FocusableInTouchMode { get; set; }
 		public bool Selected { get; set; }
 		public bool Activated { get; set; }
 		public float Alpha { get; set; } = 1;
 		public float TranslationX { get; set; }
 		public float TranslationY { get; set; }
-		public float ScaleX { get; set; } = 1;
-		public float ScaleY { get; set; } = 1;
 		public int Left { get; set; }
 		public int Top { get; set; }
 		public int Right { get; set; }
@@ -61,12 +58,9 @@ namespace Android.Views
 		public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver ();
 		public bool IsAttachedToWindow { get; internal set; }
 		public bool HasFocus { get; private set; }
-		public string ContentDescription { get; set; }
 
 		public float GetX () => Left + TranslationX;
 		public float GetY () => Top + TranslationY;
-		public void SetX (float x) => TranslationX = x - Left;
-		public void SetY (float y) => TranslationY = y - Top;
 
 		public void SetPadding (int left, int top, int right, int bottom)
 		{
@@ -78,13 +72,9 @@ namespace Android.Views
 
 		public void SetBackgroundColor (Android.Graphics.Color color) => Background = new Android.Graphics.Drawables.ColorDrawable (color);
 		public void SetBackgroundResource (int resid) => Background = Context?.GetDrawable (resid);
-		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) => Background = d;
 		public void SetLayerType (LayerType layerType, Android.Graphics.Paint paint) { }
 		public virtual bool RequestFocus () => HasFocus = Focusable && Enabled;
-		public void ClearFocus () => HasFocus = false;
 		public void Invalidate () { }
-		public void RequestLayout () { }
-		public void PostInvalidate () { }
 
 		public bool Post (Action action)
 		{
@@ -155,13 +145,6 @@ namespace Android.Views
 			return handled;
 		}
 
-		public virtual bool PerformLongClick ()
-		{
-			var e = new LongClickEventArgs (true);
-			LongClick?.Invoke (this, e);
-			return LongClick != null && e.Handled;
-		}
-
 		/// <summary>A touch reaches the touch listener, then the Touch handlers; an unhandled ACTION_UP clicks.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
@@ -194,7 +177,6 @@ namespace Android.Views
 
 		public T FindViewById<T> (int id) where T : View => (T) Find (id, typeof (T));
 
-		public View FindViewWithTag (Java.Lang.Object tag) => Descendants ().FirstOrDefault (v => Equals (v.Tag, tag));
 
 		/// <summary>This view and every view under it, depth first.</summary>
 		public IEnumerable<View> Descendants ()
@@ -400,8 +382,6 @@ namespace Android.Views
 
 		public partial class LayoutParams : Java.Lang.Object
 		{
-			public const int MatchParent = -1;
-			public const int WrapContent = -2;
 			public LayoutParams (int width, int height)
 			{
 				Width = width;
@@ -453,7 +433,6 @@ namespace Android.Views
 		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
 		public ViewPropertyAnimator TranslationX (float value) { view.TranslationX = value; return this; }
 		public ViewPropertyAnimator SetDuration (long duration) => this;
-		public ViewPropertyAnimator SetStartDelay (long delay) => this;
 		public ViewPropertyAnimator SetInterpolator (Android.Animation.ITimeInterpolator value) => this;
 
 		public ViewPropertyAnimator WithEndAction (Java.Lang.IRunnable runnable) { end = runnable.Run; return this; }
@@ -474,16 +453,11 @@ namespace Android.Views
 	[Register ("android/view/MotionEvent", DoNotGenerateAcw = true)]
 	public sealed partial class MotionEvent : Java.Lang.Object
 	{
-		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
-			=> new MotionEvent { Action = action, RawX = x, RawY = y, X = x, Y = y };
-
 		public MotionEventActions Action { get; private set; }
 		public float RawX { get; private set; }
-		public float RawY { get; private set; }
 		public float X { get; private set; }
 		public float Y { get; private set; }
 		public float GetX () => X;
-		public float GetY () => Y;
 	}
 
 	public enum Keycode { Unknown = 0, Back = 4, Enter = 66, Del = 67, Menu = 82 }
@@ -511,6 +485,7 @@ namespace Android.Views
 		Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112, Fill = 119,
 	}
 
+
 	[Flags]
-	public enum SoftInput { StateUnspecified = 0, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48, StateHidden = 2, StateAlwaysHidden = 3 }
+	public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
 }

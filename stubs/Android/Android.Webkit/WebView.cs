@@ -39,12 +39,6 @@ namespace Android.Webkit
 		public void LoadUrl (string url, IDictionary<string, string> additionalHttpHeaders) => Load (url);
 		public void PostUrl (string url, byte [] postData) => Load (url);
 
-		public void LoadData (string data, string mimeType, string encoding)
-		{
-			Data = data;
-			Load ("data:" + mimeType);
-		}
-
 		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
 		{
 			Data = data;
@@ -53,10 +47,6 @@ namespace Android.Webkit
 
 		public void EvaluateJavascript (string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue (new Java.Lang.String ("null"));
 		public void ClearCache (bool includeDiskFiles) { }
-		public void ClearHistory () { }
-		public bool CanGoBack () => false;
-		public void GoBack () { }
-		public void StopLoading () { }
 		public void Destroy () => IsDestroyed = true;
 	}
 
@@ -64,15 +54,9 @@ namespace Android.Webkit
 	public partial class WebSettings : Java.Lang.Object
 	{
 		public bool JavaScriptEnabled { get; set; }
-		public bool DomStorageEnabled { get; set; }
-		public bool UseWideViewPort { get; set; }
-		public bool LoadWithOverviewMode { get; set; }
-		public bool BuiltInZoomControls { get; set; }
 		public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android 14; stand-in) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Mobile Safari/537.36";
-		public CacheModes CacheMode { get; set; }
 	}
 
-	public enum CacheModes { Default = -1, NoCache = 2, CacheElseNetwork = 1 }
 
 	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
 	public partial class WebViewClient : Java.Lang.Object
@@ -115,7 +99,6 @@ namespace Android.Webkit
 	public partial class SslErrorHandler : Java.Lang.Object
 	{
 		public bool Proceeded { get; private set; }
-		public void Proceed () => Proceeded = true;
 		public void Cancel () => Proceeded = false;
 	}
 
@@ -135,8 +118,6 @@ namespace Android.Net.Http
 	public partial class SslError : Java.Lang.Object
 	{
 		public string Url { get; set; }
-		public SslErrorType PrimaryError { get; set; }
 	}
 
-	public enum SslErrorType { Notyetvalid = 0, Expired = 1, Idmismatch = 2, Untrusted = 3, DateInvalid = 4, Invalid = 5 }
 }

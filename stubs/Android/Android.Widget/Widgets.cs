@@ -51,18 +51,12 @@ namespace Android.Widget
 		public Android.Graphics.TextPaint Paint => new Android.Graphics.TextPaint { TextSize = TextSize * (Resources?.DisplayMetrics.ScaledDensity ?? 1) };
 		public void SetAllCaps (bool allCaps) => AllCaps = allCaps;
 		public float TextSize { get; set; } = 14;
-		public Android.Graphics.Typeface Typeface { get; set; }
-		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public int Length () => text.Length;
 
 		public event EventHandler<Android.Text.TextChangedEventArgs> BeforeTextChanged;
 		public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
 		public event EventHandler<Android.Text.AfterTextChangedEventArgs> AfterTextChanged;
-		public event EventHandler<EditorActionEventArgs> EditorAction;
 
-		readonly List<Android.Text.ITextWatcher> watchers = new List<Android.Text.ITextWatcher> ();
-		public void AddTextChangedListener (Android.Text.ITextWatcher watcher) => watchers.Add (watcher);
-		public void RemoveTextChangedListener (Android.Text.ITextWatcher watcher) => watchers.Remove (watcher);
 
 		public void SetText (string value)
 		{
@@ -71,16 +65,10 @@ namespace Android.Widget
 			if (old == value)
 				return;
 			BeforeTextChanged?.Invoke (this, new Android.Text.TextChangedEventArgs (new Java.Lang.String (old), 0, old.Length, value.Length));
-			foreach (var w in watchers.ToList ())
-				w.BeforeTextChanged (new Java.Lang.String (old), 0, old.Length, value.Length);
 			text = value;
 			TextChanged?.Invoke (this, new Android.Text.TextChangedEventArgs (new Java.Lang.String (value), 0, old.Length, value.Length));
-			foreach (var w in watchers.ToList ())
-				w.OnTextChanged (new Java.Lang.String (value), 0, old.Length, value.Length);
 			var editable = new Android.Text.SpannableStringBuilder (value);
 			AfterTextChanged?.Invoke (this, new Android.Text.AfterTextChangedEventArgs (editable));
-			foreach (var w in watchers.ToList ())
-				w.AfterTextChanged (editable);
 		}
 
 		public void SetText (int resid) => SetText (Context.GetString (resid));
@@ -90,8 +78,6 @@ namespace Android.Widget
 		public void SetTextColor (Android.Content.Res.ColorStateList colors) => CurrentTextColor = new Android.Graphics.Color (colors.DefaultColor);
 		public void SetTextSize (ComplexUnitType unit, float size) => TextSize = size;
 		public void SetMaxLines (int maxLines) => MaxLines = maxLines;
-		public void SetTypeface (Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) => Typeface = tf;
-		public void SetTextAppearance (int resId) { }
 
 		readonly Android.Graphics.Drawables.Drawable [] compound = new Android.Graphics.Drawables.Drawable [4];
 		public Android.Graphics.Drawables.Drawable [] GetCompoundDrawables () => compound;
@@ -110,29 +96,9 @@ namespace Android.Widget
 
 		Android.Graphics.Drawables.Drawable Draw (int id) => id == 0 ? null : Context.GetDrawable (id);
 
-		/// <summary>What pressing the keyboard's action key does.</summary>
-		public bool OnEditorAction (Android.Views.InputMethods.ImeAction action)
-		{
-			var e = new EditorActionEventArgs (false, action, null);
-			EditorAction?.Invoke (this, e);
-			return e.Handled;
-		}
 
 		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
 
-		public partial class EditorActionEventArgs : EventArgs
-		{
-			public EditorActionEventArgs (bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e)
-			{
-				Handled = handled;
-				ActionId = actionId;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
-			public Android.Views.InputMethods.ImeAction ActionId { get; }
-			public KeyEvent Event { get; }
-		}
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
@@ -145,7 +111,6 @@ namespace Android.Widget
 
 		public int SelectionStart { get; private set; }
 		public void SetSelection (int index) => SelectionStart = index;
-		public void SelectAll () => SelectionStart = 0;
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
@@ -244,6 +209,7 @@ namespace Android.Widget
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs)
 			=> Orientation = attrs?.GetAttributeValue (null, "orientation") == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
 		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
+		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Orientation Orientation { get; set; }
@@ -284,13 +250,6 @@ namespace Android.Widget
 		}
 	}
 
-	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
-	public partial class RelativeLayout : ViewGroup
-	{
-		public RelativeLayout (Context context) : base (context) { }
-		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
 
 	[Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]
 	public partial class ScrollView : FrameLayout
@@ -301,10 +260,8 @@ namespace Android.Widget
 
 		public int ScrollY { get; private set; }
 		public void ScrollTo (int x, int y) => ScrollY = y;
-		public void FullScroll (FocusSearchDirection direction) { }
 	}
 
-	public enum FocusSearchDirection { Up = 33, Down = 130 }
 
 	[Register ("android/widget/RadioGroup", DoNotGenerateAcw = true)]
 	public partial class RadioGroup : LinearLayout
@@ -372,9 +329,9 @@ namespace Android.Widget
 
 		public void SetImageResource (int resId) => ImageResource = resId;
 		public void SetImageBitmap (Android.Graphics.Bitmap bm) => ImageBitmap = bm;
-		public void SetImageDrawable (Android.Graphics.Drawables.Drawable drawable) => Drawable = drawable;
 		public void SetColorFilter (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) => ColorFilter = new Android.Graphics.ColorFilter ();
 		public void SetColorFilter (Android.Graphics.Color color) => ColorFilter = new Android.Graphics.ColorFilter ();
+		public void SetColorFilter (Android.Graphics.ColorFilter cf) => ColorFilter = cf;
 		public void ClearColorFilter () => ColorFilter = null;
 	}
 
@@ -409,7 +366,6 @@ namespace Android.Widget
 		public int MaxValue { get; set; }
 		public bool WrapSelectorWheel { get; set; }
 		public DescendantFocusability DescendantFocusability { get; set; }
-		public string [] GetDisplayedValues () => displayed;
 		string [] displayed;
 		public void SetDisplayedValues (string [] displayedValues) => displayed = displayedValues;
 		public event EventHandler<ValueChangeEventArgs> ValueChanged;
@@ -472,14 +428,6 @@ namespace Android.Widget
 		public int Minute { get; set; }
 	}
 
-	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
-	public partial class ProgressBar : View
-	{
-		public ProgressBar (Context context) : base (context) { }
-		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public int Progress { get; set; }
-		public bool Indeterminate { get; set; }
-	}
 
 	public enum ToastLength { Short = 0, Long = 1 }
 
@@ -509,20 +457,14 @@ namespace Android.Widget
 		public string Title { get; set; }
 		public Android.Graphics.Drawables.Drawable NavigationIcon { get; private set; }
 		public Android.Graphics.Color TitleTextColor { get; private set; }
-		public event EventHandler<NavigationClickEventArgs> NavigationOnClick;
+		public event EventHandler NavigationOnClick;
 
 		public void SetNavigationIcon (int resId) => NavigationIcon = resId == 0 ? null : Context.GetDrawable (resId);
 		public void SetNavigationIcon (Android.Graphics.Drawables.Drawable icon) => NavigationIcon = icon;
 		public void SetTitleTextColor (Android.Graphics.Color color) => TitleTextColor = color;
 
 		/// <summary>A tap on the navigation (back) icon.</summary>
-		public void PerformNavigationClick () => NavigationOnClick?.Invoke (this, new NavigationClickEventArgs (this));
-
-		public partial class NavigationClickEventArgs : EventArgs
-		{
-			public NavigationClickEventArgs (View view) => View = view;
-			public View View { get; }
-		}
+		public void PerformNavigationClick () => NavigationOnClick?.Invoke (this, EventArgs.Empty);
 	}
 
 }

@@ -31,11 +31,9 @@ namespace AndroidX.Fragment.App
 		public FragmentActivity Activity => ParentFragmentManager?.Host;
 		public Context Context => Activity;
 		public FragmentManager ParentFragmentManager { get; internal set; }
-		public FragmentManager FragmentManager => ParentFragmentManager;
 		public View View { get; internal set; }
 		public string Tag { get; internal set; }
 		public int ContainerId { get; internal set; }
-		public bool IsAdded => ParentFragmentManager != null;
 		public Android.Content.Res.Resources Resources => Activity?.Resources;
 		public string GetString (int resId) => Activity.GetString (resId);
 		public LayoutInflater LayoutInflater => LayoutInflater.From (Activity);
@@ -74,7 +72,6 @@ namespace AndroidX.Fragment.App
 				m.BeginTransaction ().Remove (this).Commit ();
 		}
 
-		public void DismissAllowingStateLoss () => Dismiss ();
 	}
 
 	[Register ("androidx/fragment/app/FragmentManager", DoNotGenerateAcw = true)]
@@ -86,10 +83,7 @@ namespace AndroidX.Fragment.App
 		readonly Dictionary<string, Bundle> results = new Dictionary<string, Bundle> ();
 
 		internal FragmentActivity Host { get; }
-		public IList<Fragment> Fragments => fragments.ToList ();
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
-		public Fragment FindFragmentByTag (string tag) => fragments.LastOrDefault (f => f.Tag == tag);
-		public Fragment FindFragmentById (int id) => fragments.LastOrDefault (f => f.ContainerId == id);
 
 		/// <summary>Keeps the result under its key until someone reads it.</summary>
 		public void SetFragmentResult (string requestKey, Bundle result) => results [requestKey] = result;
@@ -181,8 +175,6 @@ namespace AndroidX.Fragment.App
 			return 0;
 		}
 
-		public int CommitAllowingStateLoss () => Commit ();
-		public void CommitNow () => Commit ();
 	}
 }
 
@@ -302,7 +294,6 @@ namespace AndroidX.Lifecycle
 		readonly List<ILifecycleObserver> observers = new List<ILifecycleObserver> ();
 
 		public void AddObserver (ILifecycleObserver observer) => observers.Add (observer);
-		public void RemoveObserver (ILifecycleObserver observer) => observers.Remove (observer);
 
 		internal void Raise (Type eventAttribute)
 		{

@@ -99,25 +99,16 @@ namespace Java.Interop
 			public void InvokeVirtualVoidMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<object> (JniCallKind.Method, id, self, a);
 			public bool InvokeVirtualBooleanMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<bool> (JniCallKind.Method, id, self, a);
 			public sbyte InvokeVirtualSByteMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<sbyte> (JniCallKind.Method, id, self, a);
-			public char InvokeVirtualCharMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<char> (JniCallKind.Method, id, self, a);
-			public short InvokeVirtualInt16Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<short> (JniCallKind.Method, id, self, a);
 			public int InvokeVirtualInt32Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<int> (JniCallKind.Method, id, self, a);
 			public long InvokeVirtualInt64Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<long> (JniCallKind.Method, id, self, a);
-			public float InvokeVirtualSingleMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<float> (JniCallKind.Method, id, self, a);
-			public double InvokeVirtualDoubleMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<double> (JniCallKind.Method, id, self, a);
 			public JniObjectReference InvokeVirtualObjectMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<JniObjectReference> (JniCallKind.Method, id, self, a);
 
 			public void InvokeAbstractVoidMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<object> (JniCallKind.Method, id, self, a);
 			public bool InvokeAbstractBooleanMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<bool> (JniCallKind.Method, id, self, a);
-			public sbyte InvokeAbstractSByteMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<sbyte> (JniCallKind.Method, id, self, a);
-			public int InvokeAbstractInt32Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<int> (JniCallKind.Method, id, self, a);
-			public long InvokeAbstractInt64Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<long> (JniCallKind.Method, id, self, a);
 			public JniObjectReference InvokeAbstractObjectMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<JniObjectReference> (JniCallKind.Method, id, self, a);
 
 			public void InvokeNonvirtualVoidMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<object> (JniCallKind.Method, id, self, a);
 			public bool InvokeNonvirtualBooleanMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<bool> (JniCallKind.Method, id, self, a);
-			public int InvokeNonvirtualInt32Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<int> (JniCallKind.Method, id, self, a);
-			public long InvokeNonvirtualInt64Method (string id, IJavaPeerable self, JniArgumentValues a) => Call<long> (JniCallKind.Method, id, self, a);
 			public JniObjectReference InvokeNonvirtualObjectMethod (string id, IJavaPeerable self, JniArgumentValues a) => Call<JniObjectReference> (JniCallKind.Method, id, self, a);
 		}
 
@@ -130,9 +121,6 @@ namespace Java.Interop
 
 			public void InvokeVoidMethod (string id, JniArgumentValues a) => Call<object> (id, a);
 			public bool InvokeBooleanMethod (string id, JniArgumentValues a) => Call<bool> (id, a);
-			public sbyte InvokeSByteMethod (string id, JniArgumentValues a) => Call<sbyte> (id, a);
-			public int InvokeInt32Method (string id, JniArgumentValues a) => Call<int> (id, a);
-			public long InvokeInt64Method (string id, JniArgumentValues a) => Call<long> (id, a);
 			public JniObjectReference InvokeObjectMethod (string id, JniArgumentValues a) => Call<JniObjectReference> (id, a);
 		}
 
@@ -144,9 +132,7 @@ namespace Java.Interop
 			T Get<T> (string id, IJavaPeerable self) => JniHost.As<T> (JniHost.Field (m, JniCallKind.GetField, id, self, null));
 			void Set (string id, IJavaPeerable self, object value) => JniHost.Field (m, JniCallKind.SetField, id, self, value);
 
-			public bool GetBooleanValue (string id, IJavaPeerable self) => Get<bool> (id, self);
 			public int GetInt32Value (string id, IJavaPeerable self) => Get<int> (id, self);
-			public long GetInt64Value (string id, IJavaPeerable self) => Get<long> (id, self);
 			public JniObjectReference GetObjectValue (string id, IJavaPeerable self) => Get<JniObjectReference> (id, self);
 			public void SetValue (string id, IJavaPeerable self, bool value) => Set (id, self, value);
 			public void SetValue (string id, IJavaPeerable self, int value) => Set (id, self, value);
@@ -162,9 +148,7 @@ namespace Java.Interop
 			T Get<T> (string id) => JniHost.As<T> (JniHost.Field (m, JniCallKind.GetStaticField, id, null, null));
 			void Set (string id, object value) => JniHost.Field (m, JniCallKind.SetStaticField, id, null, value);
 
-			public bool GetBooleanValue (string id) => Get<bool> (id);
 			public int GetInt32Value (string id) => Get<int> (id);
-			public long GetInt64Value (string id) => Get<long> (id);
 			public JniObjectReference GetObjectValue (string id) => Get<JniObjectReference> (id);
 			public void SetValue (string id, bool value) => Set (id, value);
 			public void SetValue (string id, int value) => Set (id, value);

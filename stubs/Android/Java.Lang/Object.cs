@@ -37,6 +37,13 @@ namespace Java.Lang
 
 		public override string ToString () => JniHost.ToJavaString (this, handle) ?? base.ToString ();
 		public static explicit operator string (Object value) => value?.ToString ();
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+		public static implicit operator Object (int value) => new Integer (value);
+		public static implicit operator Object (long value) => new Long (value);
+		public static implicit operator Object (bool value) => new Boolean (value);
+		public static explicit operator int (Object value) => value is Integer i ? i.IntValue () : Convert.ToInt32 (value?.ToString ());
+		public static explicit operator long (Object value) => value is Long l ? l.LongValue () : Convert.ToInt64 (value?.ToString ());
+		public static explicit operator bool (Object value) => value is Boolean b ? b.BooleanValue () : Convert.ToBoolean (value?.ToString ());
 
 		public void Dispose ()
 		{
@@ -238,6 +245,37 @@ namespace Java.IO
 		public string Path => AbsolutePath;
 		public bool Exists () => System.IO.File.Exists (AbsolutePath) || System.IO.Directory.Exists (AbsolutePath);
 		public override string ToString () => AbsolutePath;
+	}
+
+	/// <summary>Writes to the file (created or emptied when opened).</summary>
+	[Android.Runtime.Register ("java/io/FileOutputStream", DoNotGenerateAcw = true)]
+	public partial class FileOutputStream : Java.Lang.Object
+	{
+		readonly System.IO.FileStream stream;
+
+		public FileOutputStream (File file)
+		{
+			try {
+				stream = new System.IO.FileStream (file.AbsolutePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+			} catch (System.IO.IOException e) {
+				throw new FileNotFoundException (file.AbsolutePath + ": " + e.Message);
+			}
+		}
+
+		public void Write (byte [] buffer)
+		{
+			try {
+				stream.Write (buffer, 0, buffer.Length);
+			} catch (System.IO.IOException e) {
+				throw new IOException (e.Message);
+			}
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing)
+				stream.Dispose ();
+		}
 	}
 
 	[Android.Runtime.Register ("java/io/FileNotFoundException", DoNotGenerateAcw = true)]

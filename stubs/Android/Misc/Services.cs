@@ -12,8 +12,6 @@ namespace Android.Gms.Tasks
 	{
 		internal Task (Java.Lang.Object result) => Result = result;
 		public Java.Lang.Object Result { get; }
-		public bool IsComplete => true;
-		public bool IsSuccessful => true;
 	}
 }
 
@@ -63,14 +61,12 @@ namespace WindowsAzure.Messaging
 
 		/// <summary>Registers the device token with its tags and gives the registration back.</summary>
 		public RegistrationDescription Register (string pnsHandle, params string [] tags)
-			=> new RegistrationDescription { RegistrationId = Guid.NewGuid ().ToString (), PNSHandle = pnsHandle, Tags = tags };
+			=> new RegistrationDescription { RegistrationId = Guid.NewGuid ().ToString () };
 	}
 
 	[Register ("com/microsoft/windowsazure/messaging/Registration", DoNotGenerateAcw = true)]
 	public partial class RegistrationDescription : Java.Lang.Object
 	{
 		public string RegistrationId { get; internal set; }
-		public string PNSHandle { get; internal set; }
-		public string [] Tags { get; internal set; }
 	}
 }
