@@ -191,6 +191,9 @@ namespace BRIVAREN.Constants
         /// <summary>
         /// T999 sits after T016 with no members between them.
         /// </summary>
-        T999
+        T999,
+
+        // Codes of the app's own checks: the credit card choice at registration and the pass-purchase notices.
+        POINT_MEMBER_OFF, E_STD_01_010_008, ApplicationError204, ApplicationError207, OverlappingSeasonTicket, ErrorDialogFromDateOfUse2, SpecialFareMessage
     }
 }

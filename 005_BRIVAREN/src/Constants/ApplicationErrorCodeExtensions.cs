@@ -204,6 +204,13 @@ namespace BRIVAREN.Constants {
             case ApplicationErrorCode.T015: return "T015";
             case ApplicationErrorCode.T016: return "T016";
             case ApplicationErrorCode.T999: return "T999";
+            case ApplicationErrorCode.POINT_MEMBER_OFF: return "POINT_MEMBER_OFF";
+            case ApplicationErrorCode.E_STD_01_010_008: return "E_STD_01_010_008";
+            case ApplicationErrorCode.ApplicationError204: return "ApplicationError204";
+            case ApplicationErrorCode.ApplicationError207: return "ApplicationError207";
+            case ApplicationErrorCode.OverlappingSeasonTicket: return "OverlappingSeasonTicket";
+            case ApplicationErrorCode.ErrorDialogFromDateOfUse2: return "ErrorDialogFromDateOfUse2";
+            case ApplicationErrorCode.SpecialFareMessage: return "SpecialFareMessage";
             // The exception message includes the enum value. For an undefined value it prints the
             // number, because that value has no member name.
             default: throw new NotImplementedException($"ApplicationErrorCode.RawValue({code}) not implemented.");
@@ -412,6 +419,13 @@ namespace BRIVAREN.Constants {
             case ApplicationErrorCode.T015: return ErrorMessageCode.M_PASS_14;
             case ApplicationErrorCode.T016: return ErrorMessageCode.M_PASS_16;
             case ApplicationErrorCode.T999: return ErrorMessageCode.M_PASS_99;
+            case ApplicationErrorCode.POINT_MEMBER_OFF: return ErrorMessageCode.M_USER_26;
+            case ApplicationErrorCode.E_STD_01_010_008: return ErrorMessageCode.M_USER_26;
+            case ApplicationErrorCode.ApplicationError204: return ErrorMessageCode.M_PASS_17;
+            case ApplicationErrorCode.ErrorDialogFromDateOfUse2: return ErrorMessageCode.M_PASS_17;
+            case ApplicationErrorCode.ApplicationError207: return ErrorMessageCode.M_PASS_18;
+            case ApplicationErrorCode.OverlappingSeasonTicket: return ErrorMessageCode.M_PASS_18;
+            case ApplicationErrorCode.SpecialFareMessage: return ErrorMessageCode.M_PASS_19;
             // Throws for values that have no case, including integers cast to the enum. Callers
             // that build codes from external data should expect NotImplementedException here.
             default: throw new NotImplementedException($"ApplicationErrorCode.Message({code}) not implemented.");

@@ -182,6 +182,7 @@ namespace BRIVAREN.Constants
         /// M_PASS_15 is not declared. M_PASS_99 comes directly after M_PASS_16.
         /// </summary>
         M_PASS_16,
-        M_PASS_99
+        M_PASS_99,
+        M_USER_26, M_PASS_17, M_PASS_18, M_PASS_19
     }
 }

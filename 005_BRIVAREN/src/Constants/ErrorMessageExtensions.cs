@@ -362,6 +362,14 @@ namespace BRIVAREN.Constants
                     return "M-PASS-16";
                 case ErrorMessageCode.M_PASS_99:
                     return "M-PASS-99";
+                case ErrorMessageCode.M_USER_26:
+                    return "M-USER-26";
+                case ErrorMessageCode.M_PASS_17:
+                    return "M-PASS-17";
+                case ErrorMessageCode.M_PASS_18:
+                    return "M-PASS-18";
+                case ErrorMessageCode.M_PASS_19:
+                    return "M-PASS-19";
 
                 // Reached for any value without a case, including an integer cast to the enum that
                 // matches no member. Callers get NotImplementedException rather than a fallback
@@ -589,6 +597,7 @@ namespace BRIVAREN.Constants
                 case ErrorMessageCode.M_PASS_13:
                 case ErrorMessageCode.M_PASS_14:
                 case ErrorMessageCode.M_PASS_99:
+                case ErrorMessageCode.M_USER_26: case ErrorMessageCode.M_PASS_17: case ErrorMessageCode.M_PASS_18: case ErrorMessageCode.M_PASS_19:
                     // The M-PASS codes listed here get an empty title, so a dialog shows only the
                     // formatted message.
                     return "";
@@ -787,6 +796,7 @@ namespace BRIVAREN.Constants
                 case ErrorMessageCode.M_PASS_14:
                 case ErrorMessageCode.M_PASS_16:
                 case ErrorMessageCode.M_PASS_99:
+                case ErrorMessageCode.M_USER_26: case ErrorMessageCode.M_PASS_17: case ErrorMessageCode.M_PASS_18: case ErrorMessageCode.M_PASS_19:
                     // string.Format runs before Unescape. Placeholder braces are therefore read
                     // from the raw resource text, and a literal brace must be doubled there, or
                     // Format throws FormatException. Unescape then also runs over the inserted

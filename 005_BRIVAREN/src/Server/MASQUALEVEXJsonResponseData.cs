@@ -72,7 +72,8 @@ namespace BRIVAREN.Server
             /// </summary>
             all,            //全項目入力可 = 0
             part,           //一部項目入力可 = 1
-            partWithNameKana//一部項目入力可（フリガナ含む項目） = 2
+            partWithNameKana,//一部項目入力可（フリガナ含む項目） = 2
+            DEFAULT = all, NEWMEDIA = part, CHARGE = partWithNameKana // other spellings that the app's screens use
         }
         public enum Sex
         {
@@ -82,7 +83,9 @@ namespace BRIVAREN.Server
             /// Used as the default when EN_Sex is missing, so an absent value never reads as male
             /// (0).
             /// </summary>
-            unselected =-1  //未選択 = -1
+            unselected =-1,  //未選択 = -1
+            UNDEFINED = 2,  //その他 = 2
+            UNKNOWN = unselected, MALE = male, FEMALE = female // other spellings that the app's screens use
         }
 
         public InputMode EN_InputMode;          //アップグレード時の入力モード：初回顧客情報入力画面の一部項目変更処理にて利用

@@ -70,6 +70,7 @@ namespace BRIVAREN.Util
         public bool UseJSONWallet { get; internal set; }
         public object GetCard { get; internal set; }
         public string MerchantID { get; internal set; }
+        public string CryptoKey { get; internal set; }
         public bool UsePaymentToken { get; internal set; }
         public object PaymentToken { get; internal set; }
         public string MsbVersion { get; internal set; }
@@ -192,6 +193,7 @@ namespace BRIVAREN.Util
             UseJSONWallet = app.UseJSONWallet;
             GetCard = app.GetCard;
             MerchantID = app.MerchantID;
+            CryptoKey = app.CryptoKey;
             UsePaymentToken = app.UsePaymentToken;
             PaymentToken = app.PaymentToken;
             MsbVersion = app.MsbVersion;
@@ -257,6 +259,7 @@ namespace BRIVAREN.Util
             // Kept as a raw JSON token, not converted to a typed value.
             GetCard = json["getCard"] ?? GetCard;
             MerchantID = (string)json["merchantID"] ?? MerchantID;
+            CryptoKey = (string)json["cryptoKey"] ?? CryptoKey;
             UsePaymentToken = (bool?)json["usePaymentToken"] ?? UsePaymentToken;
             PaymentToken = json["paymentToken"] ?? PaymentToken;
             MsbVersion = (string)json["msbVersion"] ?? MsbVersion;

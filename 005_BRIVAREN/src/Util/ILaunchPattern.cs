@@ -67,5 +67,12 @@ namespace BRIVAREN.Util
         /// 【メインメニュー画面】（退会済）
         /// </summary>
         mainUnsubscribed,
+
+        // Launches from a member-registration or upgrade link.
+        memberUpgrade, newMemberRegistration, newRailMemberRegistration, newBusMemberRegistration,
+
+        // Other spellings that the app's screens use.
+        None = unavailable, External = welcome, main = mainRegistered, mainForce = mainNoAvailableCard,
+        mainCharge = mainUnregisteredAnonymous, mainSfSubmit = mainUnregisteredPersonalized, mainReauth = mainUnsubscribed,
     }
 }

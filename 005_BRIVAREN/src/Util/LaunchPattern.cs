@@ -35,6 +35,15 @@ namespace BRIVAREN.Util
         public int NowCardNumber { get; internal set; }
 
         public bool HasCreditCard { get; internal set; }
+
+        public bool IsCardRegistered => IsUserInfoRegistered;
+
+        /// <summary>
+        /// 登録リンクのメールアドレスとワンタイムキー。
+        /// </summary>
+        public string MailAddress { get; internal set; }
+
+        public string OneTimeKey { get; internal set; }
     }
 
     /// <summary>

@@ -36,7 +36,10 @@ namespace BRIVAREN.WebAPI.BRIVARENRegistInfoCheck
         faverDevice = 1,
 
         /// <summary>GPデバイス</summary>
-        gpDevice = 0
+        gpDevice = 0,
+
+        // Other spellings that the app's screens use.
+        StateOn = faverDevice, StateOff = gpDevice
     }
 
     /// <summary>

@@ -26,6 +26,10 @@ namespace BRIVAREN.WebAPI.BRIVARENRegistInfoCheck
         /// <summary>カード一覧</summary>
         [JsonProperty("cardList")]
         public List<CardInfo> CardList = new List<CardInfo>();
+
+        /// <summary>暗号化した端末UUID</summary>
+        [JsonProperty("encryptUUID")]
+        public string EncryptUUID;
     }
 
     /// <summary>カード一覧</summary>

@@ -57,6 +57,14 @@ namespace BRIVAREN.WebAPI.CheckGenerallyProgress
         MMDeviceModelChange,
 
         /// <summary>認証チケット更新のみ</summary>
-        OnlyAuthTicketUpdate
+        OnlyAuthTicketUpdate,
+
+        // Buttons of the app's newer screens: own values, so that the name sent to the server (Enum.GetName) stays the one the screen gave.
+        PassRecovery, ExecRecovery, PersonalInformation, DeviceInformation,
+        Password, MailSettings, BrivarenNameChange, MobilSf,
+        GateBeepSetting, DeleteCard, AutoCharge, CreditCardCharge, PointChargeRecovery,
+        CardSelect, CardRegistration, CreditCardInformationChangeConfirm, RecoveryCreditCard,
+        RailwayCommuterPass, PurchaseCommuterPass, Railway,
+        BusCommuterPass, PurchaseCommuterPassBus, Bus, IdiRecoveryMefare
     }
 }

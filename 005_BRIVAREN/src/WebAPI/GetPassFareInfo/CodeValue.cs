@@ -23,7 +23,10 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         /// <summary>
         /// 継続変更予約
         /// </summary>
-        Change_Reservation = 32
+        Change_Reservation = 32,
+
+        // Other spellings that the app's screens use.
+        ContinuePassPurchase = Continue, ReservePurchase = New_Reservation, ReserveRePurchase = Change_Reservation, ReserveSectionChange = Change_Reservation
     }
 
     /// <summary>

@@ -127,6 +127,15 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
                 return _StartDateForUsingPassage?.CompareTo("1") == 0;
             }
         }
+
+        /// <summary>
+        /// 通学定期予約誘導（「0」：誘導なし）・証明欄確認方法が証明書
+        /// </summary>
+        [JsonProperty("schoolPassReservationInduction")]
+        public string SchoolPassReservationInduction;
+
+        [JsonProperty("schoolPassCertificateConfirm")]
+        public bool SchoolPassCertificateConfirm;
     }
 
     #endregion

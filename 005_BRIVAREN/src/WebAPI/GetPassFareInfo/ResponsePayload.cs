@@ -67,6 +67,12 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         [JsonProperty("fare")]
         public int Fare;
 
+        /// <summary>
+        /// 有効経過期間
+        /// </summary>
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm;
+
         [JsonProperty("routedStationSummaryDisplay")]
         public string RoutedStationSummaryDisplay;
     }
@@ -108,6 +114,12 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         /// </summary>
         [JsonProperty("fare")]
         public int Fare;
+
+        /// <summary>
+        /// 有効経過期間
+        /// </summary>
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm;
     }
 
     /// <summary>

@@ -311,6 +311,18 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         [JsonProperty("termList")]
         public List<TermCandidateInfo> TermList = new List<TermCandidateInfo>();
         //2.0版対応↑
+
+        /// <summary>
+        /// 有効経過期間・Google Payの加盟店ID・通学定期種別
+        /// </summary>
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm;
+
+        [JsonProperty("gatewayMerchantId")]
+        public string GatewayMerchantId;
+
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType;
     }
     #endregion
 
@@ -473,6 +485,24 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         [JsonProperty("termList")]
         public List<TermCandidateInfo> TermList = new List<TermCandidateInfo>();
         //2.0版対応↑
+
+        /// <summary>
+        /// 有効経過期間・Google Payの加盟店ID・通学定期種別
+        /// </summary>
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm;
+
+        [JsonProperty("gatewayMerchantId")]
+        public string GatewayMerchantId;
+
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType;
+
+        /// <summary>
+        /// 運賃改定案内
+        /// </summary>
+        [JsonProperty("fareRevisionGuidance")]
+        public string FareRevisionGuidance;
     }
     #endregion
 

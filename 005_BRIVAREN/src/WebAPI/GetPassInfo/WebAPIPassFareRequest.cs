@@ -57,6 +57,12 @@ namespace BRIVAREN.WebAPI.GetPassInfo
 
         /// <summary>不可</summary>
         disable = 1,
+
+        /// <summary>学生年度をまたぐ継続購入</summary>
+        ChangeContinuousPurchaseAcrossSchoolYear = 2,
+
+        // Other spellings that the app's screens use.
+        CannotChange = disable
     }
 
     /// <summary>
@@ -108,5 +114,8 @@ namespace BRIVAREN.WebAPI.GetPassInfo
 
         /// <summary>払戻処理予約</summary>
         Refund_Reservation = 42,
+
+        // Other spellings that the app's screens use.
+        ReservePurchase = New_Reservation, ReserveSectionChange = Change_Reservation, ReissueContinue = Reissue_Reservation
     }
 }

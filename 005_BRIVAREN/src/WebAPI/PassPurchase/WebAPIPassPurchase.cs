@@ -63,7 +63,11 @@ namespace BRIVAREN.WebAPI.PassPurchase
         Change = 31,
 
         /// <summary>継続変更予約</summary>
-        Change_Reservation = 32
+        Change_Reservation = 32,
+
+        // Other spellings that the app's screens use.
+        ProductsPurchase = New, ProductsReservation = New_Reservation, Normal = Continue, CommuterpassReissue = Reissue,
+        CommuterpassReissueContinue = Reissue_Reservation, SectionChange = Change, ReserveSectionChange = Change_Reservation
     }
 
     /// <summary>

@@ -33,6 +33,9 @@ namespace BRIVAREN.WebAPI.PassRefund
         CreditCard = 1,
 
         /// <summary>預金口座</summary>
-        Account = 2
+        Account = 2,
+
+        // Other spelling that the app uses.
+        Bank = Account
     }
 }

@@ -64,6 +64,9 @@ namespace BRIVAREN.WebAPI.ThreeDSAuthenticationPaymentCheck
         /// バス
         /// </summary>
         Bus = 2,
+
+        // Other spellings that the app's screens use.
+        Recharge = SFCharge, Express = Railway, RailwayPass = Railway, _10001 = Railway, BusPass = Bus, _10002 = Bus
     }
 
     /// <summary>
@@ -116,6 +119,10 @@ namespace BRIVAREN.WebAPI.ThreeDSAuthenticationPaymentCheck
         /// 区間変更(駅前定期予約)
         /// </summary>
         Change_Reservation,
+
+        // Other spellings that the app's screens use.
+        CreditCardPayment = SFCharge, _11 = New, _12 = New_Reservation, HistoryInput = History, ContinueInput = Continue,
+        SectionChange = Change, ReserveSectionChange = Change_Reservation
     }
 
     /// <summary>

@@ -71,5 +71,11 @@ namespace BRIVAREN.WebAPI.UpdateAccountInfo
         /// </summary>
         [JsonProperty("cardName")]
         public string CardName;
+
+        /// <summary>
+        /// カード名義人
+        /// </summary>
+        [JsonProperty("cardHolderName")]
+        public string CardHolderName;
     }
 }
