@@ -1,19 +1,20 @@
-// Stand-in for the payment SDK's Java side (jp.fenmevan.sppay.sdk), which the repo binds (006) and does not hold:
-// the generic part of its API objects and DTOs, answered behind the Android stand-in's JNI dispatch (JniHost).
+// Stand-in for the payment SDK's Java side (jp.fenmevan.sppay.sdk), which the repo binds (006) and does not hold,
+// answered behind the Android stand-in's JNI dispatch (JniHost): a working SDK with its payment service behind it.
 // - CSPApiFactory.getApi(Class) makes the API object of that interface with its request DTO and result DTO;
 //   getDto / getResultDto hand them back.
 // - The DTOs are beans: what a setter is given, the getter of the same name returns.
-// - execute() has no connector and no payment server behind it: it returns false and leaves the result DTO unset,
-//   so Result is false. Nothing here answers for a particular API.
+// - execute() runs the API on what its request DTO was given (PaymentSdkApis.cs) and fills the result DTO; an API
+//   that no job of the app calls has no service behind it here: it returns false and leaves Result false.
 // - CSPSdkMode.RELEASE is the SDK's constant of that name.
-// The host registers it (Register()); the project's own code never does.
+// It registers itself when its assembly loads ([ModuleInitializer]); the project's own code never does.
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Android.Runtime;
 using Java.Interop;
 
 namespace PaymentSdk
 {
-	public static class PaymentSdk
+	public static partial class PaymentSdk
 	{
 		const string Sdk = "jp/fenmevan/sppay/sdk/";
 		const string Dto = Sdk + "dto/";
@@ -40,6 +41,9 @@ namespace PaymentSdk
 			("api/charge/CSPChargeQueryDetail", "charge/CSPChargeQueryDetailDto", "charge/CSPChargeQueryDetailResultDto"),
 		};
 
+#pragma warning disable CA2255 // registered when the assembly loads, as the SDK is there on the phone
+		[ModuleInitializer]
+#pragma warning restore CA2255
 		public static void Register ()
 		{
 			var mode = JniHost.NewObject (Sdk + "constants/CSPSdkMode", "RELEASE");
@@ -50,7 +54,7 @@ namespace PaymentSdk
 			foreach (var cls in apis.SelectMany (a => new [] { Sdk + a.api, ApiClass (Sdk + a.api) }).Append (Sdk + "api/CSPApiBase").Append (Sdk + "api/CSPApi")) {
 				JniHost.Register (cls, "getDto.()L" + Dto + "CSPDto;", c => Field (c, "Dto"));
 				JniHost.Register (cls, "getResultDto.()L" + Dto + "CSPResultDtoBase;", c => Field (c, "ResultDto"));
-				JniHost.Register (cls, "execute.()Z", c => false);
+				JniHost.Register (cls, "execute.()Z", Execute);
 			}
 			foreach (var type in BindingTypes ())
 				RegisterBean (type);
@@ -66,6 +70,7 @@ namespace PaymentSdk
 			var entry = apis.First (a => Sdk + a.api == api);
 			var handle = JniHost.NewObject (ApiClass (api));
 			var o = JniHost.Lookup (handle);
+			o.Fields ["Api"] = api;
 			o.Fields ["Dto"] = JniHost.Lookup (JniHost.NewObject (Dto + entry.dto));
 			o.Fields ["ResultDto"] = JniHost.Lookup (JniHost.NewObject (Dto + entry.result));
 			return o;

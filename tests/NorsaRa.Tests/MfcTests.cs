@@ -7,6 +7,7 @@ using Xunit;
 
 namespace NorsaRa.Tests
 {
+    [Collection("FeliCa device")]
     public class MfcTests
     {
         // NorsaRaApplication registers MFIUtil as the IMFIUtil singleton; MFIPASMOPassProvider connects it first.
@@ -14,8 +15,10 @@ namespace NorsaRa.Tests
         public async Task Connect_WithNoFelicaDevice_EndsInTheBindMfiException()
         {
             IMFIUtil mfiUtil = new MFIUtil();
-
-            var ex = await Assert.ThrowsAsync<MfiException>(async () => await mfiUtil.Connect(new Android.Content.ContextWrapper(null)));
+            Java.Interop.JniHost.Unregister("com/torvaria/mfc/Felica", FelicaDevice.OnBind); // a phone with no FeliCa service
+            MfiException ex;
+            try { ex = await Assert.ThrowsAsync<MfiException>(async () => await mfiUtil.Connect(new Android.Content.ContextWrapper(null))); }
+            finally { FelicaDevice.Register(); }
 
             Assert.Equal(MfiException.eEventSource.BASE_MFI_CALLBACK, ex.EventSource);
             Assert.Equal(-1, ex.Code);

@@ -2,14 +2,13 @@ using AlnoTec.Exceptions;
 using AlnoTec.Logger;
 using AlnoTec.Modules;
 using AlnoTec.Services;
-using Java.Interop;
 using JP.Fenmevan.Sppay.Sdk.Constants;
 using Xunit;
 
 namespace NorsaRa.Tests
 {
     // The app reaches the payment SDK through 004's CafisServiceFactory, which builds a CafisService over the SDK
-    // binding; the SDK's Java side is stubs/PaymentSdk with no payment server behind it.
+    // binding; the SDK's Java side is stubs/PaymentSdk, a working SDK that registers itself when it loads.
     public class PaymentTests
     {
         // The same calls in the same order as 004 NorsaRa/Services/CafisServiceFactory.cs (GetService and
@@ -34,13 +33,16 @@ namespace NorsaRa.Tests
             public void Error(string tag, string msg) => Lines.Add(msg);
         }
 
+        // 004's CafisDelegate hands CafisService the customer access token that the app's server gives.
         class Delegate : ICafisDelegate
         {
+            readonly string token;
             public int Asked;
-            public Task<string> GetCustomerAccessTokenAsync() { Asked++; return Task.FromResult("renewed-token"); }
+            public Delegate(string token = "customer-token") => this.token = token;
+            public Task<string> GetCustomerAccessTokenAsync() { Asked++; return Task.FromResult(token); }
         }
 
-        static PaymentTests() => PaymentSdk.PaymentSdk.Register();
+        static PaymentTests() => _ = Android.App.Application.Context ?? new Android.App.Application();
 
         static RegistAccountCreditRequest Card() => new RegistAccountCreditRequest
         {
@@ -48,49 +50,51 @@ namespace NorsaRa.Tests
         };
 
         [Fact]
-        public async Task CafisInitialize_WithNoPaymentServer_EndsInAFailedResultAfterHandingTheSdkItsSettings()
+        public async Task CafisInitialize_HandsTheSdkItsSettingsAndSucceeds()
         {
             var logger = new Logger();
             var result = await CafisInitializeAsync(new Delegate(), logger);
 
-            Assert.False(result.Result);
+            Assert.True(result.Result);
             Assert.Contains(logger.Lines, l => l.Contains("Mode = RELEASE") && l.Contains("\"connectTimeout\":\"30000\"") && l.Contains("\"readTimeout\":\"60000\""));
         }
 
-        // AutoChargeService.cs:131 registers a card with the request alone.
+        // AutoChargeService.cs:131 registers a card with the request alone; CreditCardService then lists the accounts
+        // (null, null, true) and asks a one-time token for the card's account method. With no customer token held,
+        // the first register answers E100001 and CafisService renews the token through ICafisDelegate and retries.
         [Fact]
-        public async Task RegistAccountCredit_WithNoPaymentServer_EndsInAFailedResultAfterHandingTheSdkTheCard()
+        public async Task RegistAccountCredit_RenewsTheCustomerTokenAndTheCardIsListedWithAToken()
         {
-            var logger = new Logger();
-            var result = await GetService(new Delegate(), logger).RegistAccountCreditAsync(Card());
+            var cafisDelegate = new Delegate();
+            var service = GetService(cafisDelegate, new Logger());
+            await service.DeleteCustomerAccessTokenAsync();
 
-            Assert.False(result.Result);
-            Assert.False(result.IsTokenExpired);
-            Assert.Contains(logger.Lines, l => l.Contains("AccountType = 01") && l.Contains("AccountNum = 4111111111111111") && l.Contains("Cvv = ***"));
+            var registered = await service.RegistAccountCreditAsync(Card());
+            var list = await service.QueryAccountListAsync(null, null, true);
+            var token = await service.RequestAccountOTATokenAsync(registered.AccountMethod);
+
+            Assert.True(registered.Result);
+            Assert.Equal(1, cafisDelegate.Asked);
+            var listed = Assert.Single(list.SearchResult, a => a.AccountMethod == registered.AccountMethod);
+            Assert.EndsWith("1111", listed.AccountNum);
+            Assert.Equal("2912", listed.ExpiryDate);
+            Assert.True(token.Result);
+            Assert.False(string.IsNullOrEmpty(token.Token));
         }
 
-        // An expired customer token (E100001) is renewed through ICafisDelegate and registered before the one retry;
-        // a rejected renewal stops there with RegistCustomerAccessTokenFailedException.
+        // A renewed customer token that the SDK refuses stops there with RegistCustomerAccessTokenFailedException.
         [Fact]
         public async Task RegistAccountCredit_WithAnExpiredTokenWhoseRenewalIsRejected_ThrowsTheRegistrationFailure()
         {
-            const string api = "jp/fenmevan/sppay/sdk/api/account/credit/CSPAccountCreditRegister";
-            JniHost.Register(api, "execute.()Z", c => { ((JniObject)c.Target.Fields["ResultDto"]).Fields["DevelopmentMessage"] = "E100001"; return false; });
-            try
-            {
-                var cafisDelegate = new Delegate();
-                var service = GetService(cafisDelegate, new Logger());
+            var cafisDelegate = new Delegate("");
+            var service = GetService(cafisDelegate, new Logger());
+            await service.DeleteCustomerAccessTokenAsync();
 
-                var ex = await Assert.ThrowsAsync<AggregateException>(() => service.RegistAccountCreditAsync(Card(), null));
+            var ex = await Assert.ThrowsAsync<AggregateException>(() => service.RegistAccountCreditAsync(Card(), null));
 
-                Assert.IsType<RegistCustomerAccessTokenFailedException>(ex.InnerException);
-                Assert.False(((CafisException)ex.InnerException).Result.Result);
-                Assert.Equal(1, cafisDelegate.Asked);
-            }
-            finally
-            {
-                JniHost.Register(api, "execute.()Z", c => false);
-            }
+            Assert.IsType<RegistCustomerAccessTokenFailedException>(ex.InnerException);
+            Assert.False(((CafisException)ex.InnerException).Result.Result);
+            Assert.Equal(1, cafisDelegate.Asked);
         }
     }
 }

@@ -1,0 +1,219 @@
+// Stand-in for the FeliCa chip of the phone and the Java side of its SDK (the Felica service of com.torvaria.mfc and
+// the MFI client of com.torvaria.mfc.mfi), answered behind the JNI stand-in (JniHost): a phone with a working chip
+// and a current MFI client. It registers its handlers when this assembly loads, as the SDK is there on the phone.
+// - The Felica service binds: onBind gives its LocalBinder, whose getInstance is the service. Each bound service
+//   keeps its own session: activated (activateFelica calls the listener's finished()), opened, the selected card.
+//   A call out of order throws the FelicaException the SDK names for it (not activated / not opened / not selected).
+// - The chip keeps the cards that the MFI client issues (issueCard with linkage data and a one-time password): each
+//   with its IDm (assigned by the chip from its SE ID, the linkage data and the issue serial) and its CID (the issue
+//   serial, then the IDm). getCardList reads them back; select by system code takes the card in the foreground,
+//   select by CID that card.
+// - A block read answers from the bytes the chip holds for the selected card under that service and block: nothing
+//   is written yet, so a new card reads 16 zero bytes. Cyclic and random services give CyclicData / RandomData.
+// - The MFI client answers from the device: SE information (SE type "00", this chip's SE ID), the account hash of the
+//   signed-in account, identifyService 0 (no error); silentStart, stop and provisionServerOperation call the app's
+//   callbacks back with success.
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
+using Com.Torvaria.Mfc.Mfi;
+
+namespace Com.Torvaria.Mfc
+{
+	public static class FelicaDevice
+	{
+		const string FelicaClass = "com/torvaria/mfc/Felica";
+		const string Mfi = "com/torvaria/mfc/mfi/";
+		public const string OnBind = "onBind.(Landroid/content/Intent;)Landroid/os/IBinder;";
+		const string MfcVersion = "7.0.0";
+		const string MfiClientVersion = "4.0.0";
+		const int SystemCode0003 = 0x0003;
+
+		/// <summary>One card on the chip.</summary>
+		sealed class ChipCard
+		{
+			public string IDm, Cid;
+			public int CardPosition, CardStatus = 1, Task;
+			public readonly Dictionary<(int service, int block), byte []> Blocks = new Dictionary<(int, int), byte []> ();
+		}
+
+		static readonly object chip = new object ();
+		static readonly List<ChipCard> cards = new List<ChipCard> ();
+		static readonly string seId = Convert.ToHexString (RandomNumberGenerator.GetBytes (8));
+		static JniObject user;
+
+#pragma warning disable CA2255 // registered when the assembly loads, as the SDK is there on the phone
+		[ModuleInitializer]
+#pragma warning restore CA2255
+		public static void Register ()
+		{
+			JniHost.Register (FelicaClass, "isFelicaSupported.()Z", c => true);
+			JniHost.Register (FelicaClass, "getMFCVersion.(Landroid/content/Context;)Ljava/lang/String;", c => MfcVersion);
+			JniHost.Register (FelicaClass, "getMfiClientVersion.(Landroid/content/Context;)Ljava/lang/String;", c => MfiClientVersion);
+			JniHost.Register (FelicaClass, OnBind, c => {
+				var binder = JniHost.Lookup (JniHost.NewObject (FelicaClass + "$LocalBinder"));
+				binder.Fields ["service"] = c.Target;
+				return binder;
+			});
+			JniHost.Register (FelicaClass + "$LocalBinder", "getInstance.()Lcom/torvaria/mfc/Felica;", c => c.Target.Fields ["service"]);
+
+			JniHost.Register (FelicaClass, "activateFelica.([Ljava/lang/String;Lcom/torvaria/mfc/FelicaEventListener;)V", c => {
+				if (Is (c, "activated"))
+					throw new FelicaException (FelicaException.IdIllegalStateError, FelicaException.TypeAlreadyActivated);
+				c.Target.Fields ["activated"] = true;
+				((_FelicaEventListener) c.Arguments [1]).Finished ();
+				return null;
+			});
+			JniHost.Register (FelicaClass, "inactivateFelica.()V", c => { Clear (c, "activated", "opened", "selected"); return null; });
+			JniHost.Register (FelicaClass, "open.()V", c => {
+				Require (c, "activated", FelicaException.TypeNotActivated);
+				c.Target.Fields ["opened"] = true;
+				return null;
+			});
+			JniHost.Register (FelicaClass, "close.()V", c => { Clear (c, "opened", "selected"); return null; });
+			JniHost.Register (FelicaClass, "select.(I)V", c => Select (c, (int) c.Arguments [0], card => card.CardPosition == 0));
+			JniHost.Register (FelicaClass, "select.(ILjava/lang/String;)V", c => Select (c, (int) c.Arguments [0], card => card.Cid == (string) c.Arguments [1]));
+			JniHost.Register (FelicaClass, "getIDm.()[B", c => Convert.FromHexString (Selected (c).IDm));
+			JniHost.Register (FelicaClass, "read.(Lcom/torvaria/mfc/BlockList;)[Lcom/torvaria/mfc/Data;", Read);
+			JniHost.Register ("com/torvaria/mfc/BlockList", "add.(Lcom/torvaria/mfc/Block;)V", c => {
+				var blocks = (List<object []>) (c.Target.Value ??= new List<object []> ());
+				blocks.Add (JniHost.Lookup (((Java.Lang.Object) c.Arguments [0]).Handle).ConstructorArguments);
+				return null;
+			});
+			foreach (var data in new [] { "com/torvaria/mfc/CyclicData", "com/torvaria/mfc/RandomData" })
+				JniHost.Register (data, "getBytes.()[B", c => c.Target.Value);
+
+			JniHost.Register (FelicaClass, "getMfiClient.()Lcom/torvaria/mfc/mfi/MfiClient;",
+				c => c.Target.Fields.GetOrAdd ("mfiClient", _ => JniHost.Lookup (JniHost.NewObject (Mfi + "MfiClient"))));
+			RegisterMfiClient ();
+			RegisterCards ();
+		}
+
+		static void RegisterMfiClient ()
+		{
+			const string client = Mfi + "MfiClient";
+			JniHost.Register (client, "getSeInformation.()Lcom/torvaria/mfc/mfi/SeInfo;", c => JniHost.Lookup (JniHost.NewObject (Mfi + "SeInfo")));
+			JniHost.Register (Mfi + "SeInfo", "getSeType.()Ljava/lang/String;", c => "00");
+			JniHost.Register (Mfi + "SeInfo", "getSeId.()Ljava/lang/String;", c => seId);
+			JniHost.Register (Mfi + "SeInfo", "getSepId.()Ljava/lang/String;", c => seId.Substring (0, 6));
+			JniHost.Register (Mfi + "SeInfo", "getPlatformType.()Ljava/lang/String;", c => "FeliCa");
+			JniHost.Register (client, "getCurrentAccountHash.()Ljava/lang/String;", c => Hex ("account", seId));
+			JniHost.Register (client, "identifyService.()I", c => 0);
+			JniHost.Register (client, "silentStart.(Ljava/lang/String;Ljava/lang/String;ILcom/torvaria/mfc/mfi/SilentStartEventCallback;)V", c => {
+				c.Target.Fields ["started"] = true;
+				lock (chip)
+					user ??= JniHost.Lookup (JniHost.NewObject (Mfi + "User"));
+				((_SilentStartEventCallback) c.Arguments [3]).OnSuccess ((User) JniHost.GetObject (user.Handle, typeof (User)));
+				return null;
+			});
+			JniHost.Register (client, "stop.(ZLcom/torvaria/mfc/mfi/StopEventCallback;)V", c => {
+				Clear (c, "started");
+				((IStopEventCallback) c.Arguments [1]).OnSuccess ();
+				return null;
+			});
+			JniHost.Register (client, "provisionServerOperation.(Lcom/torvaria/mfc/mfi/IServerOperationEventCallback;)V", c => {
+				((IServerOperationEventCallback) c.Arguments [0]).OnSuccess ();
+				return null;
+			});
+		}
+
+		static void RegisterCards ()
+		{
+			JniHost.Register (Mfi + "User", "issueCard.(Ljava/lang/String;Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardIssueEventCallback;)V", c => {
+				var linkageData = (string) c.Arguments [0];
+				var otp = (string) c.Arguments [1];
+				var callback = (_CardIssueEventCallback) c.Arguments [2];
+				if (string.IsNullOrEmpty (linkageData))
+					callback.OnError (BaseMfiEventCallback.TypeInvalidLinkageData, "linkage data is empty");
+				else if (string.IsNullOrEmpty (otp))
+					callback.OnError (BaseMfiEventCallback.TypeInvalidOtp, "one-time password is empty");
+				else
+					callback.OnSuccess (CardPeer (Issue (linkageData)));
+				return null;
+			});
+			JniHost.Register (Mfi + "User", "getCardList.(Lcom/torvaria/mfc/mfi/CardListEventCallback;)V", c => {
+				Card [] list;
+				lock (chip)
+					list = cards.Select (CardPeer).ToArray ();
+				((_CardListEventCallback) c.Arguments [0]).OnSuccess (list);
+				return null;
+			});
+			JniHost.Register (Mfi + "Card", "getCardInfo.()Lcom/torvaria/mfc/mfi/CardInfo;", c => JniHost.Lookup (JniHost.NewObject (Mfi + "CardInfo", c.Target.Value)));
+			const string info = Mfi + "CardInfo";
+			JniHost.Register (info, "getCid.()Ljava/lang/String;", c => Held (c).Cid);
+			JniHost.Register (info, "getCardPosition.()I", c => Held (c).CardPosition);
+			JniHost.Register (info, "getCardStatus.()I", c => Held (c).CardStatus);
+			JniHost.Register (info, "getTask.()I", c => Held (c).Task);
+			JniHost.Register (info, "getReissuePossibility.()Z", c => false);
+			JniHost.Register (info, "getWalletAppId.()Ljava/lang/String;", c => Android.App.Application.Context?.PackageName);
+		}
+
+		/// <summary>Issues a card: the first is in the foreground, later ones in the background.</summary>
+		static ChipCard Issue (string linkageData)
+		{
+			lock (chip) {
+				var serial = (cards.Count + 1).ToString ("D8");
+				var idm = Hex (seId, linkageData, serial).Substring (0, 16);
+				var card = new ChipCard { IDm = idm, Cid = serial + idm, CardPosition = cards.Count == 0 ? 0 : 1 };
+				cards.Add (card);
+				return card;
+			}
+		}
+
+		static Card CardPeer (ChipCard card) => (Card) JniHost.GetObject (JniHost.NewObject (Mfi + "Card", card), typeof (Card));
+
+		static ChipCard Held (JniCall c) => (ChipCard) c.Target.Value;
+
+		static object Select (JniCall c, int systemCode, Func<ChipCard, bool> which)
+		{
+			Require (c, "opened", FelicaException.TypeNotOpened);
+			ChipCard card;
+			lock (chip)
+				card = systemCode == SystemCode0003 ? cards.FirstOrDefault (which) : null;
+			if (card == null)
+				throw new FelicaException (FelicaException.IdIoError, FelicaException.TypeSelectFailed);
+			c.Target.Fields ["selected"] = card;
+			return null;
+		}
+
+		static ChipCard Selected (JniCall c)
+		{
+			Require (c, "opened", FelicaException.TypeNotOpened);
+			Require (c, "selected", FelicaException.TypeNotSelected);
+			return (ChipCard) c.Target.Fields ["selected"];
+		}
+
+		// A block of a cyclic service (attribute 0x0C-0x0F) or a random one (0x08-0x0B), from what the card holds.
+		static object Read (JniCall c)
+		{
+			var card = Selected (c);
+			var blocks = JniHost.Lookup (((Java.Lang.Object) c.Arguments [0]).Handle).Value as List<object []> ?? new List<object []> ();
+			var result = new List<JniObject> ();
+			foreach (var b in blocks) {
+				int service = (int) b [0], block = (int) b [1];
+				byte [] bytes;
+				lock (chip)
+					bytes = card.Blocks.TryGetValue ((service, block), out var held) ? (byte []) held.Clone () : new byte [16];
+				var cls = (service & 0x3F) >= 0x0C ? "com/torvaria/mfc/CyclicData" : "com/torvaria/mfc/RandomData";
+				result.Add (JniHost.Lookup (JniHost.NewObject (cls, bytes)));
+			}
+			return result.ToArray ();
+		}
+
+		static bool Is (JniCall c, string state) => c.Target.Fields.TryGetValue (state, out var v) && v != null && !(v is false);
+
+		static void Require (JniCall c, string state, int type)
+		{
+			if (!Is (c, state))
+				throw new FelicaException (FelicaException.IdIllegalStateError, type);
+		}
+
+		static void Clear (JniCall c, params string [] states)
+		{
+			foreach (var s in states)
+				c.Target.Fields.TryRemove (s, out _);
+		}
+
+		static string Hex (params string [] parts) => Convert.ToHexString (SHA256.HashData (Encoding.UTF8.GetBytes (string.Join ("\n", parts))));
+	}
+}
