@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using BRIVAREN.Models;
 using NorsaRa.Component;
-using NorsaRa.Extensions;
 using NorsaRa.Utils;
 using NorsaRa.ViewBase;
 using NorsaRa.ViewModels;

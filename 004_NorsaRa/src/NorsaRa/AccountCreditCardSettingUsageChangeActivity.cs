@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using NorsaRa.Component;
-using NorsaRa.Extensions;
 using NorsaRa.ViewBase;
 using NorsaRa.ViewModels;
 using ReactiveUI;

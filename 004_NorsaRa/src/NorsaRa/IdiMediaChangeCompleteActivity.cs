@@ -111,7 +111,7 @@ namespace NorsaRa
                     {
                         ViewModel!.ExecuteTransitTask(() =>
                         {
-                            var intent = BusSeasonPassMenuActivity.GetTransitionIntent(this, args.CheckPurchaseReservationStatusResult, isFirstSeasonPass: true);
+                            var intent = BusSeasonPassMenuActivity.GetTransitionIntent(this, args.CheckPurchaseReservationStatusResult, isRegistration: true);
                             this.StartActivity(intent);
                         });
 

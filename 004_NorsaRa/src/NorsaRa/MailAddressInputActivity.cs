@@ -104,7 +104,7 @@ public class MailAddressInputActivity : BrivarenReactiveActivityBase<MailAddress
         // 検証エラー表示ハンドラ
         ViewModel.DispValidationErrorStream.Subscribe(validateError =>
         {
-            DispValidateMessage_(validateError.itemType, validateError.message);
+            DispValidateMessage_(validateError.itemType, validateError.errMsg);
         });
 
         // 入力チェッククリアハンドラ

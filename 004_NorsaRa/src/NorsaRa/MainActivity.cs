@@ -19,7 +19,6 @@ using System.Reactive.Subjects;
 using SimpleInjector;
 using NorsaRa.Services;
 using BRIVAREN.Interfaces;
-using BRIVAREN.API;
 using BRIVAREN.Dependency;
 using BRIVAREN.Util;
 using Android.Nfc;

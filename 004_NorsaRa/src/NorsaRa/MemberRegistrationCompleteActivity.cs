@@ -97,7 +97,7 @@ namespace NorsaRa
                                   {
                                       ViewModel.ExecuteTransitTask(() =>
                                       {
-                                          var intent = BusSeasonPassMenuActivity.GetTransitionIntent(this, args.CheckPurchaseReservationStatusResult, ignoreCurrentBrivarenCard: true);
+                                          var intent = BusSeasonPassMenuActivity.GetTransitionIntent(this, args.CheckPurchaseReservationStatusResult, isRegistration: true);
                                           StartActivity(intent);
                                       });
                                   })

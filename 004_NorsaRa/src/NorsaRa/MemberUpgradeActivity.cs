@@ -227,7 +227,7 @@ namespace NorsaRa
             // バリデーションエラーメッセージ通知を受け取る
             ViewModel.DispValidationErrorStream.Subscribe(validateError =>
             {
-                DispValidateMessage_(validateError.validateItemType, validateError.message);
+                DispValidateMessage_(validateError.Item1, validateError.Item2);
             });
 
             // バリデーションエラーが発生した項目へスクロール

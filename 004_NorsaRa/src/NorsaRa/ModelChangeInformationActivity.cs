@@ -34,7 +34,7 @@ namespace NorsaRa
 			base.OnCreate(savedInstanceState);
 
 			// So6未登録→こちら
-			if (AppState.GetInstance().GetUserRegistrationType() == UserRegistrationType.So6)
+			if (AppState.GetInstance().GetUserRegistrationType() == AppState.UserRegistrationType.So6)
 			{
 				SetContentView(Resource.Layout.ModelChangeView);
 				Toolbar = FindViewById<Toolbar>(Resource.Id.ModelChangeView_Toolbar);
@@ -89,7 +89,7 @@ namespace NorsaRa
                 var appState = AppState.GetInstance();
 
                 // So6未登録→こちら
-                if (appState.GetUserRegistrationType() == UserRegistrationType.So6)
+                if (appState.GetUserRegistrationType() == AppState.UserRegistrationType.So6)
 				{
 					// For So6 users only the service id is passed; other users also pass the
 					// current card's CID.

@@ -12,7 +12,6 @@ using NorsaRa.Component;
 using NorsaRa.Platform;
 using NorsaRa.Services;
 using NorsaRa.ViewBase;
-using NorsaRa.Views;
 using NorsaRa.ViewModels;
 using ReactiveUI;
 

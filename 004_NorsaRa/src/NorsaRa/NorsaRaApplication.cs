@@ -189,6 +189,8 @@ namespace NorsaRa
 
             // PASMOカード追加サービスを登録
             container.Register<IAddBRIVARENCardService, AddBRIVARENCardService>();
+            container.Register<IContactInfoService, ContactInfoService>();
+            container.Register<IPlatformContactsInfoProvider, ContactInfoProvider>();
 
             //入退場履歴サービスを登録
             container.Register<ISFHistoryService, SFHistoryService>();

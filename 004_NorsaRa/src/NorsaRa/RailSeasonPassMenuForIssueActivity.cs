@@ -4,8 +4,6 @@ using Android.Views;
 using Android.Widget;
 using BRIVAREN.Util;
 using NorsaRa.Component;
-using NorsaRa.Component.Dialog;
-using NorsaRa.Presenters;
 using NorsaRa.ViewBase;
 using NorsaRa.ViewModels;
 using ReactiveUI;

@@ -16,7 +16,7 @@ using Newtonsoft.Json;
 using NorsaRa.Utils;
 using NorsaRa.Platform.GooglePay;
 using NorsaRa.Platform;
-using CreditCardPaymentThreeDSecureWebViewResult = BRIVAREN.Models.CreditCardPaymentThreeDSecureWebViewResult;
+using CreditCardPaymentThreeDSecureWebViewResult = NorsaRa.CreditCardPaymentThreeDSecureWebViewResult;
 using System.Threading.Tasks;
 using Android.Views;
 
@@ -256,7 +256,7 @@ namespace NorsaRa
             var ticketPurchaseContext = GetFromIntent_TicketPurchaseContext(Intent);
             // Any mode other than Railway reads the bus purchase info, so the matching info object
             // must be present for the current mode.
-            if (appState.CommuterPassMode == AppState.eCommuterPassMode.Railway)
+            if (appState.CommuterPassMode == AppState.CommuterPassModeState.Railway)
             {
                 // A SchoolPassType of "2" marks a student pass.
                 return ticketPurchaseContext.GetPassInfoResponse.railwayPassBuyInfo.SchoolPassType == "2";

@@ -292,7 +292,7 @@ namespace NorsaRa
             // the screen was opened with.
             var sectionChangeContext = GetFromIntent_TicketSectionChangeContext(Intent);
 
-            if (appState.CommuterPassMode == Model.CommuterPass.eCommuterPassMode.Railway)
+            if (appState.CommuterPassMode == Model.AppState.CommuterPassModeState.Railway)
             {
                 // A SchoolPassType of "2" counts as a student pass; any other value, including
                 // null, counts as a regular pass. The buy info for the current mode must not be

@@ -17,7 +17,6 @@ using BRIVAREN.Dependency;
 using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.Repositorys;
-using NorsaRa.Common;
 using NorsaRa.JSInterface;
 using Uri = Android.Net.Uri;
 using NorsaRa.Component;

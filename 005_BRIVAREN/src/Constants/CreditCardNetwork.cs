@@ -11,5 +11,12 @@ namespace BRIVAREN.Constants
         Jcb,
         AmericanExpress,
         Unknown,
+        JMB,
+
+        // Other names of the networks above.
+        VISA = Visa,
+        MASTER = MasterCard,
+        JCB = Jcb,
+        AMEX = AmericanExpress,
     };
 }

@@ -819,7 +819,7 @@ namespace BRIVAREN.Constants
         /// that fails the lookup behaves however ResourceLoader.GetString behaves, and a null
         /// result then throws in Unescape.
         /// </summary>
-        public static string GetMFIErrorMessage(string ResourceName)
+        public static string GetMFIErrorMessage(this string ResourceName)
         {
             // The result is not cached, so each call repeats the resource lookup and the unescape.
             return Unescape(ResourceLoader.GetString(ResourceName));

@@ -197,5 +197,39 @@ namespace BRIVAREN.Constants
         /// ADSC-999
         /// </summary>
         ADSC999,
+
+        // Screens of the Mesia pages and the member registration replies, named by their own codes.
+        MMA001_Init_Start,
+        CNR006_WriteStoredFareLockWhileETC,
+        CNR006_WriteTeikiSessionLock,
+        CNR006_WriteStoredFareCardLock,
+        CNR006_WriteSfRest,
+        CNR006_WriteSfCharge,
+        CNR006_INIT1,
+        CNR006_ISO,
+        CNR006_LockJudge,
+        CNR006_TndEmy,
+        CNR006_TndTrk,
+        CNR006_TeikiHistoryLimit,
+        CNR006_TndSuc,
+        CNR006_SFAreaUnderControl,
+        CNR006_WriteMemberCard,
+        CNR006_WriteSfAccessCard,
+        CNR006_Back,
+        SPP004_AgreementRefusal,
+        SPP004_WriteTeikiPurchase,
+        SPP004_Quit,
+        SPP004_WriteBasicInfoChange,
+        SPP003_SPNewInitPre,
+        SPP003_PreUserLoginOnDisplay,
+        NextDaySFComplete,
+        NextDaySFCompleteWithCreditCard,
+        ENGeneralConfirmConfirmRequest,
+        ENGeneralConfirmDupMailRequest,
+        MEUserCardInfoGetFromFobNoticeOnDisplay,
+
+        // Other names of the screens above.
+        MsMessage = commonMessage,
+        SEAccessStart = seAccessStart,
     }
 }

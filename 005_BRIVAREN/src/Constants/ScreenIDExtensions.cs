@@ -46,15 +46,43 @@ namespace BRIVAREN.Constants
             {ScreenID.NextDaySF, "NextDaySF"},
             {ScreenID.NextDaySFMediaChange, "NextDaySFMediaChange"},
             {ScreenID.ADSC999, "ADSC-999"},
+            {ScreenID.MMA001_Init_Start, "MMA001_Init_Start"},
+            {ScreenID.CNR006_WriteStoredFareLockWhileETC, "CNR006_WriteStoredFareLockWhileETC"},
+            {ScreenID.CNR006_WriteTeikiSessionLock, "CNR006_WriteTeikiSessionLock"},
+            {ScreenID.CNR006_WriteStoredFareCardLock, "CNR006_WriteStoredFareCardLock"},
+            {ScreenID.CNR006_WriteSfRest, "CNR006_WriteSfRest"},
+            {ScreenID.CNR006_WriteSfCharge, "CNR006_WriteSfCharge"},
+            {ScreenID.CNR006_INIT1, "CNR006_INIT1"},
+            {ScreenID.CNR006_ISO, "CNR006_ISO"},
+            {ScreenID.CNR006_LockJudge, "CNR006_LockJudge"},
+            {ScreenID.CNR006_TndEmy, "CNR006_TndEmy"},
+            {ScreenID.CNR006_TndTrk, "CNR006_TndTrk"},
+            {ScreenID.CNR006_TeikiHistoryLimit, "CNR006_TeikiHistoryLimit"},
+            {ScreenID.CNR006_TndSuc, "CNR006_TndSuc"},
+            {ScreenID.CNR006_SFAreaUnderControl, "CNR006_SFAreaUnderControl"},
+            {ScreenID.CNR006_WriteMemberCard, "CNR006_WriteMemberCard"},
+            {ScreenID.CNR006_WriteSfAccessCard, "CNR006_WriteSfAccessCard"},
+            {ScreenID.CNR006_Back, "CNR006_Back"},
+            {ScreenID.SPP004_AgreementRefusal, "SPP004_AgreementRefusal"},
+            {ScreenID.SPP004_WriteTeikiPurchase, "SPP004_WriteTeikiPurchase"},
+            {ScreenID.SPP004_Quit, "SPP004_Quit"},
+            {ScreenID.SPP004_WriteBasicInfoChange, "SPP004_WriteBasicInfoChange"},
+            {ScreenID.SPP003_SPNewInitPre, "SPP003_SPNewInitPre"},
+            {ScreenID.SPP003_PreUserLoginOnDisplay, "SPP003_PreUserLoginOnDisplay"},
+            {ScreenID.NextDaySFComplete, "NextDaySFComplete"},
+            {ScreenID.NextDaySFCompleteWithCreditCard, "NextDaySFCompleteWithCreditCard"},
+            {ScreenID.ENGeneralConfirmConfirmRequest, "ENGeneralConfirmConfirmRequest"},
+            {ScreenID.ENGeneralConfirmDupMailRequest, "ENGeneralConfirmDupMailRequest"},
+            {ScreenID.MEUserCardInfoGetFromFobNoticeOnDisplay, "MEUserCardInfoGetFromFobNoticeOnDisplay"},
         };
 
         /// <summary>
         /// Reverse lookup by code with an exact string match. If two entries ever shared a code,
         /// the first one in enumeration order would win.
         /// </summary>
-        public static ScreenID? FromRawValue(string value)
+        public static ScreenID? FromRawValue(this string value)
         {
-            return new List<ScreenID> {TABLE.Where(kvp => kvp.Value.Equals(value)).Select(kvp => kvp.Key).FirstOrDefault()}.FirstOrDefault();
+            return TABLE.Where(kvp => kvp.Value.Equals(value)).Select(kvp => (ScreenID?)kvp.Key).FirstOrDefault();
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace BRIVAREN.Response {
             Other = 1,
             Main = 2,
             Quit = 9,
+            MAIN_SCREEN = Main,
         }
 
 

@@ -89,6 +89,7 @@ namespace BRIVAREN.Server
         {
             personalized = 1,
             commuterPass = 2, // かようパス
+            PiTaPa = 3,
         }
     }
 

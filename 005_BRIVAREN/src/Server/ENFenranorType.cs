@@ -13,6 +13,7 @@ namespace BRIVAREN.Server
         /// <summary>
         /// 定期券
         /// </summary>
-        commuterPass = 2
+        commuterPass = 2,
+        PiTaPa = 3
     }
 }

@@ -91,6 +91,12 @@ namespace BRIVAREN.Server
 		[FormParam(Name = "EN_FenranorCardName", Default = "名称未登録")]
 		public string EN_FenranorCardName;
 
+		[FormParam(Name = "EN_MailAddress1")]
+		public string EN_MailAddress1;
+
+		[FormParam(Name = "EN_OneTimeKey")]
+		public string EN_OneTimeKey;
+
 		[FormParam(Name = "EN_LastNameKanji")]
 		public string EN_LastNameKanji;
 

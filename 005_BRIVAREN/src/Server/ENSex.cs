@@ -10,5 +10,10 @@ namespace BRIVAREN.Server
         /// </summary>
         male,
         female,
+        Undefined,
+
+        // Other names of the values above.
+        Men = male,
+        Women = female,
     }
 }

@@ -10,6 +10,9 @@ namespace BRIVAREN.Server
 		[FormParam(Name = "EN_Idm")]
 		public string EN_Idm;
 
+		[FormParam(Name = "EN_OneTimeKey")]
+		public string EN_OneTimeKey;
+
 		/// <summary>
 		/// Fixed submit field asking the server for the upgrade input screen for the card given by
 		/// EN_Idm.

@@ -16,6 +16,8 @@ namespace BRIVAREN.Server
         public string baseVariable;
         [FormParam(Name = "EN_FenranorCardName")]
         public string EN_FenranorCardName;         //Suicaカードを登録するニックネーム
+        [FormParam(Name = "EN_MailAddress1")]
+        public string EN_MailAddress1;
         [FormParam(Name = "EN_LastNameKanji")]
         public string EN_LastNameKanji;         //顧客のお名前（姓・漢字）
         [FormParam(Name = "EN_FirstNameKanji")]

@@ -15,6 +15,7 @@ namespace BRIVAREN.Server
 
         [FormParam(Name = "SF_AccountMethod")] public string SF_AccountMethod;
         [FormParam(Name = "SF_OnetimeAccountToken")] public string SF_OnetimeAccountToken;
+        [FormParam(Name = "SF_ThreeDSAuthId")] public string SF_ThreeDSAuthId;
 
         /// <summary>
         /// Posts the amount as plain digits, so a charge of 1000 is sent as "1000".

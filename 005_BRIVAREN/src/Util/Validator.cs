@@ -889,5 +889,95 @@ namespace BRIVAREN.Util
                 }
             }
         }
+    
+
+        // Checks of the app's newer screens: card holder, auto-charge and student pass application.
+
+        /// <summary>
+        /// カード名義人のバリデーション（必須、カード名と同じ長さ）
+        /// </summary>
+        public static void validateCreditCardOwnerName(string input)
+        {
+            if (string.IsNullOrWhiteSpace(input))
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+            }
+            validateCreditCardName(input);
+        }
+
+        /// <summary>
+        /// カード名義人の電話番号のバリデーション（携帯電話番号と同じ）
+        /// </summary>
+        public static void validateCreditCardPhoneNumber(string input) => validateMobilePhoneNumber(input);
+
+        /// <summary>
+        /// オートチャージの性別のバリデーション（必須）
+        /// </summary>
+        public static void validateGenderForAutoCharge(string input)
+        {
+            if (string.IsNullOrEmpty(input))
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.U042);
+            }
+        }
+
+        /// <summary>
+        /// メールアドレス(新規登録用、確認入力つき)のバリデーション
+        /// </summary>
+        public static void validateMobileFenranorMailAddressOnSignUp2(string input, string confirm)
+        {
+            validateMobileFenranorMailAddressOnSignUp(input);
+            if (string.Compare(input, confirm) != 0)
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+            }
+        }
+
+        /// <summary>
+        /// 学校名のバリデーション（必須）
+        /// </summary>
+        public static void validateSchoolName(string input) => validateRequired(input);
+
+        /// <summary>
+        /// 学校住所のバリデーション（必須）
+        /// </summary>
+        public static void validateSchoolAddress(string input) => validateRequired(input);
+
+        /// <summary>
+        /// 生徒住所のバリデーション（必須）
+        /// </summary>
+        public static void validateStudentAddress(string input) => validateRequired(input);
+
+        /// <summary>
+        /// 特記事項のバリデーション（任意の自由記述）
+        /// </summary>
+        public static void validateSpecialNote(string input)
+        {
+        }
+
+        /// <summary>
+        /// 卒業予定年月（yyyyMM）のバリデーション（必須、今月から1～14か月以内）
+        /// </summary>
+        public static void validateGraduationYM(string input)
+        {
+            if (!System.DateTime.TryParseExact(input, "yyyyMM", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var ym))
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+            }
+            var now = System.DateTime.Today;
+            var months = (ym.Year - now.Year) * 12 + ym.Month - now.Month;
+            if (months < 1 || months > 14)
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+            }
+        }
+
+        private static void validateRequired(string input)
+        {
+            if (string.IsNullOrWhiteSpace(input))
+            {
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+            }
+        }
     }
 }

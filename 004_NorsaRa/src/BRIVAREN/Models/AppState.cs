@@ -24,7 +24,18 @@ namespace BRIVAREN.Models
             /// <summary>
             /// 通学定期の表示状態.バスモード.
             /// </summary>
-            Bus
+            Bus,
+
+            /// <summary>
+            /// 通学定期ではない（通常の定期券）.
+            /// </summary>
+            None,
+
+            // Other spellings of the modes that the view models use.
+            NORMAL = None,
+            Railway = RailWay,
+            Rail = RailWay,
+            Electric = RailWay
         }
 
         /// <summary>
@@ -46,6 +57,14 @@ namespace BRIVAREN.Models
             /// メンバー登録あり.
             /// </summary>
             User,
+
+            /// <summary>
+            /// 機種変更による移行の登録.
+            /// </summary>
+            Transition,
+
+            // Other spelling: So6未登録 is the unregistered card.
+            So6 = NotRegister,
         }
 
         /// <summary>
@@ -286,7 +305,7 @@ namespace BRIVAREN.Models
         {
             // The response is first converted to a launch pattern, so both entry points update the
             // state through the same path.
-            var launchPattern = BRIVAREN.Util.LaunchPatternUtil.Pattern(responsePayload);
+            var launchPattern = global::BRIVAREN.Util.LaunchPatternUtil.Pattern(responsePayload);
             SetLaunchPattern(launchPattern);
         }
 

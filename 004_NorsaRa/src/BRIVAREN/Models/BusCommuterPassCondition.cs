@@ -1,7 +1,5 @@
-using BRIVAREN.AddressTable;
 using PropertyChanged;
 using Realms;
-using RealmDB.Migrations;
 
 namespace BRIVAREN.Models
 {

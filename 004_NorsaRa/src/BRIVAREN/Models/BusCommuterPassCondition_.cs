@@ -8,6 +8,7 @@ using PropertyChanged;
 
 namespace BRIVAREN.Models
 {
+    using Exception = System.Exception;
     /// <summary>
     /// Keeps every member from being trimmed by the Android linker, since Realm reaches these
     /// properties by reflection.

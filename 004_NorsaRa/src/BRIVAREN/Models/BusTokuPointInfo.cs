@@ -1,4 +1,3 @@
-using BRIVAREN.AddressTable;
 using PropertyChanged;
 using Realms;
 using System;

@@ -1,7 +1,4 @@
-using BRIVAREN.AddressTable;
-using BRIVAREN.Properties;
 using PropertyChanged;
-using RealmDB.Migrations;
 using Realms;
 
 namespace BRIVAREN.Models

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using BRIVAREN.AddressTable;
 using PropertyChanged;
 using Realms;
 using System;
@@ -7,6 +6,7 @@ using System.Collections.Generic;
 
 namespace BRIVAREN.Models
 {
+    using Exception = System.Exception;
     /// <summary>
     /// List-valued data is held as JSON text in string columns, so it should be read through the
     /// Get methods rather than parsed directly.

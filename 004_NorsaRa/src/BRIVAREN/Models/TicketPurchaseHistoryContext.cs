@@ -64,7 +64,7 @@ namespace BRIVAREN.Models {
         /// GetPassFareInfo API サーバから受領したデータ
         /// </summary>
         [JsonProperty( "GetPassFareInfoResponse" )]
-        public BRIVAREN.WebAPI.GetPassFareInfo.ResponsePayload GetPassFareInfoResponse { get; set; }
+        public global::BRIVAREN.WebAPI.GetPassFareInfo.ResponsePayload GetPassFareInfoResponse { get; set; }
 
         /// <summary>
         /// 購入処理のタイプ

@@ -29,7 +29,11 @@ namespace BRIVAREN.Models
             /// <summary>
             /// ② クレジットカード登録 ＋ クレジットカード決済の場合
             /// </summary>
-            CreditCardToken = 3
+            CreditCardToken = 3,
+            /// <summary>
+            /// The section-change screen names the default (card payment) refund this way.
+            /// </summary>
+            None = CreditCard
         }
         /// <summary>
         /// The JsonProperty names are fixed so that renaming a C# property does not change the

@@ -9,6 +9,7 @@ using Type = System.Type;
 
 namespace BRIVAREN.Models
 {
+    using Exception = System.Exception;
     /// <remarks>
     /// BRIVAREN Realm Database Data Model.
     /// </remarks>

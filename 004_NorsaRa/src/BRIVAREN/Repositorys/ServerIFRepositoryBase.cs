@@ -2,7 +2,6 @@ using NorsaRa.Services;
 using BRIVAREN.Dependency;
 using BRIVAREN.Exception;
 using BRIVAREN.Interfaces;
-using BRIVAREN.Log;
 using BRIVAREN.Request;
 using BRIVAREN.Response;
 using BRIVAREN.Server;

@@ -7,6 +7,7 @@ using System;
 
 namespace BRIVAREN.Repositorys
 {
+    using Exception = System.Exception;
     public class WebAPIRepositoryBase
     {
         /// <summary>

@@ -1,6 +1,5 @@
 using BRIVAREN.Dependency;
 using BRIVAREN.Interfaces;
-using BRIVAREN.Log;
 
 namespace BRIVAREN.Util;
 

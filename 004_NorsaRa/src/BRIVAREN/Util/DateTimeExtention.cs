@@ -11,4 +11,8 @@ public static class DateTimeExtention
     {
         return from <= self && to >= self;
     }
+
+    public static string ToDateStringJapanese(this DateTime self) => DateTimeUtil.ToDateStringJapanese(self);
+
+    public static string ToDateStringJapaneseForPurchaseTicket(this DateTime self) => DateTimeUtil.ToDateStringJapaneseForPurchaseTicket(self);
 }

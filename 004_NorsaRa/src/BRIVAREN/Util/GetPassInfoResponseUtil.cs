@@ -1,7 +1,5 @@
 using BRIVAREN.Models;
 using BRIVAREN.WebAPI.GetPassInfo;
-using GetPassInfo = BRIVAREN.WebAPI.GetPassInfo;
-using GetPassFareInfo = BRIVAREN.WebAPI.GetPassFareInfo;
 
 namespace BRIVAREN.Util;
 

@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 
 namespace BRIVAREN.ViewModels
 {
+    using Exception = System.Exception;
     public class BrivarenManagementViewModel : BRIVARENViewModelBase
     {
         public enum AfterLoginScreen

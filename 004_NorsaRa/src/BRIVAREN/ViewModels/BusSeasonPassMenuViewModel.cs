@@ -3,7 +3,6 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
-using BRIVAREN.Common;
 using BRIVAREN.ViewModels.Base;
 using ReactiveUI;
 using NorsaRa.Services;
@@ -11,12 +10,12 @@ using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.Repositorys;
 using NorsaRa.Utils;
-using CafisBrainWrapperBindingLibrary;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.GetPassInfo;
 
 namespace BRIVAREN.ViewModels
 {
+    using Exception = System.Exception;
     /// <summary>
     /// バス定期画面メニュー
     /// </summary>

@@ -17,23 +17,17 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using ReactiveUI;
 
-using BRIVAREN_API;
 
 using BRIVAREN.Dependency;
-using BRIVAREN.Extensions;
 using BRIVAREN.Models;
-using BRIVAREN.Models.Const;
-using BRIVAREN.Platform.OsaifuKetai;
 using BRIVAREN.Repositorys;
 using BRIVAREN.Services;
 using BRIVAREN.Util;
-using BRIVAREN.Utils;
 using BRIVAREN.ViewModels;
 using BRIVAREN.ViewModels.Base;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.FlowLimit;
 using NorsaRa;
-using NorsaRa.NorsaRa_DI;
 using NorsaRa.Platform;
 using NorsaRa.Platform.GooglePay;
 using NorsaRa.Services;
@@ -41,11 +35,13 @@ using NorsaRa.Utils;
 using System.ComponentModel;
 
 using SimpleInjector;
-using NorsaRa.Views;
 using System.Runtime.CompilerServices;
 
 namespace BRIVAREN.ViewModels {
   public class MainViewModel : BRIVARENViewModelBase {
+		/// <summary>カード残高の上限と、金額指定チャージの最小額(1,000円単位)</summary>
+		public const int balanceLimit = 20000, chargeAmountMin = 1000;
+
 		#region properties
 		private ChargeViewState ChargeViewState_;
 

@@ -7,7 +7,6 @@ using NorsaRa.Utils;
 using NorsaRa.Services;
 using BRIVAREN.WebAPI;
 using BRIVAREN.Models;
-using BRIVAREN.Extensions;
 
 namespace BRIVAREN.ViewModels
 {

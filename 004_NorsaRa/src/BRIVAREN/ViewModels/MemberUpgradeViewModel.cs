@@ -21,8 +21,14 @@ using static BRIVAREN.ViewModels.MemberUpgradeViewModel;
 
 namespace BRIVAREN.ViewModels
 {
+    using Exception = System.Exception;
     public class MemberUpgradeViewModel : BRIVARENViewModelBase
     {
+		/// <summary>
+		/// 画面の入力モード（SetInputModeStreamで流すEN_InputModeの値）
+		/// </summary>
+		public enum InputMode { CarOwner = ENUpgradeInputOnDisplayResponseData.InputMode.part, Migration = ENUpgradeInputOnDisplayResponseData.InputMode.partWithNameKana }
+
 		/// <summary>
 		/// 会員登録サービスクラス
 		/// </summary>

@@ -6,7 +6,7 @@ namespace BRIVAREN.ViewModels
 {
     public class PasswordResetIdentificationViewModel : BRIVARENViewModelBase
     {
-        public ReactiveCommand NextButtonClickCommand { get; private set; }
+        public ReactiveCommand<Unit, Unit> NextButtonClickCommand { get; private set; }
 
         public PasswordResetIdentificationViewModel()
         {

@@ -6,7 +6,7 @@ namespace BRIVAREN.ViewModels
 {
     public class PasswordResetViewModel : BRIVARENViewModelBase
     {
-        public ReactiveCommand PasswordResetButtonClickCommand { get; private set; }
+        public ReactiveCommand<Unit, Unit> PasswordResetButtonClickCommand { get; private set; }
 
         public PasswordResetViewModel()
         {

@@ -4,7 +4,6 @@ using BRIVAREN.ViewModels.Base;
 using BRIVAREN.WebAPI.FlowLimit;
 using NorsaRa.Services;
 using NorsaRa.Utils;
-using NorsaRa.Utils.Exceptions;
 using ReactiveUI;
 using System;
 using System.Reactive.Disposables;
@@ -12,10 +11,7 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Text;
 using BRIVAREN.Repositorys;
-using static Android.Icu.Text.Transliterator;
 using BRIVAREN.Util;
-using Android.Media;
-using Android.Telecom;
 
 namespace BRIVAREN.ViewModels
 {

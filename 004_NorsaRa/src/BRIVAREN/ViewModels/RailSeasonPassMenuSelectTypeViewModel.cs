@@ -1,10 +1,7 @@
 using Android.Graphics;
 using NorsaRa.Services;
-using NorsaRa.Services.Impl;
 using NorsaRa.Utils;
-using NorsaRa.Utils.Exceptions;
 using BRIVAREN.ViewModels.Base;
-using BRIVAREN.WebAPI.Exception;
 using BRIVAREN.WebAPI.FlowLimit;
 using ReactiveUI;
 using System;

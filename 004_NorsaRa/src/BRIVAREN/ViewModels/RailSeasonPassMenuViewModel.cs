@@ -6,13 +6,13 @@ using ReactiveUI;
 using System.Reactive;
 using BRIVAREN.Models;
 using NorsaRa.Services;
-using BRIVAREN.ViewModels.Base.Model;
 using NorsaRa.Utils;
 using BRIVAREN.Repositorys;
 using System.Reactive.Subjects;
 using BRIVAREN.Util;
 
 namespace BRIVAREN.ViewModels;
+using Exception = System.Exception;
 
 /// <summary>
 /// Screen model for the rail season-pass menu. Each button checks its preconditions first, then

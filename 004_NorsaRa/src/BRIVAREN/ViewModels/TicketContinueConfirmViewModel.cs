@@ -13,7 +13,6 @@ using NorsaRa.Services;
 using NorsaRa.Platform.GooglePay;
 using System.Reactive.Subjects;
 using System.Reactive;
-using Android.Gms.Wallet;
 using Android.App;
 using Android.Runtime;
 

@@ -14,6 +14,7 @@ using NorsaRa;
 using NorsaRa.Services;
 using NorsaRa.Utils;
 using BRIVAREN.Util;
+using CommuterPassMode = BRIVAREN.Models.AppState.CommuterPassModeState;
 
 namespace BRIVAREN.ViewModels
 {

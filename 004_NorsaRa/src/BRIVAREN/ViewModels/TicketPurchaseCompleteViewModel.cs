@@ -1,6 +1,4 @@
 using BRIVAREN.Models;
-using BRIVAREN.Models.CommuterPass;
-using BRIVAREN.Models.Payment;
 using BRIVAREN.ViewModels.Base;
 using NorsaRa.Platform;
 using NorsaRa.Services;

@@ -2,17 +2,9 @@ using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.ViewModels.Base;
 using NorsaRa;
-using NorsaRa.GooglePay;
 using NorsaRa.Platform.GooglePay;
 using NorsaRa.Services;
-using NorsaRa.Services.Impl;
 using NorsaRa.Utils;
-using BRIVARENShared.Util;
-using Belvator.BRIVAREN.Mobile.Resources;
-using Belvator.BRIVAREN.Mobile.Services;
-using Belvator.BRIVAREN.Mobile.TransitionResult;
-using Belvator.BRIVAREN.Mobile.Utils;
-using Belvator.BRIVAREN.ViewModels.Base;
 using Newtonsoft.Json;
 using ReactiveUI;
 using System;
@@ -20,7 +12,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
-using static BRIVAREN.WebAPI.ThreeDSAuthenticationPaymentCheck;
+using BRIVAREN.WebAPI.ThreeDSAuthenticationPaymentCheck;
 
 namespace BRIVAREN.ViewModels
 {
@@ -67,7 +59,7 @@ namespace BRIVAREN.ViewModels
 
             // The fare is formatted with grouping and no decimals, for example 12345 becomes
             // "12,345", and is appended to the localized label.
-            this.Fare2 = Android.App.Application.Context.GetString(Belvator.BRIVAREN.Mobile.Resource.String.ticket_purchase_text004_01) + $"{PurchaseCommuterPassInfo.Fare:#,0}";
+            this.Fare2 = Android.App.Application.Context.GetString(Resource.String.ticket_purchase_text004_01) + $"{PurchaseCommuterPassInfo.Fare:#,0}";
 
             switch (appState.CommuterPassMode)
             {

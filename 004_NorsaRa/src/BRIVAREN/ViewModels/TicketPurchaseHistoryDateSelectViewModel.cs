@@ -220,7 +220,7 @@ namespace BRIVAREN.ViewModels
             this.TicketPurchaseService_ = ticketPurchaseService;
 
             // 購入可能期間候補リストを取得
-            if(AppState.CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeEnum.Railway)
+            if(AppState.CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeState.Railway)
                 this.HistoryPeriodList = this.TicketPurchaseHistoryContext_.GetPassInfoResponse.railwayPassBuyInfo.TermList;
             else
                 this.HistoryPeriodList = this.TicketPurchaseHistoryContext_.GetPassInfoResponse.busPassBuyInfo.TermList;
@@ -435,7 +435,7 @@ namespace BRIVAREN.ViewModels
                 // 運賃情報を取得する
                 var getPassFareInfoResponse = await this.TicketPurchaseService_.GetPassFareInfoForHistory(
                     this.TicketPurchaseHistoryContext_,
-                    eProcessingType.History
+                    GetPassFareInfo.eProcessingType.History
                 );
                 // Stored on the shared context because the next screen receives this same context
                 // object.
@@ -549,7 +549,7 @@ namespace BRIVAREN.ViewModels
             if (getPassFareInfoResponse.commonInfo.SchoolPassReservationInduction == "0")
             {
                 // Railway and bus modes use separate message and title resources.
-                if (AppState.GetInstance().CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeEnum.Railway)
+                if (AppState.GetInstance().CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeState.Railway)
                 {
                     StrMessage = Application.Context.GetString(Resource.String.TicketPurchase_CHANGE_DATE_NEW_APPLY_TRAIN_MESSAGE);
                     StrTitle = Application.Context.GetString(Resource.String.TicketPurchase_CHANGE_DATE_NEW_APPLY_TRAIN_TITLE);
@@ -562,7 +562,7 @@ namespace BRIVAREN.ViewModels
             }
             else
             {
-                if (AppState.GetInstance().CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeEnum.Railway)
+                if (AppState.GetInstance().CommuterPassMode == BRIVAREN.Models.AppState.CommuterPassModeState.Railway)
                 {
                     StrMessage = Application.Context.GetString(Resource.String.TicketPurchase_CHANGE_DATE_EXISTING_APPLY_TRAIN_MESSAGE);
                     StrTitle = Application.Context.GetString(Resource.String.TicketPurchase_CHANGE_DATE_EXISTING_APPLY_TRAIN_TITLE);

@@ -5,6 +5,7 @@ using NorsaRa.Services;
 using System.Collections.Generic;
 using System.Reactive.Subjects;
 using System;
+using eCommuterPassMode = BRIVAREN.Models.AppState.CommuterPassModeState;
 
 namespace BRIVAREN.ViewModels
 {

@@ -10,6 +10,7 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Collections.Generic;
 using BRIVAREN.Util;
+using eCommuterPassMode = BRIVAREN.Models.AppState.CommuterPassModeState;
 
 namespace BRIVAREN.ViewModels
 {
@@ -215,7 +216,7 @@ namespace BRIVAREN.ViewModels
                     case TicketPurchaseReservedContext.eProcessType.ReservePurchase:
                         {
                             // WebAPI - Reserved PassFareInfo
-                            var getPassFareInfoResponse = await TicketPurchaseService_.GetPassFareInfoForReserved(TicketPurchaseReservedContext_, eProcessingType.ReservePurchase);
+                            var getPassFareInfoResponse = await TicketPurchaseService_.GetPassFareInfoForReserved(TicketPurchaseReservedContext_, GetPassFareInfo.eProcessingType.ReservePurchase);
 
                             // 購入画面に遷移する
                             var ticketPurchaseContext = new TicketPurchaseContext( TicketPurchaseReservedContext_.GetPassInfoResponse,
@@ -248,7 +249,7 @@ namespace BRIVAREN.ViewModels
                     case TicketPurchaseReservedContext.eProcessType.ReserveSectionChange:
                         {
                             // WebAPI - Reserved PassFareInfo
-                            var getPassFareInfoResponse = await TicketPurchaseService_.GetPassFareInfoForReserved(TicketPurchaseReservedContext_, eProcessingType.ReserveRePurchase);
+                            var getPassFareInfoResponse = await TicketPurchaseService_.GetPassFareInfoForReserved(TicketPurchaseReservedContext_, GetPassFareInfo.eProcessingType.ReserveRePurchase);
 
                             // Same start-date confirmation as for purchase, but it leads to
                             // section change.

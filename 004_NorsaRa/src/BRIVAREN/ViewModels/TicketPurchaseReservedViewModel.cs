@@ -6,14 +6,11 @@ using BRIVAREN.Util;
 using BRIVAREN.ViewModels.Base;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.GetBankInformation;
-using BRIVAREN.WebAPI.GetInquiryInfo;
 using BRIVAREN.WebAPI.GetPassFareInfo;
 using BRIVAREN.WebAPI.GetPassInfo;
 using NorsaRa.Constants;
 using NorsaRa.Services;
 using NorsaRa.Utils;
-using NorsaRa.Views;
-using NorsaRa.Views.RegionalFare;
 using ReactiveUI;
 using System;
 using System.Reactive;
@@ -21,6 +18,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using static System.Net.Mime.MediaTypeNames;
 using static BRIVAREN.Models.TicketPurchaseReservedContext;
+using eCommuterPassMode = BRIVAREN.Models.AppState.CommuterPassModeState;
 
 namespace BRIVAREN.ViewModels
 {
@@ -295,7 +293,7 @@ namespace BRIVAREN.ViewModels
             {
                 case eProcessType.ReservePurchase:
                     {
-                        var response = await this.TicketPurchaseService_.GetPassFareInfoForReserved(this.TicketPurchaseReservedContext_, eProcessingType.ReservePurchase);
+                        var response = await this.TicketPurchaseService_.GetPassFareInfoForReserved(this.TicketPurchaseReservedContext_, GetPassFareInfo.eProcessingType.ReservePurchase);
 
                         var ticketPurchaseContext = new TicketPurchaseContext(
                             this.TicketPurchaseReservedContext_.GetPassInfoResponse,
@@ -319,7 +317,7 @@ namespace BRIVAREN.ViewModels
                     }
                 case eProcessType.ReserveSectionChange:
                     {
-                        var response = await this.TicketPurchaseService_.GetPassFareInfoForReserved(this.TicketPurchaseReservedContext_, eProcessingType.ReserveSectionChange);
+                        var response = await this.TicketPurchaseService_.GetPassFareInfoForReserved(this.TicketPurchaseReservedContext_, GetPassFareInfo.eProcessingType.ReserveSectionChange);
 
                         //特別料金区間を考慮して計算される旨の表示
                         if (response.Payload.commonInfo.StartDateForUsingPassage)

@@ -1,9 +1,6 @@
 using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.ViewModels.Base;
-using BRIVAREN.WebAPI.PaymentSetting;
-using BRIVAREN.WebAPI.Request;
-using BRIVAREN.WebAPI.Response;
 using NorsaRa.Services;
 using NorsaRa.Utils;
 using ReactiveUI;

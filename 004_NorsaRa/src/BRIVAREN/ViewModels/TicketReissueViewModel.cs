@@ -1,13 +1,7 @@
-using DALNONO.Utility;
-using BRIVAREN.Common;
 using BRIVAREN.Exceptions;
 using BRIVAREN.Models;
 using BRIVAREN.ViewModels.Base;
 
-using BrivarenDataStore.Models;
-using BRIVAREN.Repositories;
-using BRIVAREN.Processors;
-using LANNOZA.Api;
 
 namespace BRIVAREN.ViewModels
 {

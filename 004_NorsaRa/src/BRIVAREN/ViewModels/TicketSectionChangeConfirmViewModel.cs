@@ -5,21 +5,19 @@ using System;
 using System.Reactive.Subjects;
 using NorsaRa;
 using NorsaRa.Services;
-using NorsaRa.CustomControls;
 using ReactiveUI;
 using System.Reactive;
 using BRIVAREN.Util;
 using BRIVAREN.WebAPI.GetPassInfo;
-using BRIVAREN.Compornent;
 using Android.App;
 using System.Reactive.Linq;
-using NorsaRa.CustomControls.PaymentResult;
 using NorsaRa.Utils;
 using NorsaRa.Platform.GooglePay;
 using BRIVAREN.WebAPI;
 
 namespace BRIVAREN.ViewModels
 {
+    using Exception = System.Exception;
     /// <summary>
     /// 区間変更確認画面ViewModel
     /// </summary>

@@ -2,6 +2,7 @@ using Android.Content;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
 using Java.Lang;
+using Object = Java.Lang.Object;
 using System.Collections.Generic;
 
 namespace NorsaRa.Adapter

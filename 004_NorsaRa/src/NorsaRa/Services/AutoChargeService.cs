@@ -22,7 +22,6 @@ using Android.Content.Res;
 
 namespace NorsaRa.Services
 {
-    using BRIVAREN.Providers;
 
     /// <inheritdoc cref="IAutoChargeService"/>
     public class AutoChargeService : IAutoChargeService

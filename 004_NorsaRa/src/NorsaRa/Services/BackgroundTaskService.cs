@@ -1,4 +1,3 @@
-using NorsaRa.Helper.Text;
 using System;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
@@ -16,7 +15,9 @@ namespace NorsaRa.Services
         {
             Progress,
             Message,
-            Error
+            Error,
+            ShowProgress = Progress,
+            EventTypeShowMessageDialog = Message
         }
 
         public BackgroundTaskServiceEventArgs.eEventType EventType { get; }

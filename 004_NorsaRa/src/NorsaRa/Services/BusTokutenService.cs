@@ -1,6 +1,5 @@
 using AndroidX.ConstraintLayout.Helper.Widget;
 using BRIVAREN;
-using BRIVAREN.DI;
 using BRIVAREN.Exception;
 using BRIVAREN.Exceptions;
 using BRIVAREN.Models;

@@ -5,7 +5,6 @@ using System.Reactive.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Android.App;
-using ND.SPPay;
 using BRIVAREN.Repositorys;
 using BRIVAREN.Models;
 using BRIVAREN.Util;
@@ -13,7 +12,6 @@ using BRIVAREN.WebAPI.ThreeDSAuthenticationPaymentCheck;
 using BRIVAREN.WebAPI;
 using BRIVAREN.Server;
 using AlnoTec.Services;
-using CafisBrainWrapperBindingLibrary;
 using NorsaRa.Services.Models;
 using NorsaRa.Platform;
 using NorsaRa.Utils;
@@ -211,7 +209,7 @@ namespace NorsaRa.Services
                 SF_IDm = idm,
                 SF_ChargedAmount = chargeAmount,
                 SF_Balance = balance,
-                SF_GooglePaySettlementToken = AdditionalEncodings.SJIS.GetBytes(googlePayToken)
+                SF_GooglePaySettlementToken = LordeLor.AdditionalEncodings.SJIS.GetBytes(googlePayToken)
             };
             await ServerIFRepository_.SFAIGooglePayCharge(googlePayChargeRequestData);
         }

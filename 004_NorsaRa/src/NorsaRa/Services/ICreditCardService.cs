@@ -101,7 +101,7 @@ namespace NorsaRa.Services
             ThreeDSAuthenticationPaymentCheck.ePurchaseType purchaseType,
             ThreeDSAuthenticationPaymentCheck.eProcessType processType,
             string accountMethod,
-            int? chargeAmount);
+            int? chargeAmount = null);
 
         /// <summary>
         /// 企業会員トークンの取得

@@ -1,7 +1,7 @@
 using BRIVAREN.WebAPI;
 using System;
 using System.Threading.Tasks;
-using static BRIVAREN.WebAPI.CheckGenerallyProgress;
+using BRIVAREN.WebAPI.CheckGenerallyProgress;
 
 namespace NorsaRa.Services
 {

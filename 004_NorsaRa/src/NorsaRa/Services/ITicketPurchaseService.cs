@@ -1,10 +1,6 @@
 using System.Threading.Tasks;
 using BRIVAREN.Models;
 using BRIVAREN.WebAPI;
-using GetPassFareInfo = BRIVAREN.WebAPI.GetPassFareInfo;
-using GetPassInfo = BRIVAREN.WebAPI.GetPassInfo;
-using PassPurchase = BRIVAREN.WebAPI.PassPurchase;
-using getTicketInfo = BRIVAREN.WebAPI.getTicketInfo;
 
 namespace NorsaRa.Services
 {
@@ -128,7 +124,7 @@ namespace NorsaRa.Services
         /// </summary>
         /// <param name="ticketReservationStudentPassContext">定期券予約情報</param>
         /// <returns>定期券発行処理</returns>
-        Task ReservationSchoolPassAsync(Models.TicketReservationStudentPassContext ticketReservationStudentPassContext);
+        Task ReservationSchoolPassAsync(NorsaRa.Models.TicketReservationStudentPassContext ticketReservationStudentPassContext);
 
         /// <summary>
         /// 定期券情報取得（予約購入画面からの遷移）

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using BRIVAREN.Models;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.GetAuthInfoForTokenConv;
-using NorsaRa.JSInterface.BRIVARENToken;
+using static NorsaRa.JSInterface.BRIVARENToken;
 
 namespace NorsaRa.Services
 {

@@ -14,7 +14,7 @@ using NorsaRa.Platform.Cryptography;
 
 namespace NorsaRa.Services;
 
-using Models;
+using NorsaRa.Models;
 using BRIVAREN.Interfaces;
 
 public class MemberRegistrationService : IMemberRegistrationService {

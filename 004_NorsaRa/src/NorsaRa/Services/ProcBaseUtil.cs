@@ -6,8 +6,6 @@ using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.CheckGenerallyProgress;
-using NorsaRa.Activity;
-using NorsaRa.Util;
 using System;
 using System.Numerics;
 using static Android.Graphics.ColorSpace;
@@ -78,7 +76,8 @@ namespace NorsaRa.Services
         public enum eApprovedStatus
         {
             Approved,   // 承認済み
-            Unapproved  // 承認未
+            Unapproved, // 承認未
+            None = Approved // 未承認なし
         }
 
         /// <summary>
@@ -95,7 +94,8 @@ namespace NorsaRa.Services
             RailwayReserved,        // 鉄道系予約済み
             BusReserved,            // バス系予約済み
             RailwayAndBusReserved,  // 鉄道、バス系予約済み
-            ContactPassReserved     // お問合せ専用定期予約済み
+            ContactPassReserved,    // お問合せ専用定期予約済み
+            None = NoReservation
         }
 
         /// <summary>

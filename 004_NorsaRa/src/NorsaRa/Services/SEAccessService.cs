@@ -12,9 +12,7 @@ using BRIVAREN.Response;
 using BRIVAREN.Server;
 using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.DeleteCard;
-using BRIVARENDevice;
 using NorsaRa;
-using NorsaRa.BackgroundTask;
 
 namespace NorsaRa.Services
 {

@@ -1,6 +1,7 @@
 using BRIVAREN.Models;
 using BRIVAREN.Util;
 using BRIVAREN.WebAPI;
+using WebAPI = BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.GetPassInfo;
 using eProcessingType = BRIVAREN.WebAPI.PassPurchase.eProcessingType;
 using RequestPayload = BRIVAREN.WebAPI.PassPurchase.RequestPayload;

@@ -83,7 +83,7 @@ namespace NorsaRa.Services
         private BRIVAREN.WebAPI.GetAuthInfoForTokenConv.ePassType GetPassType()
         {
             // パス種別判定
-            return BRIVAREN.Models.AppState.GetInstance().CommuterPassMode != AppState.eCommuterPassMode.None ?
+            return BRIVAREN.Models.AppState.GetInstance().CommuterPassMode != AppState.CommuterPassModeState.None ?
                 BRIVAREN.WebAPI.GetAuthInfoForTokenConv.ePassType.Commuter : BRIVAREN.WebAPI.GetAuthInfoForTokenConv.ePassType.Normal;
         }
 

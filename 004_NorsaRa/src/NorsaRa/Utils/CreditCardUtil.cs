@@ -34,7 +34,7 @@ public static class CreditCardUtil
   /// </summary>
   /// <param name="cardNumber">クレジットカード番</param>
   /// <returns>マスクされたクレジットカード番</returns>
-  public static string ToMaskedNumberForGetPassResponse(string cardNumber)
+  public static string ToMaskedNumberForGetPassResponse(this string cardNumber)
   {
     // The input is treated as the last digits already. It is only trimmed and prefixed, so no
     // length check is made.

@@ -12,7 +12,6 @@ using BRIVAREN.Constants;
 using BRIVAREN.Dependency;
 using BRIVAREN.Exception;
 using BRIVAREN.Models;
-using BRIVAREN.Properties;
 using BRIVAREN.Services;
 using BRIVAREN.Util;
 using NorsaRa.Component;

@@ -1,10 +1,8 @@
 using Android.App;
-using BRIVAREN.Enum;
 using BRIVAREN.Models;
 using BRIVAREN.Models.BRIVAREN;
 using BRIVAREN.Util;
 using BRIVAREN.ViewModels.Base;
-using BRIVAREN.WebAPI.PassInfoRegistration;
 using NorsaRa.Platform;
 using NorsaRa.Services;
 using NorsaRa.Utils;
@@ -100,7 +98,7 @@ namespace NorsaRa.ViewModels
             await ExecuteBusyBackGroundTask(async () =>
             {
                 // isRecognized is passed as false on this screen.
-                await AccountSettingsService_.ShowMMAIMemberMenuSfUseSettingsAsync(isRecognized: false);
+                await AccountSettingsService_.ShowMMAIMemberMenuSfUseSettingsAsync(isManagement: false);
             });
         }
     }

@@ -9,7 +9,6 @@ using NorsaRa.Services;
 using BRIVAREN.ViewModels.Base;
 using BRIVAREN.Dependency;
 using BRIVAREN.Server;
-using BRIVAREN.Define;
 
 namespace NorsaRa.ViewModels
 {
@@ -66,7 +65,7 @@ namespace NorsaRa.ViewModels
                 var webApiRepository = BRIVARENStandardDIContainer.Container.GetInstance<IWebAPI_Repository>();
                 await webApiRepository.CheckFlowLimitForWelcomeAsync();
                 // Only card-transfer sign-ups need the IDm duplication check.
-                if (apState.GetUserRegistrationType() == UserRegistrationType.Transition)
+                if (apState.GetUserRegistrationType() == AppState.UserRegistrationType.Transition)
                 {
                     await CheckIdmDuplication();
                 }

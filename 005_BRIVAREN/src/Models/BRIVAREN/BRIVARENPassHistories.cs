@@ -8,6 +8,11 @@ namespace BRIVAREN.Models.BRIVAREN
         public string Cid { get; }
         public string HexString { get; }
 
+        /// <summary>
+        /// The history as sent to the server (the hex string).
+        /// </summary>
+        public string HistoryData => HexString;
+
         public BRIVARENPassHistories(string cid, string hexString)
         {
             Cid = cid;

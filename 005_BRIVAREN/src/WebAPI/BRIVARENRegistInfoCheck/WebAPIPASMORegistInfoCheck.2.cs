@@ -39,7 +39,8 @@ namespace BRIVAREN.WebAPI.BRIVARENRegistInfoCheck
         gpDevice = 0,
 
         // Other spellings that the app's screens use.
-        StateOn = faverDevice, StateOff = gpDevice
+        StateOn = faverDevice, StateOff = gpDevice,
+        FavorDevice = faverDevice, UseFaverDevice = faverDevice, ASDevice = gpDevice, NotUseFaverDevice = gpDevice, DisableFavorites = gpDevice
     }
 
     /// <summary>

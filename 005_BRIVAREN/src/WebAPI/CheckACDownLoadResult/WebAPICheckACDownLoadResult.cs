@@ -15,6 +15,10 @@ namespace BRIVAREN.WebAPI.CheckACDownLoadResult
         ///</summary>
         notExcess = 0,
 
+        // Other names of the values above.
+        OverFare = excess,
+        RESULT_OVERFLOW = excess,
+
     }
 
     /// <summary>
@@ -36,5 +40,13 @@ namespace BRIVAREN.WebAPI.CheckACDownLoadResult
         /// オートチャージ停止
         /// </summary>
         stop = 3,
+        Download = 4,
+        Rfund = 5,
+        AllProcessing = 6,
+
+        // Other names of the values above (auto-charge set, amount change, stop).
+        aC_NToW = set,
+        nW_EToW = changeAmount,
+        dW_W0 = stop,
     }
 }

@@ -39,6 +39,8 @@ namespace BRIVAREN.WebAPI.GetAuthInfoForTokenConv
     {
         Railway = 1,    // 鉄道
         Bus,            // バス
+        Commuter,       // 定期券
+        Normal,         // 定期券以外
     }
 
     /// <summary>
@@ -86,6 +88,7 @@ namespace BRIVAREN.WebAPI.GetAuthInfoForTokenConv
         /// 区間変更(駅前定期予約)
         /// </summary>
         Change_Reservation,
+        NewReservation = New_Reservation, SectionChangeReservation = Change_Reservation, NewReservation_WithHistory = History, NewReservation_Continue = Continue,
     }
     
     /// <summary>

@@ -40,6 +40,9 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         [JsonProperty("startDate")]
         public string StartDate;
 
+        [JsonProperty("endDate")]
+        public string EndDate;
+
         /// <summary>
         /// 期値
         /// </summary>

@@ -44,7 +44,8 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         Refund = 41,
 
         /// <summary>予約</summary>
-        Reserve = 51
+        Reserve = 51,
+        HistorySearch = History, TicketPurchase = New, TicketSectionChange = Change, TicketPurchaseStudentReservation = Reserve, Reservation = Reserve
     }
 
     /// <summary>
@@ -77,7 +78,9 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         Bus = 2,
 
         // Other spellings that the app's screens use.
-        Rail = Railway, TicketDistinguish1_鉄道 = Railway, TicketDistinguish2_バス = Bus
+        Rail = Railway, TicketDistinguish1_鉄道 = Railway, TicketDistinguish2_バス = Bus,
+        PassNormal = 3,
+        PassStudent = 4
     }
 
     /// <summary>
@@ -116,6 +119,7 @@ namespace BRIVAREN.WebAPI.GetPassInfo
         Refund_Reservation = 42,
 
         // Other spellings that the app's screens use.
-        ReservePurchase = New_Reservation, ReserveSectionChange = Change_Reservation, ReissueContinue = Reissue_Reservation
+        ReservePurchase = New_Reservation, ReserveSectionChange = Change_Reservation, ReissueContinue = Reissue_Reservation,
+        TicketPurchase = New, TicketSectionChange = Change, TicketPurchaseStudentReservation = 51, RailwayCommuteBusPurchase = Reissue_Reservation
     }
 }

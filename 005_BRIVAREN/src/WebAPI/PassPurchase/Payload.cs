@@ -70,6 +70,12 @@ namespace BRIVAREN.WebAPI.PassPurchase
         [JsonProperty("accountMethod")]
         public string AccountMethod;
 
+        [JsonProperty("threeDSAuthId")]
+        public string ThreeDSAuthId;
+
+        [JsonProperty("creditCardToken")]
+        public string CreditCardToken;
+
         /// <summary>
         /// 決済方法（リクエスト電文用、列挙型から数値型に変換）
         /// </summary>

@@ -9,7 +9,9 @@ namespace BRIVAREN.WebAPI.PassPurchase
         CreditCard = 1,
 
         /// <summary>Pay-精算</summary>
-        Pay = 2
+        Pay = 2,
+        TokenPayment = 3,
+        GooglePay = Pay
     }
 
     /// <summary>
@@ -67,7 +69,8 @@ namespace BRIVAREN.WebAPI.PassPurchase
 
         // Other spellings that the app's screens use.
         ProductsPurchase = New, ProductsReservation = New_Reservation, Normal = Continue, CommuterpassReissue = Reissue,
-        CommuterpassReissueContinue = Reissue_Reservation, SectionChange = Change, ReserveSectionChange = Change_Reservation
+        CommuterpassReissueContinue = Reissue_Reservation, SectionChange = Change, ReserveSectionChange = Change_Reservation,
+        券面購入新規 = New_Reservation, 券面購入更新履歴 = History, 券面購入継続 = Continue, 区間変更精算_トークン決済 = Change_Reservation
     }
 
     /// <summary>
@@ -79,6 +82,7 @@ namespace BRIVAREN.WebAPI.PassPurchase
         CreditCard = 1,
 
         /// <summary>預金口座</summary>
-        Account = 2
+        Account = 2,
+        Bank = Account
     }
 }

@@ -21,7 +21,13 @@ namespace BRIVAREN.WebAPI.RequestRecoveryProcess
         ACChange,
 
         /// <summary>【AC】停止</summary>
-        ACStop
+        ACStop,
+        PassPurchase,
+        PassRefund,
+        ACAnnouncementAndDownload,
+        ACAnnouncementAndUpload,
+        ACAnnouncementAndRefund,
+        ACDownloadAndUpload
     }
 
 

@@ -44,6 +44,7 @@ namespace BRIVAREN.WebAPI.SchoolPassReserve
     /// </summary>
     public enum eProcessingType
     {
+        New = 11,
         History = 13,
         Continue = 14,
         PurchaseReservation = 15,

@@ -20,6 +20,8 @@ namespace BRIVAREN.WebAPI.SetACCustomer
         /// </summary>
         [JsonProperty("phoneNumber")]
         public string PhoneNumber;
+        [JsonProperty("sex")]
+        public eSex Sex;
     }
 
     #endregion

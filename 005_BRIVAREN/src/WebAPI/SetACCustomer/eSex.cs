@@ -11,6 +11,11 @@ namespace BRIVAREN.WebAPI.SetACCustomer
 
         famale = 1,
 
-        noAnswer = 2
+        noAnswer = 2,
+
+        // Other names of the values above.
+        Man = male,
+        Woman = famale,
+        Unregistered = noAnswer
     }
 }

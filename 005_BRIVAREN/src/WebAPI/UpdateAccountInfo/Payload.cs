@@ -41,6 +41,9 @@ namespace BRIVAREN.WebAPI.UpdateAccountInfo
         /// </summary>
         [JsonProperty("expiryDate")]
         public string ExpiryDate;
+
+        [JsonProperty("cardNumberLower4")]
+        public string CardNumberLower4;
     }
 
     /// <summary>

@@ -59,6 +59,18 @@ namespace BRIVAREN.WebAPI.getTicketInfo
     /// </summary>
     public class CardList
     {
+        [JsonProperty("cardFaceId")]
+        public int CardFaceId { get; set; }
+
+        [JsonProperty("schoolPassReservationDeterFlag")]
+        public long SchoolPassReservationDeterFlag { get; set; }
+
+        [JsonProperty("railwayUnapproved")]
+        public long RailwayUnapproved { get; set; }
+
+        [JsonProperty("busUnapproved")]
+        public long BusUnapproved { get; set; }
+
         [JsonProperty("available")]
         public bool Available { get; set; }
 
@@ -115,6 +127,21 @@ namespace BRIVAREN.WebAPI.getTicketInfo
 
     public class BusCommuterPass
     {
+        [JsonProperty("expiredFlag")]
+        public long ExpiredFlag { get; set; }
+
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm { get; set; }
+
+        [JsonProperty("omittedTermFlag")]
+        public long OmittedTermFlag { get; set; }
+
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType { get; set; }
+
+        [JsonProperty("purchaseReservationInfo")]
+        public Info PurchaseReservationInfo { get; set; }
+
         [JsonProperty("type")]
         public string Type { get; set; }
 
@@ -196,6 +223,9 @@ namespace BRIVAREN.WebAPI.getTicketInfo
 
     public class BusCommuterPassHistory
     {
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType { get; set; }
+
         [JsonProperty("type")]
         public string Type { get; set; }
 
@@ -274,6 +304,21 @@ namespace BRIVAREN.WebAPI.getTicketInfo
 
     public class RailwayCommuterPass
     {
+        [JsonProperty("expiredFlag")]
+        public long ExpiredFlag { get; set; }
+
+        [JsonProperty("omittedTerm")]
+        public string OmittedTerm { get; set; }
+
+        [JsonProperty("omittedTermFlag")]
+        public long OmittedTermFlag { get; set; }
+
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType { get; set; }
+
+        [JsonProperty("purchaseReservationInfo")]
+        public Info PurchaseReservationInfo { get; set; }
+
         [JsonProperty("type")]
         public string Type { get; set; }
 
@@ -365,6 +410,9 @@ namespace BRIVAREN.WebAPI.getTicketInfo
 
     public class RailwayCommuterPassHistory
     {
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType { get; set; }
+
         [JsonProperty("type")]
         public string Type { get; set; }
 
@@ -502,6 +550,18 @@ namespace BRIVAREN.WebAPI.getTicketInfo
 
     public class NoticeList
     {
+        [JsonProperty("popupDisplayFlag")]
+        public bool? PopupDisplayFlag { get; set; }
+
+        [JsonProperty("appleCampaignFlag")]
+        public bool? AppleCampaignFlag { get; set; }
+
+        [JsonProperty("appleCampaignEndpoint")]
+        public string AppleCampaignENDPOINT { get; set; }
+
+        [JsonProperty("appleCampaignLinkURLType")]
+        public int? AppleCampaignLinkURLType { get; set; }
+
         [JsonProperty("id")]
         public string Id { get; set; }
 

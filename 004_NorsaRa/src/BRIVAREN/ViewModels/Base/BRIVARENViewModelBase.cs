@@ -18,6 +18,7 @@ using ReactiveUI;
 
 namespace BRIVAREN.ViewModels.Base
 {
+    using Exception = System.Exception;
     public class BRIVARENViewModelBase : ReactiveObject
     {
         public Interaction<YesNoDialogInteractionArgs, bool> YesNoDialogInteraction { get; } = new Interaction<YesNoDialogInteractionArgs, bool>();
@@ -87,6 +88,7 @@ namespace BRIVAREN.ViewModels.Base
         protected Subject<Unit> TransitionBankAccoountTypeSelectSubject_ = new();
         protected Subject<Unit> TransitionTicketPurchaseReservedSubject_ = new();
         protected Subject<Unit> TransitionTicketReissueSubject_ = new();
+        protected Subject<Unit> TransitionPasswordResetSubject_ = new();
 
         public IObservable<Uri> TransitionMesiaStream { get; set; } = new Subject<Uri>();
 
@@ -112,7 +114,7 @@ namespace BRIVAREN.ViewModels.Base
         /// Combines the busy guard with the background service. Calls made while busy or
         /// transitioning are skipped entirely.
         /// </summary>
-        public async Task ExecuteBusyBackGroundTask(Func<Task> action, bool showProgress = true)
+        public async Task ExecuteBusyBackGroundTask(Func<Task> action, bool showProgress = true, bool isStatusResponseAll = false, bool busyWhenDialogVisible = false)
         {
             await ExecuteBusyTask(async () =>
             {
@@ -589,6 +591,8 @@ namespace BRIVAREN.ViewModels.Base
             (stream as Subject<T>).OnNext(arg);
         }
 
+        public void ExecTransitionStreamOnNext(IObservable<Unit> stream) => ExecTransitionStreamOnNext(stream, Unit.Default);
+
         public IObservable<Unit> TrantisionUpgradeFailedStream { get { return TrantisionUpgradeFailedSubject_; } }
 
         public IObservable<MemberRegistrationContext> TransitionMemberRegistrationStream { get { return TransitionMemberRegistrationSubject_; } }
@@ -656,5 +660,7 @@ namespace BRIVAREN.ViewModels.Base
         public IObservable<Unit> TransitionTicketPurchaseReservedStream { get { return TransitionTicketPurchaseReservedSubject_; } }
 
         public IObservable<Unit> TransitionTicketReissueStream { get { return TransitionTicketReissueSubject_; } }
+
+        public IObservable<Unit> TransitionPasswordResetStream { get { return TransitionPasswordResetSubject_; } }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using BRIVAREN.Util;
-using NorsaRa.Component.Dialog;
 using NorsaRa.Platform.Cryptography;
 using Realms;
 using WindowsAzure.Messaging;

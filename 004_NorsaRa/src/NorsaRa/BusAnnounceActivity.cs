@@ -1,0 +1,38 @@
+using Android.App;
+using Android.Content.PM;
+using Android.Graphics;
+using Android.OS;
+using Android.Widget;
+using NorsaRa.Services;
+using NorsaRa.ViewBase;
+
+namespace NorsaRa
+{
+    /// <summary>
+    /// バス定期券メニューのお知らせ（閉じるボタンで戻る）
+    /// </summary>
+    [Activity(Label = "BusAnnounceActivity", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class BusAnnounceActivity : BrivarenReactiveActivityBase<ViewModels.EmptyViewModel>
+    {
+        public Toolbar Toolbar { get; private set; }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_bus_announce);
+
+            Toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
+            this.ViewModel = new ViewModels.EmptyViewModel();
+
+            Toolbar.SetNavigationIcon(Resource.Drawable.BRIVAREN3_close_button);
+            Toolbar.NavigationOnClick += (sender, e) => ViewModel.ExecuteTransitTask(() => Finish());
+            Toolbar.SetTitleTextColor(Color.White);
+        }
+
+        public override void Finish()
+        {
+            base.Finish();
+            ActivityAnimationService.AnimateModalBack(this);
+        }
+    }
+}
