@@ -67,6 +67,7 @@ namespace NorsaRa
             ProcessLifecycleOwner.Get().Lifecycle.AddObserver(this);
 
             InitialDIContainer();
+            LordeLor.AndroidMesiaClient.Init(this, null);
             OutputPreprocessSymbol();
         }
 

@@ -59,7 +59,7 @@ namespace Android.App
 		public static void Reset ()
 		{
 			foreach (var a in stack.AsEnumerable ().Reverse ().ToList ())
-				a.Finish ();
+				a.FinishBySystem ();
 			stack.Clear ();
 			dialogs.Clear ();
 			toasts.Clear ();
@@ -100,12 +100,12 @@ namespace Android.App
 			var existing = stack.LastOrDefault (a => a.GetType () == type && !a.IsFinishing);
 			if (existing != null && below.Count == 0 && flags.HasFlag (ActivityFlags.ClearTop)) {
 				foreach (var a in stack.Skip (stack.IndexOf (existing) + 1).Reverse ().ToList ())
-					a.Finish ();
+					a.FinishBySystem ();
 				if (flags.HasFlag (ActivityFlags.SingleTop)) {
 					existing.Deliver (intent);
 					return;
 				}
-				existing.Finish ();
+				existing.FinishBySystem ();
 				current = CurrentActivity;
 			} else if (existing != null && below.Count == 0 && (flags.HasFlag (ActivityFlags.ReorderToFront) || flags.HasFlag (ActivityFlags.SingleTop) && existing == current)) {
 				if (existing != current) {
@@ -130,7 +130,7 @@ namespace Android.App
 			if (current != CurrentActivity)
 				Leave (current);
 			foreach (var a in below)
-				a.Finish ();
+				a.FinishBySystem ();
 		}
 
 		/// <summary>The activity the user left: stopped, or finished when it keeps no history.</summary>
@@ -139,7 +139,7 @@ namespace Android.App
 			if (a == null || a.IsFinishing || !stack.Contains (a))
 				return;
 			if (a.Intent?.Flags.HasFlag (ActivityFlags.NoHistory) == true)
-				a.Finish ();
+				a.FinishBySystem ();
 			else
 				a.PerformStop ();
 		}
@@ -312,7 +312,11 @@ namespace Android.App
 
 		public virtual void OnBackPressed () => Finish ();
 
-		public virtual void Finish ()
+		public virtual void Finish () => FinishBySystem ();
+
+		/// <summary>Finished by the host itself (a cleared task or top, no history, a reset): as on Android, the
+		/// activity's own Finish override is not called.</summary>
+		internal void FinishBySystem ()
 		{
 			if (IsFinishing)
 				return;

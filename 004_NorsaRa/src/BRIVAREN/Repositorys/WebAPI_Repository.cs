@@ -1221,7 +1221,7 @@ namespace BRIVAREN.Repositorys
                 // Callers that catch this exception type can show the flow-limit dialog. Because
                 // the exception comes from inside each CheckFlowLimit method, the "OK" log line
                 // and the return statement are skipped when the flow is blocked.
-                throw new BRIVAREN.Exception.FlowLimitDialogException(title, message);
+                throw new BRIVAREN.Exception.FlowLimitDialogException(message, title);
             }
         }
 

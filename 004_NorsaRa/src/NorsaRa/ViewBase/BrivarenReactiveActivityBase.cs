@@ -97,6 +97,12 @@ namespace NorsaRa.ViewBase
             viewModel.RecoveryMessageDialogInteraction.RegisterHandler(async context =>
                 context.SetOutput(await showDialogAsync("", context.Input, GetString(Resource.String.ok), GetString(Resource.String.cancel))))
                 .DisposeWith(disposables);
+            viewModel.NoticeDialogInteraction.RegisterHandler(async context =>
+            {
+                var view = LayoutInflater.Inflate(Resource.Layout.dialog_notice, null);
+                var isPressOK = await showDialogAsync(context.Input.Title, context.Input.Text, GetString(Resource.String.ok), GetString(Resource.String.close), view);
+                context.SetOutput(new NoticeDialogInteractionResult(isPressOK, view.FindViewById<Android.Widget.CheckBox>(Resource.Id.notice_not_show_next_checkbox).Checked));
+            }).DisposeWith(disposables);
             viewModel.LoginInteraction.RegisterHandler(async context =>
             {
                 var result = await startActivityForResultAsync(new Intent(this, typeof(LoginActivity)), ActivityRequestCode.LoginActivity);
@@ -120,9 +126,9 @@ namespace NorsaRa.ViewBase
         }
 
         /// <summary>
-        /// ダイアログを出し、肯定ボタンでtrue、否定ボタンでfalseを返す（否定ボタンの文言がnullなら肯定ボタンのみ）
+        /// ダイアログを出し、肯定ボタンでtrue、否定ボタンでfalseを返す（否定ボタンの文言がnullなら肯定ボタンのみ、viewがあれば本文の下に出す）
         /// </summary>
-        private Task<bool> showDialogAsync(string title, string message, string positive, string negative)
+        private Task<bool> showDialogAsync(string title, string message, string positive, string negative, Android.Views.View view = null)
         {
             var completion = new TaskCompletionSource<bool>();
             var builder = new Android.App.AlertDialog.Builder(this)
@@ -132,6 +138,10 @@ namespace NorsaRa.ViewBase
             if (!string.IsNullOrEmpty(title))
             {
                 builder.SetTitle(title);
+            }
+            if (view != null)
+            {
+                builder.SetView(view);
             }
             if (negative != null)
             {
