@@ -7,7 +7,9 @@
 // - The chip keeps the cards that the MFI client issues (issueCard with linkage data and a one-time password): each
 //   with its IDm (assigned by the chip from its SE ID, the linkage data and the issue serial) and its CID (the issue
 //   serial, then the IDm). getCardList reads them back; select by system code takes the card in the foreground,
-//   select by CID that card.
+//   select by CID that card. A card's access (the server's operation through the chip with its linkage data) and
+//   delete (which takes it off the chip) answer the card's callback: success while the chip holds the card and the
+//   linkage data is there, else the callback's error (card not exist / invalid linkage data).
 // - A block read answers from the bytes the chip holds for the selected card under that service and block: nothing
 //   is written yet, so a new card reads 16 zero bytes. Cyclic and random services give CyclicData / RandomData.
 // - The MFI client answers from the device: SE information (SE type "00", this chip's SE ID), the account hash of the
@@ -138,6 +140,30 @@ namespace Com.Torvaria.Mfc
 				((_CardListEventCallback) c.Arguments [0]).OnSuccess (list);
 				return null;
 			});
+			// The server's operation on a card (a sale written, a change) runs through the chip with the linkage data
+			// the server hands out; a card the chip no longer holds, or empty linkage data, ends in the callback's error.
+			JniHost.Register (Mfi + "Card", "access.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardAccessEventCallback;)V", c => {
+				var callback = (_CardAccessEventCallback) c.Arguments [1];
+				if (Operable (c, (string) c.Arguments [0], callback.OnError))
+					callback.OnSuccess ();
+				return null;
+			});
+			JniHost.Register (Mfi + "Card", "delete.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardDeleteEventCallback;)V", c => {
+				var callback = (_CardDeleteEventCallback) c.Arguments [1];
+				if (Operable (c, (string) c.Arguments [0], callback.OnError)) {
+					Delete (Held (c));
+					callback.OnSuccess ();
+				}
+				return null;
+			});
+			JniHost.Register (Mfi + "Card", "delete.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardReissuableDeleteEventCallback;)V", c => {
+				var callback = (_CardReissuableDeleteEventCallback) c.Arguments [1];
+				if (Operable (c, (string) c.Arguments [0], callback.OnError)) {
+					Delete (Held (c));
+					callback.OnSuccess (CardPeer (Held (c)));
+				}
+				return null;
+			});
 			JniHost.Register (Mfi + "Card", "getCardInfo.()Lcom/torvaria/mfc/mfi/CardInfo;", c => JniHost.Lookup (JniHost.NewObject (Mfi + "CardInfo", c.Target.Value)));
 			const string info = Mfi + "CardInfo";
 			JniHost.Register (info, "getCid.()Ljava/lang/String;", c => Held (c).Cid);
@@ -157,6 +183,31 @@ namespace Com.Torvaria.Mfc
 				var card = new ChipCard { IDm = idm, Cid = serial + idm, CardPosition = cards.Count == 0 ? 0 : 1 };
 				cards.Add (card);
 				return card;
+			}
+		}
+
+		/// <summary>Whether the chip can run an operation on the card: it still holds it and the linkage data is there.</summary>
+		static bool Operable (JniCall c, string linkageData, Action<int, string> onError)
+		{
+			bool held;
+			lock (chip)
+				held = cards.Contains (Held (c));
+			if (!held)
+				onError (BaseMfiEventCallback.TypeCardNotExist, "the card is not on the chip");
+			else if (string.IsNullOrEmpty (linkageData))
+				onError (BaseMfiEventCallback.TypeInvalidLinkageData, "linkage data is empty");
+			return held && !string.IsNullOrEmpty (linkageData);
+		}
+
+		/// <summary>Takes the card off the chip; the next card, if any, comes to the foreground.</summary>
+		static void Delete (ChipCard card)
+		{
+			lock (chip) {
+				cards.Remove (card);
+				card.CardStatus = 3; // deleted
+				card.CardPosition = 4; // not on the chip
+				if (cards.Count > 0 && !cards.Any (x => x.CardPosition == 0))
+					cards [0].CardPosition = 0;
 			}
 		}
 

@@ -17,6 +17,7 @@ namespace NorsaRa.Tests
     /// LordeLor through the MesiaClient that AndroidMesiaClient creates. The host callback starts
     /// MesiaActivity, which hosts the MesiaPage; pages come from an HttpListener on 127.0.0.1.
     /// </summary>
+    [Collection("FeliCa device")]
     public class LordeLorTests
     {
         static LordeLorTests() => AndroidMesiaClient.Init(Application.Context ?? new Application(), null);

@@ -1,0 +1,110 @@
+using Android.App;
+using BRIVAREN.Dependency;
+using BRIVAREN.Models;
+using BRIVAREN.ViewModels;
+using NorsaRa.Services;
+using NorsaRa.Services.Models;
+using NorsaRa.ViewModels;
+using Xunit;
+
+namespace NorsaRa.Tests
+{
+	// The app's jobs after the start (StartTests.Run: the server stand-in, the app started as examples/Start starts it),
+	// through the services the screens call.
+	[Collection ("FeliCa device")]
+	public class JobsTests
+	{
+		/// <summary>Registers a member with a named card as MemberRegistrationActivity does (its view model's input, the app's service).</summary>
+		internal static async Task<string> RegisterMember (string mail, string password)
+		{
+			var service = BRIVARENStandardDIContainer.Container.GetInstance<IMemberRegistrationService> ();
+			var vm = new MemberRegistrationViewModel (service, new MemberRegistrationContext { MailAddress = mail });
+			var info = vm.MemberRegistrationInfo;
+			info.Password1 = info.Password2 = password;
+			info.BrivarenName = "通勤用";
+			(info.FamillyName, info.GivenName, info.FamillyNameKana, info.GivenNameKana) = ("山田", "太郎", "ヤマダ", "タロウ");
+			info.BirthDay = new DateTime (1990, 4, 1);
+			info.PostalCode = "1000001";
+			info.PhoneNumber = "09012345678";
+			await service.MemberRegistrationAsync (info);
+			return AppState.GetInstance ().CurrentBRIVARENCardIdm;
+		}
+
+		// A3 + A9: member registration issues a named card on the chip; on the next start the server knows the
+		// card as the member's, and the member logs in with the card and the password (a wrong one is refused).
+		[Fact]
+		public async Task MemberRegistration_IssuesACard_ThenTheMemberLogsInWithIt ()
+		{
+			string idm;
+			using (var run = new StartTests.Run ()) {
+				idm = await RegisterMember ("taro@example.org", "pass1234");
+				Assert.Contains (run.Server.Members, m => m.MailAddress == "taro@example.org");
+
+				run.Host.Start (run.Server.BaseUrl);
+				Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+				Assert.Equal (run.Server.Cards.Single (c => c.IDm == idm).UserNumber, AppState.GetInstance ().UserNumber.ToString ());
+
+				var login = BRIVARENStandardDIContainer.Container.GetInstance<ILoginService> ();
+				await Assert.ThrowsAsync<BRIVAREN.Exception.ServerIFOnMessageException> (() => login.SignInAsync (idm, "wrong"));
+				await login.SignInAsync (idm, "pass1234");
+				Assert.True (AppState.GetInstance ().IsLogin);
+			}
+		}
+	
+		// A12: a rail pass quoted on the operator's page (the page the app's WebView loads; its script hands the quote
+		// to the app's bridge, whose handler runs WebViewViewModel.GetPassInfo), bought on the confirm screen's view
+		// model with the member's credit card; the chip gets it and the card list then shows it.
+		[Fact]
+		public async Task RailPass_QuotedOnTheOperatorPage_Bought_ShowsInTheCardList ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await RegisterMember ("jiro@example.org", "pass2468");
+			run.Host.Start (run.Server.BaseUrl);
+			var container = BRIVARENStandardDIContainer.Container;
+			await container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
+				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA" }, false, null);
+			var card = AppState.GetInstance ().CreditCardInfoList.Last ();
+
+			using var http = new HttpClient ();
+			var page = await http.GetStringAsync (run.Server.BaseUrl + "/airCommuterPass/railwayNewPurchase?from=中央&to=港町&months=3");
+			var token = System.Text.RegularExpressions.Regex.Match (page, @"BRIVARENTeiki\.success\(""(\w+)""\)").Groups [1].Value;
+			AppState.GetInstance ().CommuterPassMode = AppState.CommuterPassModeState.RailWay;
+			var web = new WebViewViewModel (container.GetInstance<BRIVAREN.Repositorys.IWebAPI_Repository> ());
+			TicketPurchaseContext context = null;
+			web.TransitionTicketPurchaseConfirmStream.Subscribe (c => context = c);
+			await web.GetPassInfo (token);
+
+			var confirm = new TicketPurchaseConfirmViewModel (context, container.GetInstance<ITicketPurchaseService> (), container.GetInstance<ICreditCardService> ());
+			var completed = false;
+			confirm.TransitionTicketPurchaseCompleteStream.Subscribe (_ => completed = true);
+			// Bounded: the purchase waits on the chip's answer to the card write.
+			await confirm.TicketPurchaseWithCreditCard (card).WaitAsync (TimeSpan.FromSeconds (30));
+			Assert.True (completed);
+
+			var cards = container.GetInstance<IPASMOCardListService> ();
+			await cards.LoadBRIVARENCardListByAPIAsync (idm);
+			var pass = Assert.Single (cards.LoadRailwayCommuterPassListByRealm (), p => p.Idm == idm);
+			Assert.Contains ("港町", pass.SectionText1);
+		}
+	
+		// A10 + A18: the member menu's card-name page (what the account-settings screen opens) comes from the server
+		// as a Mesia page, which the app shows through LordeLor in its Mesia activity; the name typed on the page and
+		// submitted is then the card's name in the app's card list.
+		[Fact]
+		public async Task CardName_ChangedOnTheMemberMenusMesiaPage_ShowsInTheCardList ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await RegisterMember ("saburo@example.org", "pass1357");
+			run.Host.Start (run.Server.BaseUrl);
+
+			await BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Platform.IAccountSettingsService> ().ShowMMAIMemberMenuFenranorCardNameAsync ();
+			Assert.IsAssignableFrom<LordeLor.MesiaActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("type field#0 休日用");
+			run.Host.Command ("click button#0");
+
+			var cards = BRIVARENStandardDIContainer.Container.GetInstance<IPASMOCardListService> ();
+			await cards.LoadBRIVARENCardListByAPIAsync (idm);
+			Assert.Equal ("休日用", cards.LoadBrivarenInfoByRealm (idm).Name);
+		}
+	}
+}
