@@ -30,6 +30,10 @@ namespace NorsaRa.Tests
 			return AppState.GetInstance ().CurrentBRIVARENCardIdm;
 		}
 
+		/// <summary>A person's pace before a screen is left: a screen's loading dialog closes 0.75 s after its load, on a timer
+		/// thread, and the Android stand-in has no single UI thread to order that with the activity's pause.</summary>
+		static void Paced () => Thread.Sleep (1000);
+
 		// A3 + A9: member registration issues a named card on the chip; on the next start the server knows the
 		// card as the member's, and the member logs in with the card and the password (a wrong one is refused).
 		[Fact]
@@ -105,6 +109,20 @@ namespace NorsaRa.Tests
 			var cards = BRIVARENStandardDIContainer.Container.GetInstance<IPASMOCardListService> ();
 			await cards.LoadBRIVARENCardListByAPIAsync (idm);
 			Assert.Equal ("休日用", cards.LoadBrivarenInfoByRealm (idm).Name);
+		}
+	
+		// A17: the operator's notice is listed on the notices screen (from the server's card-list call) and its row opens the detail.
+		[Fact]
+		public void Notice_PostedByTheOperator_IsListedAndOpensItsDetail ()
+		{
+			using var run = new StartTests.Run (server => server.Post (new NorsaRaServer.NorsaRaServer.Notice {
+				Id = "n2", Title = "ダイヤ改正", Text = "来月よりダイヤを改正します。", Time = DateTimeOffset.Now }));
+			run.Host.Command ("start InformationListActivity");
+			Paced ();
+			run.Host.Command ("item informationList 0");
+			var detail = Assert.IsType<InformationDetailActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("ダイヤを改正", detail.FindViewById<Android.Widget.TextView> (NorsaRa.Resource.Id.detailText).Text);
+			Paced ();
 		}
 	}
 }
