@@ -101,8 +101,16 @@ namespace Start
 		/// <summary>The server stand-in, when this process runs it.</summary>
 		public NorsaRaServer.NorsaRaServer Server { get; set; }
 
-		/// <summary>Writes the settings that point the app's base URLs at the server, creates the application and launches the MainLauncher activity.</summary>
+		/// <summary>Writes the settings that point the app's base URLs at the server, creates the application and launches the MainLauncher activity (on the app's main thread, as the system does).</summary>
 		public Activity Start (string serverUrl)
+		{
+			Activity activity = null;
+			OnMain (() => activity = Launch (serverUrl));
+			Settle ();
+			return activity;
+		}
+
+		Activity Launch (string serverUrl)
 		{
 			// The runtime makes the app's Java object first, then its managed peer over that handle.
 			var app = new NorsaRaApplication (JniHost.NewObject (JniHost.JavaClassOf (typeof (NorsaRaApplication))), JniHandleOwnership.DoNotTransfer);
@@ -113,10 +121,13 @@ namespace Start
 
 			var launcher = typeof (NorsaRaApplication).Assembly.GetTypes ()
 				.First (t => t.GetCustomAttribute<ActivityAttribute> () is { MainLauncher: true });
-			var activity = AndroidHost.Launch (launcher);
-			Settle ();
-			return activity;
+			return AndroidHost.Launch (launcher);
 		}
+
+		/// <summary>Runs the work on the app's main thread, as the system runs a screen's handlers (its awaits come back there).</summary>
+		public void OnMain (Action work) => Android.OS.Looper.RunOnMain (work);
+		public Task OnMain (Func<Task> work) => Android.OS.Looper.RunOnMain (work);
+		public Task<T> OnMain<T> (Func<Task<T>> work) => Android.OS.Looper.RunOnMain (work);
 
 		/// <summary>The app's settings overlay (AppProperties.json in its files folder, read by AppPropertiesProvider): the base URLs of this run.</summary>
 		public static void WriteSettings (string serverUrl)
@@ -128,14 +139,28 @@ namespace Start
 
 		public void Command (string line)
 		{
+			var print = false;
+			OnMain (() => print = Touch (line));
+			if (!print)
+				return;
+			Settle ();
+			Print ();
+			// On a phone the app would have ended here.
+			while (Android.OS.Looper.Uncaught.TryDequeue (out var e))
+				Out.WriteLine ($"! the app's main thread threw {e.GetType ().Name}: {e.Message}");
+		}
+
+		/// <summary>Runs a command on the main thread; whether the screen may have changed.</summary>
+		bool Touch (string line)
+		{
 			var parts = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 			var arg = parts.Length > 1 ? parts [1] : null;
 			switch (parts [0]) {
 			case "screen":
 				all = arg == "all";
-				Print ();
+				Out.Write (Screen ());
 				all = false;
-				return;
+				return false;
 			case "click" when PageElement (arg) is Xamarin.Forms.Button pageButton:
 				((Xamarin.Forms.IButtonController) pageButton).SendClicked ();
 				break;
@@ -173,10 +198,9 @@ namespace Start
 				break;
 			default:
 				Out.WriteLine ("commands: screen [all], click ID, type ID TEXT, check ID, item ID N, dialog positive|negative|neutral, back, start ACTIVITY [KEY=VALUE...], web [FIELD=VALUE...], quit");
-				return;
+				return false;
 			}
-			Settle ();
-			Print ();
+			return true;
 		}
 
 		/// <summary>The view with that id name on the screen (the open dialog first); NAME#N is the N-th view with that id, as "screen" numbers them.</summary>
@@ -273,7 +297,7 @@ namespace Start
 				current.StartActivity (intent);
 		}
 
-		/// <summary>Lets the app's background work finish: until the screen stops changing and no progress dialog is on top (at most 20 s).</summary>
+		/// <summary>Lets the app's work finish: until the screen, looked at on the main thread, stops changing and no progress dialog is on top (at most 20 s).</summary>
 		public void Settle (int quietMillis = 400, int maxMillis = 20000)
 		{
 			var last = Snapshot ();
@@ -288,22 +312,12 @@ namespace Start
 
 		string Snapshot ()
 		{
-			// The app may be changing the views right now (its work runs on other threads): a failed look is a change.
-			try { return Screen (); } catch (Exception) { return Guid.NewGuid ().ToString (); }
+			string screen = null;
+			OnMain (() => screen = Screen ());
+			return screen;
 		}
 
-		public void Print ()
-		{
-			for (var i = 0; ; i++) {
-				try {
-					Out.Write (Screen ());
-					return;
-				} catch (Exception) when (i < 5) {
-					// The app changed the views while they were read: look again.
-					Thread.Sleep (50);
-				}
-			}
-		}
+		public void Print () => Out.Write (Snapshot ());
 
 		/// <summary>The activity, the ids and texts of its views, the open dialog.</summary>
 		public string Screen ()
@@ -359,18 +373,11 @@ namespace Start
 		static string Kind (Xamarin.Forms.Element e) =>
 			e is Xamarin.Forms.Entry or Xamarin.Forms.Editor ? "field" : e is Xamarin.Forms.Button ? "button" : e is Xamarin.Forms.Picker ? "choice" : null;
 
-		/// <summary>The page's views after the host's measure pass, in which its blocks make their rows (they come a little later).</summary>
+		/// <summary>The page's views after the host's measure pass, in which its blocks start making their rows (they come on the main thread a little later: Settle waits for them).</summary>
 		static List<Xamarin.Forms.Element> Measured (LordeLor.MesiaPage page)
 		{
 			page.Content?.Measure (360, 640);
-			for (var i = 0; ; i++) {
-				try {
-					var tree = PageElements (page).ToList ();
-					if (tree.OfType<Xamarin.Forms.StackLayout> ().All (s => s.IsVisible) || i == 100)
-						return tree;
-				} catch (Exception) when (i < 100) { }
-				Thread.Sleep (20);
-			}
+			return PageElements (page).ToList ();
 		}
 
 		static IEnumerable<Xamarin.Forms.Element> PageElements (Xamarin.Forms.Element element) =>

@@ -41,7 +41,17 @@ namespace NorsaRaServer
 			RegisterForms ();
 			RegisterPasses ();
 			RegisterAutoCharge ();
+			RegisterCards ();
+			RegisterCharges ();
+			RegisterTickets ();
+			RegisterReservations ();
 		}
+
+		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs).
+		partial void RegisterCards ();
+		partial void RegisterCharges ();
+		partial void RegisterTickets ();
+		partial void RegisterReservations ();
 
 		public int Port { get; }
 		public string BaseUrl => $"http://127.0.0.1:{Port}";

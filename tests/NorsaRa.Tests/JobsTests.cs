@@ -30,10 +30,6 @@ namespace NorsaRa.Tests
 			return AppState.GetInstance ().CurrentBRIVARENCardIdm;
 		}
 
-		/// <summary>A person's pace before a screen is left: a screen's loading dialog closes 0.75 s after its load, on a timer
-		/// thread, and the Android stand-in has no single UI thread to order that with the activity's pause.</summary>
-		static void Paced () => Thread.Sleep (1000);
-
 		// A3 + A9: member registration issues a named card on the chip; on the next start the server knows the
 		// card as the member's, and the member logs in with the card and the password (a wrong one is refused).
 		[Fact]
@@ -41,7 +37,7 @@ namespace NorsaRa.Tests
 		{
 			string idm;
 			using (var run = new StartTests.Run ()) {
-				idm = await RegisterMember ("taro@example.org", "pass1234");
+				idm = await run.Host.OnMain (() => RegisterMember ("taro@example.org", "pass1234"));
 				Assert.Contains (run.Server.Members, m => m.MailAddress == "taro@example.org");
 
 				run.Host.Start (run.Server.BaseUrl);
@@ -62,7 +58,7 @@ namespace NorsaRa.Tests
 		public async Task RailPass_QuotedOnTheOperatorPage_Bought_ShowsInTheCardList ()
 		{
 			using var run = new StartTests.Run ();
-			var idm = await RegisterMember ("jiro@example.org", "pass2468");
+			var idm = await run.Host.OnMain (() => RegisterMember ("jiro@example.org", "pass2468"));
 			run.Host.Start (run.Server.BaseUrl);
 			var container = BRIVARENStandardDIContainer.Container;
 			await container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
@@ -98,10 +94,11 @@ namespace NorsaRa.Tests
 		public async Task CardName_ChangedOnTheMemberMenusMesiaPage_ShowsInTheCardList ()
 		{
 			using var run = new StartTests.Run ();
-			var idm = await RegisterMember ("saburo@example.org", "pass1357");
+			var idm = await run.Host.OnMain (() => RegisterMember ("saburo@example.org", "pass1357"));
 			run.Host.Start (run.Server.BaseUrl);
 
-			await BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Platform.IAccountSettingsService> ().ShowMMAIMemberMenuFenranorCardNameAsync ();
+			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Platform.IAccountSettingsService> ().ShowMMAIMemberMenuFenranorCardNameAsync ());
+			run.Host.Settle ();
 			Assert.IsAssignableFrom<LordeLor.MesiaActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("type field#0 休日用");
 			run.Host.Command ("click button#0");
@@ -118,11 +115,9 @@ namespace NorsaRa.Tests
 			using var run = new StartTests.Run (server => server.Post (new NorsaRaServer.NorsaRaServer.Notice {
 				Id = "n2", Title = "ダイヤ改正", Text = "来月よりダイヤを改正します。", Time = DateTimeOffset.Now }));
 			run.Host.Command ("start InformationListActivity");
-			Paced ();
 			run.Host.Command ("item informationList 0");
 			var detail = Assert.IsType<InformationDetailActivity> (AndroidHost.CurrentActivity);
 			Assert.Contains ("ダイヤを改正", detail.FindViewById<Android.Widget.TextView> (NorsaRa.Resource.Id.detailText).Text);
-			Paced ();
 		}
 	}
 }

@@ -97,8 +97,9 @@ namespace NorsaRa.Tests
             for (var i = 0; i < 200 && !done(); i++) await Task.Delay(20);
         }
 
+        // On the app's main thread, where the page's blocks lay out their rows.
         [Fact]
-        public async Task Screen_BecomesHostedPageWithItsItems_AndSubmitPostsShiftJisWithSessionId()
+        public Task Screen_BecomesHostedPageWithItsItems_AndSubmitPostsShiftJisWithSessionId() => Android.OS.Looper.RunOnMain(async () =>
         {
             string posted = null;
             var url = Listen((method, path, body, baseUrl) =>
@@ -134,7 +135,7 @@ namespace NorsaRa.Tests
             Assert.Equal("Done", host.Pages[1].Title);
             Assert.Same(host.Pages[1], TemporalyMesiaPage.Page);
             Assert.Empty(host.Errors);
-        }
+        });
 
         [Fact]
         public async Task SaveCommitRestore_KeepsTheValuePerCard()

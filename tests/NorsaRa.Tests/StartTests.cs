@@ -18,6 +18,7 @@ namespace NorsaRa.Tests
 			public Run (Action<NorsaRaServer.NorsaRaServer> before = null)
 			{
 				NewProcess ();
+				Android.OS.Looper.Uncaught.Clear ();
 				Host.Server = Server;
 				before?.Invoke (Server);
 				Host.Start (Server.BaseUrl);
@@ -25,7 +26,9 @@ namespace NorsaRa.Tests
 
 			public void Dispose ()
 			{
-				AndroidHost.Reset ();
+				// What the app threw on its main thread and nothing caught would have ended the app on a phone.
+				Assert.Empty (Android.OS.Looper.Uncaught);
+				Host.OnMain (AndroidHost.Reset);
 				File.Delete (Path.Combine (Application.Context.FilesDir.AbsolutePath, "AppProperties.json"));
 				Server.Dispose ();
 				NewProcess ();

@@ -354,8 +354,15 @@ namespace Android.App
 		/// <summary>The view of that id, made as that type if there is none yet.</summary>
 		public View FindViewById (int id, Type type) => Window.Content.Find (id, type);
 
-		public void RunOnUiThread (Action action) => action ();
-		public void RunOnUiThread (Java.Lang.IRunnable action) => action.Run ();
+		public void RunOnUiThread (Action action)
+		{
+			if (Android.OS.Looper.MainLooper.IsCurrent)
+				action ();
+			else
+				Android.OS.Looper.MainLooper.Enqueue (action);
+		}
+
+		public void RunOnUiThread (Java.Lang.IRunnable action) => RunOnUiThread (action.Run);
 	}
 
 	public partial class Application

@@ -16,6 +16,9 @@ namespace Android.App
 		public Application () => current ??= this;
 		protected Application (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) => current ??= this;
 
+		// ReactiveUI's Android part makes the main looper its main-thread scheduler.
+		static Application () => ReactiveUI.RxApp.MainThreadScheduler = new Android.OS.Looper.MainScheduler ();
+
 		static Application current;
 		/// <summary>The application context: the first Application made in this process.</summary>
 		public static Android.Content.Context Context => current;

@@ -1,5 +1,9 @@
-// Stand-in for the Android host: Android.OS. The UI thread is the thread that drives the host; Handler.Post runs
-// its action at once there, PostDelayed after the delay. A Bundle keeps what is put in it.
+// Stand-in for the Android host: Android.OS. The main looper is one thread, the app's UI thread: Handler.Post queues
+// its action there, PostDelayed after the delay; awaits started there come back to it (its SynchronizationContext),
+// and RxApp.MainThreadScheduler runs there, as ReactiveUI's Android part sets it. The host program's touches run on it
+// too (Looper.RunOnMain). A Bundle keeps what is put in it.
+using System.Collections.Concurrent;
+using System.Reactive.Concurrency;
 using Android.Runtime;
 
 namespace Android.OS
@@ -24,6 +28,91 @@ namespace Android.OS
 	public sealed partial class Looper : Java.Lang.Object
 	{
 		public static Looper MainLooper { get; } = new Looper ();
+		public static Looper MyLooper () => MainLooper.IsCurrent ? MainLooper : null;
+
+		readonly BlockingCollection<Action> queue = new BlockingCollection<Action> ();
+		readonly Thread thread;
+
+		Looper ()
+		{
+			thread = new Thread (Loop) { IsBackground = true, Name = "main" };
+			thread.Start ();
+		}
+
+		internal bool IsCurrent => Thread.CurrentThread == thread;
+		/// <summary>Messages queued on the main thread and not yet run.</summary>
+		internal int Pending => queue.Count;
+		/// <summary>What the app threw on the main thread and nothing caught (the app would crash), oldest first.</summary>
+		public static ConcurrentQueue<Exception> Uncaught { get; } = new ConcurrentQueue<Exception> ();
+
+		internal void Enqueue (Action action) => queue.Add (action);
+
+		void Loop ()
+		{
+			SynchronizationContext.SetSynchronizationContext (new MainContext (this));
+			foreach (var action in queue.GetConsumingEnumerable ()) {
+				try {
+					action ();
+				} catch (Exception e) {
+					Uncaught.Enqueue (e);
+				}
+			}
+		}
+
+		/// <summary>Runs the action on the main thread and waits for it, as the system delivers a touch (at most a minute: then the app does not answer).</summary>
+		public static void RunOnMain (Action action)
+		{
+			if (MainLooper.IsCurrent) {
+				action ();
+				return;
+			}
+			var done = new TaskCompletionSource (TaskCreationOptions.RunContinuationsAsynchronously);
+			MainLooper.Enqueue (() => {
+				try { action (); done.SetResult (); } catch (Exception e) { done.SetException (e); }
+			});
+			if (!((IAsyncResult) done.Task).AsyncWaitHandle.WaitOne (TimeSpan.FromMinutes (1)))
+				throw new TimeoutException ("the app's main thread does not answer");
+			done.Task.GetAwaiter ().GetResult ();
+		}
+
+		/// <summary>Starts the async work on the main thread (its awaits come back there) and gives its task.</summary>
+		public static Task RunOnMain (Func<Task> work)
+		{
+			Task started = null;
+			RunOnMain ((Action) (() => started = work ()));
+			return started;
+		}
+
+		public static Task<T> RunOnMain<T> (Func<Task<T>> work)
+		{
+			Task<T> started = null;
+			RunOnMain ((Action) (() => started = work ()));
+			return started;
+		}
+
+		sealed class MainContext : SynchronizationContext
+		{
+			readonly Looper looper;
+			public MainContext (Looper looper) => this.looper = looper;
+			public override void Post (SendOrPostCallback d, object state) => looper.Enqueue (() => d (state));
+			public override void Send (SendOrPostCallback d, object state) => RunOnMain (() => d (state));
+			public override SynchronizationContext CreateCopy () => this;
+		}
+
+		/// <summary>The scheduler ReactiveUI's Android part makes RxApp.MainThreadScheduler: the main looper.</summary>
+		internal sealed class MainScheduler : LocalScheduler
+		{
+			public override IDisposable Schedule<TState> (TState state, TimeSpan dueTime, Func<IScheduler, TState, IDisposable> action)
+			{
+				var cancel = new System.Reactive.Disposables.SingleAssignmentDisposable ();
+				void Run () { if (!cancel.IsDisposed) cancel.Disposable = action (this, state); }
+				if (dueTime <= TimeSpan.Zero)
+					MainLooper.Enqueue (Run);
+				else
+					Task.Delay (dueTime).ContinueWith (_ => MainLooper.Enqueue (Run));
+				return cancel;
+			}
+		}
 	}
 
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
@@ -35,7 +124,7 @@ namespace Android.OS
 
 		public bool Post (Action action)
 		{
-			action ();
+			Looper.MainLooper.Enqueue (action);
 			return true;
 		}
 
@@ -43,7 +132,7 @@ namespace Android.OS
 
 		public bool PostDelayed (Action action, long delayMillis)
 		{
-			Task.Delay (TimeSpan.FromMilliseconds (Math.Max (0, delayMillis))).ContinueWith (_ => action ());
+			Task.Delay (TimeSpan.FromMilliseconds (Math.Max (0, delayMillis))).ContinueWith (_ => Looper.MainLooper.Enqueue (action));
 			return true;
 		}
 

@@ -36,11 +36,18 @@ namespace Xamarin.Forms.Platform.Android
 {
 	sealed class AndroidPlatformServices : IPlatformServices
 	{
-		public bool IsInvokeRequired => false;
+		public bool IsInvokeRequired => !global::Android.OS.Looper.MainLooper.IsCurrent;
 		public string RuntimePlatform => Device.Android;
 		public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-		public void BeginInvokeOnMainThread (Action action) => action ();
+		public void BeginInvokeOnMainThread (Action action)
+		{
+			if (IsInvokeRequired)
+				global::Android.OS.Looper.MainLooper.Enqueue (action);
+			else
+				action ();
+		}
+
 		public Ticker CreateTicker () => new TimerTicker ();
 		public System.Reflection.Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic).ToArray ();
 		public string GetHash (string input) => GetMD5Hash (input);
@@ -77,10 +84,10 @@ namespace Xamarin.Forms.Platform.Android
 		public void StartTimer (TimeSpan interval, Func<bool> callback)
 		{
 			System.Threading.Timer timer = null;
-			timer = new System.Threading.Timer (_ => {
+			timer = new System.Threading.Timer (_ => global::Android.OS.Looper.MainLooper.Enqueue (() => {
 				if (!callback ())
 					timer.Dispose ();
-			}, null, interval, interval);
+			}), null, interval, interval);
 		}
 
 		public void QuitApplication () { }
@@ -89,7 +96,7 @@ namespace Xamarin.Forms.Platform.Android
 		sealed class TimerTicker : Ticker
 		{
 			System.Threading.Timer timer;
-			protected override void EnableTimer () => timer = new System.Threading.Timer (_ => SendSignals (), null, 16, 16);
+			protected override void EnableTimer () => timer = new System.Threading.Timer (_ => global::Android.OS.Looper.MainLooper.Enqueue (() => SendSignals ()), null, 16, 16);
 			protected override void DisableTimer () => timer?.Dispose ();
 		}
 	}
