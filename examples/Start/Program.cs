@@ -129,18 +129,22 @@ namespace Start
 		public Task OnMain (Func<Task> work) => Android.OS.Looper.RunOnMain (work);
 		public Task<T> OnMain<T> (Func<Task<T>> work) => Android.OS.Looper.RunOnMain (work);
 
-		/// <summary>The app's settings overlay (AppProperties.json in its files folder, read by AppPropertiesProvider): the base URLs of this run.</summary>
+		/// <summary>The app's settings overlay (AppProperties.json in its files folder, read by AppPropertiesProvider): the app's own settings with this run's server in each of its addresses.</summary>
 		public static void WriteSettings (string serverUrl)
 		{
-			var json = "{ \"serverBaseURL\": \"" + serverUrl + "\", \"webAPIBaseURL\": \"" + serverUrl + "\", \"getCardURL\": \"" + serverUrl +
-				"/frna/va/sp/getCard\", \"issueNewCardURL\": \"" + serverUrl + "/frna/va/sp/issueNewCard\" }";
+			using var embedded = new StreamReader (typeof (BRIVAREN.Util.AppProperties).Assembly.GetManifestResourceStream ("BRIVAREN.Resources.AppProperties.json"));
+			var json = embedded.ReadToEnd ().Replace ("http://127.0.0.1:8080", serverUrl);
 			File.WriteAllText (Path.Combine (Application.Context.FilesDir.AbsolutePath, "AppProperties.json"), json);
 		}
 
 		public void Command (string line)
 		{
-			var print = false;
-			OnMain (() => print = Touch (line));
+			var print = true;
+			// The page's scripts call the app's bridges from the WebView's own thread, not the main one.
+			if (line.StartsWith ("web"))
+				Web (line.Split (' ', StringSplitOptions.RemoveEmptyEntries).Skip (1));
+			else
+				OnMain (() => print = Touch (line));
 			if (!print)
 				return;
 			Settle ();
@@ -192,9 +196,6 @@ namespace Start
 				break;
 			case "start":
 				StartActivity (arg, parts.Skip (2));
-				break;
-			case "web":
-				Web (parts.Skip (1));
 				break;
 			default:
 				Out.WriteLine ("commands: screen [all], click ID, type ID TEXT, check ID, item ID N, dialog positive|negative|neutral, back, start ACTIVITY [KEY=VALUE...], web [FIELD=VALUE...], quit");
@@ -250,12 +251,16 @@ namespace Start
 			var activity = AndroidHost.CurrentActivity ?? throw new InvalidOperationException ("no activity");
 			var web = activity.Window.DecorView.Descendants ().OfType<Android.Webkit.WebView> ().FirstOrDefault (w => w.Url != null)
 				?? throw new InvalidOperationException ("no web page on this screen");
-			var url = web.Url + (fields.Any () ? (web.Url.Contains ('?') ? "&" : "?") + string.Join ("&", fields.Select (f => {
+			var form = string.Join ("&", fields.Select (f => {
 				var i = f.IndexOf ('=');
 				return Uri.EscapeDataString (f.Substring (0, i)) + "=" + Uri.EscapeDataString (f.Substring (i + 1));
-			})) : "");
+			}));
 			using var http = new System.Net.Http.HttpClient ();
-			var html = http.GetStringAsync (url).GetAwaiter ().GetResult ();
+			// A page the app posted to (WebView.PostUrl) is posted again with its form body and the fields typed.
+			var html = web.PostData != null
+				? http.PostAsync (web.Url, new System.Net.Http.StringContent (string.Join ("&", new [] { Encoding.UTF8.GetString (web.PostData), form }.Where (f => f.Length > 0)),
+					Encoding.UTF8, "application/x-www-form-urlencoded")).GetAwaiter ().GetResult ().Content.ReadAsStringAsync ().GetAwaiter ().GetResult ()
+				: http.GetStringAsync (web.Url + (form.Length > 0 ? (web.Url.Contains ('?') ? "&" : "?") + form : "")).GetAwaiter ().GetResult ();
 			Out.WriteLine ("  (page) " + Regex.Replace (Regex.Replace (html, "<script.*?</script>", ""), "<[^>]+>", " ").Trim ());
 			foreach (Match call in Regex.Matches (html, @"(\w+)\.(\w+)\(((?:""[^""]*""\s*,?\s*)*)\)")) {
 				if (!web.JavascriptInterfaces.TryGetValue (call.Groups [1].Value, out var bridge))

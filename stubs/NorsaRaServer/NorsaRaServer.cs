@@ -148,8 +148,8 @@ namespace NorsaRaServer
 				return Json (api (Encoding.UTF8.GetString (body)));
 			if (method == "POST" && jsonPosts.TryGetValue (path, out var post))
 				return Json (post (Encoding.UTF8.GetString (body)));
-			if (method == "GET" && pages.TryGetValue (path, out var page))
-				return new Reply { Body = Encoding.UTF8.GetBytes (page (ParseQuery (query))), ContentType = "text/html; charset=utf-8" };
+			if ((method == "GET" || method == "POST" && contentType?.StartsWith ("application/x-www-form-urlencoded") == true) && pages.TryGetValue (path, out var page))
+				return new Reply { Body = Encoding.UTF8.GetBytes (page (ParseQuery (query + "&" + Encoding.UTF8.GetString (body)))), ContentType = "text/html; charset=utf-8" };
 			if (path.StartsWith ("/frms/") && forms.TryGetValue (path.Substring ("/frms".Length), out var form) &&
 				form (ParseForm (body), ParseForm (sjis.GetBytes (query.TrimStart ('?')))) is string xml)
 				return Xml (xml);
@@ -163,7 +163,7 @@ namespace NorsaRaServer
 			return Json ("{}");
 		}
 
-		/// <summary>Web pages (GET path -> query fields -> HTML).</summary>
+		/// <summary>Web pages (GET, or a form POST: path -> query and form fields -> HTML).</summary>
 		readonly Dictionary<string, Func<Dictionary<string, string>, string>> pages = new ();
 		/// <summary>JSON posts outside the WebAPI envelope (path -> body -> JSON).</summary>
 		readonly Dictionary<string, Func<string, string>> jsonPosts = new ();

@@ -16,6 +16,7 @@ namespace NorsaRa.Tests
     /// <summary>
     /// LordeLor through the MesiaClient that AndroidMesiaClient creates. The host callback starts
     /// MesiaActivity, which hosts the MesiaPage; pages come from an HttpListener on 127.0.0.1.
+    /// Each runs on the app's main thread, as the app runs the client.
     /// </summary>
     [Collection("FeliCa device")]
     public class LordeLorTests
@@ -97,7 +98,6 @@ namespace NorsaRa.Tests
             for (var i = 0; i < 200 && !done(); i++) await Task.Delay(20);
         }
 
-        // On the app's main thread, where the page's blocks lay out their rows.
         [Fact]
         public Task Screen_BecomesHostedPageWithItsItems_AndSubmitPostsShiftJisWithSessionId() => Android.OS.Looper.RunOnMain(async () =>
         {
@@ -138,7 +138,7 @@ namespace NorsaRa.Tests
         });
 
         [Fact]
-        public async Task SaveCommitRestore_KeepsTheValuePerCard()
+        public Task SaveCommitRestore_KeepsTheValuePerCard() => Android.OS.Looper.RunOnMain(async () =>
         {
             var save = XDocument.Parse("<script><setvalue name=\"v\" value=\"42\"/><save name=\"f\" type=\"includes\"><with-param name=\"v\"/></save><commit/></script>");
             var restore = XDocument.Parse("<script><restore name=\"f\"/><dialog type=\"info\"><title>t</title><message>v=<output ref=\"v\"/></message></dialog></script>");
@@ -153,10 +153,10 @@ namespace NorsaRa.Tests
 
             Assert.Equal("t:v=42", Assert.Single(cardAAgain.Dialogs));
             Assert.Equal("1-1-1", Assert.Single(cardB.Errors).ErrorCode);
-        }
+        });
 
         [Fact]
-        public async Task MalformedDocument_RaisesTheMesiaExceptionWithItsText()
+        public Task MalformedDocument_RaisesTheMesiaExceptionWithItsText() => Android.OS.Looper.RunOnMain(async () =>
         {
             var file = Path.GetTempFileName();
             File.WriteAllText(file, "<html><body>");
@@ -169,6 +169,6 @@ namespace NorsaRa.Tests
             Assert.Equal("3-3", error.ErrorCode);
             Assert.Equal("データ形式エラー:サーバから受信したコンテンツの解析に失敗しました。", Assert.Single(host.Dialogs));
             Assert.Empty(host.Pages);
-        }
+        });
     }
 }

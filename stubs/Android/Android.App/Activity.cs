@@ -66,6 +66,14 @@ namespace Android.App
 			elsewhere.Clear ();
 		}
 
+		/// <summary>The layout pass after each message of the main thread: the screen's window and the open dialogs.</summary>
+		internal static void Traverse ()
+		{
+			CurrentActivity?.Window.DecorView.LayOut ();
+			foreach (var d in dialogs.ToList ())
+				d.Content.LayOut ();
+		}
+
 		internal static void Shown (Android.Widget.Toast t) => toasts.Add (t);
 		internal static void Shown (Dialog d)
 		{

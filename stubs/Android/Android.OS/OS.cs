@@ -53,6 +53,7 @@ namespace Android.OS
 			foreach (var action in queue.GetConsumingEnumerable ()) {
 				try {
 					action ();
+					Android.App.AndroidHost.Traverse ();
 				} catch (Exception e) {
 					Uncaught.Enqueue (e);
 				}

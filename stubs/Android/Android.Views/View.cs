@@ -117,6 +117,21 @@ namespace Android.Views
 
 		internal void FinishInflate () => OnFinishInflate ();
 
+		bool laidOut;
+
+		/// <summary>The layout pass: a view shown in a window is laid out once its bounds are first set (changed), parents before their children.</summary>
+		internal void LayOut ()
+		{
+			if (!IsAttachedToWindow)
+				return;
+			if (!laidOut) {
+				laidOut = true;
+				OnLayout (true, 0, 0, MeasuredWidth, MeasuredHeight);
+			}
+			foreach (var v in Children.ToList ())
+				v.LayOut ();
+		}
+
 		/// <summary>The views under this one: a group's children, else the views made for its ids.</summary>
 		internal virtual IEnumerable<View> Children => found;
 

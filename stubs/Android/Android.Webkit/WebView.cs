@@ -20,6 +20,8 @@ namespace Android.Webkit
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url { get; private set; }
 		public string Data { get; private set; }
+		/// <summary>The form body of the last PostUrl (null after other loads).</summary>
+		public byte [] PostData { get; private set; }
 		public WebChromeClient WebChromeClient { get; private set; }
 		public IDictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object> ();
 		public bool IsDestroyed { get; private set; }
@@ -28,16 +30,17 @@ namespace Android.Webkit
 		public void SetWebChromeClient (WebChromeClient client) => WebChromeClient = client;
 		public void AddJavascriptInterface (Java.Lang.Object @object, string name) => JavascriptInterfaces [name] = @object;
 
-		void Load (string url)
+		void Load (string url, byte [] postData = null)
 		{
 			Url = url;
+			PostData = postData;
 			client.OnPageStarted (this, url, null);
 			client.OnPageFinished (this, url);
 		}
 
 		public void LoadUrl (string url) => Load (url);
 		public void LoadUrl (string url, IDictionary<string, string> additionalHttpHeaders) => Load (url);
-		public void PostUrl (string url, byte [] postData) => Load (url);
+		public void PostUrl (string url, byte [] postData) => Load (url, postData);
 
 		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
 		{
