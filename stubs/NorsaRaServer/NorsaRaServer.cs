@@ -45,13 +45,15 @@ namespace NorsaRaServer
 			RegisterCharges ();
 			RegisterTickets ();
 			RegisterReservations ();
+			RegisterAccount ();
 		}
 
-		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs).
+		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs).
 		partial void RegisterCards ();
 		partial void RegisterCharges ();
 		partial void RegisterTickets ();
 		partial void RegisterReservations ();
+		partial void RegisterAccount ();
 
 		public int Port { get; }
 		public string BaseUrl => $"http://127.0.0.1:{Port}";
