@@ -134,8 +134,14 @@ namespace Start
 		{
 			using var embedded = new StreamReader (typeof (BRIVAREN.Util.AppProperties).Assembly.GetManifestResourceStream ("BRIVAREN.Resources.AppProperties.json"));
 			var json = embedded.ReadToEnd ().Replace ("http://127.0.0.1:8080", serverUrl);
+			// The operator's pages open in the app's WebView, which loads only its allowed hosts; one of them is the
+			// emulator's name for the machine it runs on (10.0.2.2), as the app's developers reach their own server.
+			json = Regex.Replace (json, "\"airCommuterPassURL\"[^}]*", m => m.Value.Replace (new Uri (serverUrl).Host, EmulatorHost));
 			File.WriteAllText (Path.Combine (Application.Context.FilesDir.AbsolutePath, "AppProperties.json"), json);
 		}
+
+		/// <summary>The emulator's name for the machine it runs on; the host's WebView part reaches it at 127.0.0.1.</summary>
+		const string EmulatorHost = "10.0.2.2";
 
 		public void Command (string line)
 		{
@@ -251,6 +257,10 @@ namespace Start
 			var activity = AndroidHost.CurrentActivity ?? throw new InvalidOperationException ("no activity");
 			var web = activity.Window.DecorView.Descendants ().OfType<Android.Webkit.WebView> ().FirstOrDefault (w => w.Url != null)
 				?? throw new InvalidOperationException ("no web page on this screen");
+			var address = new UriBuilder (web.Url);
+			if (address.Host == EmulatorHost)
+				address.Host = "127.0.0.1";
+			var url = address.Uri.ToString ();
 			var form = string.Join ("&", fields.Select (f => {
 				var i = f.IndexOf ('=');
 				return Uri.EscapeDataString (f.Substring (0, i)) + "=" + Uri.EscapeDataString (f.Substring (i + 1));
@@ -258,9 +268,9 @@ namespace Start
 			using var http = new System.Net.Http.HttpClient ();
 			// A page the app posted to (WebView.PostUrl) is posted again with its form body and the fields typed.
 			var html = web.PostData != null
-				? http.PostAsync (web.Url, new System.Net.Http.StringContent (string.Join ("&", new [] { Encoding.UTF8.GetString (web.PostData), form }.Where (f => f.Length > 0)),
+				? http.PostAsync (url, new System.Net.Http.StringContent (string.Join ("&", new [] { Encoding.UTF8.GetString (web.PostData), form }.Where (f => f.Length > 0)),
 					Encoding.UTF8, "application/x-www-form-urlencoded")).GetAwaiter ().GetResult ().Content.ReadAsStringAsync ().GetAwaiter ().GetResult ()
-				: http.GetStringAsync (web.Url + (form.Length > 0 ? (web.Url.Contains ('?') ? "&" : "?") + form : "")).GetAwaiter ().GetResult ();
+				: http.GetStringAsync (url + (form.Length > 0 ? (url.Contains ('?') ? "&" : "?") + form : "")).GetAwaiter ().GetResult ();
 			Out.WriteLine ("  (page) " + Regex.Replace (Regex.Replace (html, "<script.*?</script>", ""), "<[^>]+>", " ").Trim ());
 			foreach (Match call in Regex.Matches (html, @"(\w+)\.(\w+)\(((?:""[^""]*""\s*,?\s*)*)\)")) {
 				if (!web.JavascriptInterfaces.TryGetValue (call.Groups [1].Value, out var bridge))

@@ -51,38 +51,30 @@ namespace NorsaRa.Tests
 			}
 		}
 	
-		// A12: a rail pass quoted on the operator's page (the page the app's WebView loads; its script hands the quote
-		// to the app's bridge, whose handler runs WebViewViewModel.GetPassInfo), bought on the confirm screen's view
-		// model with the member's credit card; the chip gets it and the card list then shows it.
+		// A12 from the main screen, as typed: the rail-pass menu opens the operator's page in the app's WebView; the page,
+		// filled in, hands its quote to the app's bridge; the confirm screen shows it, the member picks the registered
+		// credit card and buys; the chip gets the pass and the card list then shows it.
 		[Fact]
 		public async Task RailPass_QuotedOnTheOperatorPage_Bought_ShowsInTheCardList ()
 		{
 			using var run = new StartTests.Run ();
 			var idm = await run.Host.OnMain (() => RegisterMember ("jiro@example.org", "pass2468"));
-			run.Host.Start (run.Server.BaseUrl);
 			var container = BRIVARENStandardDIContainer.Container;
-			await container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
-				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA" }, false, null);
-			var card = AppState.GetInstance ().CreditCardInfoList.Last ();
+			await run.Host.OnMain (() => container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
+				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA" }, false, null));
+			run.Host.Start (run.Server.BaseUrl);
 
-			using var http = new HttpClient ();
-			var page = await http.GetStringAsync (run.Server.BaseUrl + "/airCommuterPass/railwayNewPurchase?from=中央&to=港町&months=3");
-			var token = System.Text.RegularExpressions.Regex.Match (page, @"BRIVARENTeiki\.success\(""(\w+)""\)").Groups [1].Value;
-			AppState.GetInstance ().CommuterPassMode = AppState.CommuterPassModeState.RailWay;
-			var web = new WebViewViewModel (container.GetInstance<BRIVAREN.Repositorys.IWebAPI_Repository> ());
-			TicketPurchaseContext context = null;
-			web.TransitionTicketPurchaseConfirmStream.Subscribe (c => context = c);
-			await web.GetPassInfo (token);
-
-			var confirm = new TicketPurchaseConfirmViewModel (context, container.GetInstance<ITicketPurchaseService> (), container.GetInstance<ICreditCardService> ());
-			var completed = false;
-			confirm.TransitionTicketPurchaseCompleteStream.Subscribe (_ => completed = true);
-			// Bounded: the purchase waits on the chip's answer to the card write.
-			await confirm.TicketPurchaseWithCreditCard (card).WaitAsync (TimeSpan.FromSeconds (30));
-			Assert.True (completed);
+			foreach (var command in new [] { "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketPurchaseNewButton",
+				"web from=中央 to=港町 months=3", "click payment_button", "item creditCardList 0", "click nextButton" })
+				run.Host.Command (command);
+			Assert.IsType<TicketPurchaseConfirmActivity> (AndroidHost.CurrentActivity);
+			// The confirm screen takes no second screen change within 5 s of the last (its double-tap guard).
+			Thread.Sleep (5000);
+			run.Host.Command ("dialog positive");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
 
 			var cards = container.GetInstance<IPASMOCardListService> ();
-			await cards.LoadBRIVARENCardListByAPIAsync (idm);
+			await run.Host.OnMain (() => cards.LoadBRIVARENCardListByAPIAsync (idm));
 			var pass = Assert.Single (cards.LoadRailwayCommuterPassListByRealm (), p => p.Idm == idm);
 			Assert.Contains ("港町", pass.SectionText1);
 		}
