@@ -59,8 +59,7 @@ namespace NorsaRa.Tests
 		{
 			using var run = new StartTests.Run ();
 			var idm = await run.Host.OnMain (() => RegisterMember ("jiro@example.org", "pass2468"));
-			var container = BRIVARENStandardDIContainer.Container;
-			await run.Host.OnMain (() => container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
+			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
 				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA" }, false, null));
 			run.Host.Start (run.Server.BaseUrl);
 
@@ -73,7 +72,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("dialog positive");
 			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
 
-			var cards = container.GetInstance<IPASMOCardListService> ();
+			var cards = BRIVARENStandardDIContainer.Container.GetInstance<IPASMOCardListService> ();
 			await run.Host.OnMain (() => cards.LoadBRIVARENCardListByAPIAsync (idm));
 			var pass = Assert.Single (cards.LoadRailwayCommuterPassListByRealm (), p => p.Idm == idm);
 			Assert.Contains ("港町", pass.SectionText1);
