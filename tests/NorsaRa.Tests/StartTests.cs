@@ -34,13 +34,16 @@ namespace NorsaRa.Tests
 				NewProcess ();
 			}
 
-			/// <summary>What a new process of the app starts from: no app state, its server clients made anew from the settings.</summary>
+			/// <summary>What a new process of the app starts from: no app state, its server clients made anew from the settings; a new payment service.</summary>
 			static void NewProcess ()
 			{
 				foreach (var client in new [] { "ServerIF_", "WebAPI_" })
 					typeof (BRIVAREN.Dependency.BRIVARENStandardDIContainer).GetProperty (client, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue (null, null);
 				typeof (BRIVAREN.ViewModels.SplashViewModel).GetField ("IsAppInitializeForUpdatePnsId_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue (null, true);
 				NorsaRaApplication.AppStateInstance = null;
+				// A fresh payment service beside the fresh server (the payment SDK's stand-in keeps its service's accounts in the process).
+				var sdk = typeof (JP.Fenmevan.Sppay.Sdk.Factory.CSPApiFactory).Assembly.GetType ("PaymentSdk.PaymentSdk");
+				((System.Collections.IList) sdk.GetField ("accounts", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue (null)).Clear ();
 			}
 		}
 
