@@ -1,9 +1,11 @@
 // Stand-in for the app's own server: commuter passes. The operator's purchase pages (the settings' airCommuterPassURL,
 // opened in the app's WebView) quote a pass for the section and term the user enters and hand the quote's token to the
 // page's script bridge (BRIVARENTeiki.success); the WebAPI calls then read the quote (getPassInfo), sell it
-// (passPurchase: linkage data for the chip) and record it once the chip has it (checkDownLoadResult).
+// (passPurchase: linkage data for the chip) and record it once the chip has it (checkDownLoadResult). A quote without a
+// token (a pass bought again from the card's history, a continuation, a reissue: Tickets.cs) comes from the card's passes.
 using System.Net;
 using System.Security;
+using BRIVAREN.WebAPI;
 using BRIVAREN.WebAPI.GetPassInfo;
 
 namespace NorsaRaServer
@@ -12,12 +14,31 @@ namespace NorsaRaServer
 	{
 		class Quote
 		{
-			public string Token;
+			public string Token = Guid.NewGuid ().ToString ("N");
 			public Pass Pass;
 			public string Sale;
+			/// <summary>What the quote is for, as getPassInfo's reply names it.</summary>
+			public eResponseProcessingType Kind = eResponseProcessingType.New;
+			/// <summary>Term candidates offered (null: the quoted term only); the fare is set once a term is chosen (getPassFareInfo).</summary>
+			public List<TermCandidateInfo> Terms;
+			public bool Priced = true;
+			/// <summary>The pass the sale takes the place of (section change, reissue): no longer valid once the chip has the new one.</summary>
+			public Pass Replaces;
+			/// <summary>Last digits of the credit card that paid.</summary>
+			public string PaidWith;
 		}
 
 		readonly Dictionary<string, Quote> quotes = new ();
+		/// <summary>The credit card (last digits) each pass sold was paid with.</summary>
+		readonly Dictionary<Pass, string> paidWith = new ();
+		/// <summary>Quotes for a getPassInfo without a token, by what it asks for (Tickets.cs, Reservations.cs): the first that answers.</summary>
+		readonly List<Func<WebAPIRequestHeader, RequestPayload, Quote>> passInfoQuotes = new ();
+		/// <summary>Further parts of a getPassInfo reply (e.g. refund information), added after the quote's.</summary>
+		readonly List<Action<WebAPIRequestHeader, RequestPayload, ResponsePayload>> passInfoParts = new ();
+
+		/// <summary>The operator's tariff is not known here: a flat monthly rate.</summary>
+		static long MonthlyFare (bool bus) => bus ? 8000 : 10000;
+
 		/// <summary>The card's token for the operator pages (ssapi), per IDm.</summary>
 		readonly Dictionary<string, string> pageTokens = new ();
 
@@ -31,12 +52,10 @@ namespace NorsaRaServer
 			var months = int.TryParse (Field (query, "months"), out var m) && m is 1 or 3 or 6 or 12 ? m : 1;
 			var start = DateTimeOffset.Now.Date;
 			var quote = new Quote {
-				Token = Guid.NewGuid ().ToString ("N"),
 				Pass = new Pass {
 					Bus = bus, From = Field (query, "from"), To = Field (query, "to"), Section = $"{Field (query, "from")}－{Field (query, "to")}",
 					Company = bus ? "NorsaRaバス" : "NorsaRa鉄道", ValidityTerm = $"{months}ヶ月", Start = start, End = start.AddMonths (months).AddDays (-1),
-					// The fare grows with the term: the operator's tariff is not known here, so a flat monthly rate.
-					Fare = (bus ? 8000 : 10000) * months,
+					Fare = MonthlyFare (bus) * months,
 				},
 			};
 			quotes [quote.Token] = quote;
@@ -55,43 +74,36 @@ namespace NorsaRaServer
 				return Newtonsoft.Json.JsonConvert.SerializeObject (new BRIVAREN.WebAPI.SSApiToken.Response { Token = token, Header = { ResultCode = "0000" } });
 			};
 
-			// The quote the page handed over, for the card the app names.
+			// The quote the page handed over, for the card the app names; without a token, the one the request asks for.
 			On<RequestPayload, ResponsePayload> ("/kh/tk/getPassInfo", (h, p) => {
-				if (p.Token == null || !quotes.TryGetValue (p.Token, out var quote))
+				Quote quote = null;
+				if (!string.IsNullOrEmpty (p.Token)) {
+					if (quotes.TryGetValue (p.Token, out quote)) {
+						quote.Pass.IDm = h.IDm;
+						if (quote.Kind == eResponseProcessingType.Change)
+							ChangeSection (quote);
+					}
+				} else
+					quote = passInfoQuotes.Select (f => f (h, p)).FirstOrDefault (q => q != null);
+				if (quote == null)
 					throw new ResultError ("5501", "定期券情報が見つかりません。");
-				quote.Pass.IDm = h.IDm;
-				var x = quote.Pass;
-				var reply = new ResponsePayload {
-					commonInfo = new CommonInfo {
-						ProcessingType = eResponseProcessingType.New, TicketDistinguish = x.Bus ? eTicketDistinguish.Bus : eTicketDistinguish.Railway,
-						SectionChangeJuge = eSectionChangeJuge.enable,
-					},
-				};
-				var term = new TermCandidateInfo { Name = x.ValidityTerm, Code = x.ValidityTerm, From = x.Start.Date, To = x.End.Date };
-				if (x.Bus)
-					reply.busPassBuyInfo = new BusPassBuyInfo {
-						KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
-						TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm, StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"),
-						Fare = (int) x.Fare, TermList = { term }, OmittedTerm = "", SchoolPassType = "",
-					};
-				else
-					reply.railwayPassBuyInfo = new RailwayPassBuyInfo {
-						KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section, DepartureStationName1 = x.From,
-						ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm,
-						StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare, TermList = { term }, OmittedTerm = "", SchoolPassType = "",
-					};
+				quotes [quote.Token] = quote;
+				var reply = PassInfoReply (quote);
+				foreach (var part in passInfoParts)
+					part (h, p, reply);
 				return reply;
 			});
 
 			// The sale: the card's quoted pass, paid by the member's registered card; the chip gets linkage data.
 			On<BRIVAREN.WebAPI.PassPurchase.RequestPayload, BRIVAREN.WebAPI.PassPurchase.ResponsePayload> ("/kh/tk/passPurchase", (h, p) => {
-				var quote = quotes.Values.LastOrDefault (q => q.Pass.IDm == h.IDm && q.Pass.Bus == (p.PassType == BRIVAREN.WebAPI.PassPurchase.ePassType.Bus))
+				var quote = quotes.Values.LastOrDefault (q => q.Pass.IDm == h.IDm && q.Priced && q.Pass.Bus == (p.PassType == BRIVAREN.WebAPI.PassPurchase.ePassType.Bus))
 					?? throw new ResultError ("5501", "購入する定期券がありません。");
 				var owner = CardOf (h.IDm)?.UserNumber;
 				var account = p.SettlementInformation?.AccountMethod;
 				if (p.SettlementInformation?.SettlementMode == BRIVAREN.WebAPI.PassPurchase.eSettlementMode.CreditCard &&
 					!(owner != null && CreditCards.TryGetValue (owner, out var cards) && cards.Any (c => c.AccountId == account)))
 					throw new ResultError ("5501", "お支払いのクレジットカードが登録されていません。");
+				quote.PaidWith = owner != null && CreditCards.TryGetValue (owner, out var paying) ? paying.FirstOrDefault (c => c.AccountId == account)?.MaskedNumber : null;
 				quote.Sale = Guid.NewGuid ().ToString ("N");
 				return new BRIVAREN.WebAPI.PassPurchase.ResponsePayload {
 					ValueType = "1", OperationBusinessId = quote.Token, ProcessInfoId = quote.Sale,
@@ -110,9 +122,66 @@ namespace NorsaRaServer
 				quotes.Remove (quote.Token);
 				quote.Pass.Number = quote.Sale.Substring (0, 10).ToUpperInvariant ();
 				quote.Pass.Bought = DateTimeOffset.Now;
+				if (quote.Replaces != null)
+					quote.Replaces.Refunded = true;
+				if (quote.PaidWith != null)
+					paidWith [quote.Pass] = quote.PaidWith;
 				Passes.Add (quote.Pass);
 				return new ();
 			});
+		}
+
+		/// <summary>getPassInfo's reply for a quote: the pass to buy (and, for a section change, the refund of the pass it replaces).</summary>
+		ResponsePayload PassInfoReply (Quote quote)
+		{
+			var x = quote.Pass;
+			var reply = new ResponsePayload {
+				commonInfo = new CommonInfo {
+					ProcessingType = quote.Kind, TicketDistinguish = x.Bus ? eTicketDistinguish.Bus : eTicketDistinguish.Railway,
+					SectionChangeJuge = eSectionChangeJuge.enable,
+				},
+			};
+			var terms = quote.Terms ?? new List<TermCandidateInfo> { new TermCandidateInfo { Name = x.ValidityTerm, Code = x.ValidityTerm, From = x.Start.Date, To = x.End.Date } };
+			string Day (DateTimeOffset d) => quote.Priced ? d.ToString ("yyyyMMdd") : "";
+			if (x.Bus)
+				reply.busPassBuyInfo = new BusPassBuyInfo {
+					KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
+					TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm, StartDate = Day (x.Start), EndDate = Day (x.End),
+					Fare = (int) x.Fare, TermList = terms, OmittedTerm = "", SchoolPassType = "", FareRevisionGuidance = "",
+				};
+			else
+				reply.railwayPassBuyInfo = new RailwayPassBuyInfo {
+					KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section, DepartureStationName1 = x.From,
+					ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm,
+					StartDate = Day (x.Start), EndDate = Day (x.End), Fare = (int) x.Fare, TermList = terms, OmittedTerm = "", SchoolPassType = "",
+				};
+			if (quote.Kind == eResponseProcessingType.Change && quote.Replaces != null)
+				RefundInfo (quote.Replaces, reply);
+			return reply;
+		}
+
+		/// <summary>The refund of a pass today, into a reply: the fare less the months begun at the monthly rate and a fee, back to the card that paid.</summary>
+		void RefundInfo (Pass x, ResponsePayload reply)
+		{
+			var today = DateTimeOffset.Now.Date;
+			var used = x.Start > today ? 0 : (today.Year - x.Start.Year) * 12 + today.Month - x.Start.Month + (today.Day >= x.Start.Day ? 1 : 0);
+			var usedFare = (int) Math.Min (x.Fare, MonthlyFare (x.Bus) * used);
+			const int fee = 220;
+			var amount = (int) Math.Max (0, x.Fare - usedFare - fee);
+			var card = paidWith.TryGetValue (x, out var digits) ? digits : "";
+			if (x.Bus)
+				reply.busRefundInfo = new BusRefundInfo {
+					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
+					TermOfValidity = x.ValidityTerm, StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare,
+					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = "0", CardMode = eCardMode.credit, CardNumber = card,
+				};
+			else
+				reply.railwayRefundInfo = new RailwayRefundInfo {
+					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section,
+					DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm,
+					StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare, RoutedStationSummaryDisplay = "",
+					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = "0", CardMode = eCardMode.credit, CardNumber = card,
+				};
 		}
 	}
 }
