@@ -16,8 +16,18 @@ namespace Android.App
 		public Application () => current ??= this;
 		protected Application (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) => current ??= this;
 
-		// ReactiveUI's Android part makes the main looper its main-thread scheduler.
-		static Application () => ReactiveUI.RxApp.MainThreadScheduler = new Android.OS.Looper.MainScheduler ();
+		// ReactiveUI's Android part makes the main looper its main-thread scheduler; an app process is no unit-test
+		// runner (ReactiveUI would otherwise keep the scheduler per thread).
+		static Application ()
+		{
+			Splat.ModeDetector.OverrideModeDetector (new AppProcess ());
+			ReactiveUI.RxApp.MainThreadScheduler = new Android.OS.Looper.MainScheduler ();
+		}
+
+		sealed class AppProcess : Splat.IModeDetector
+		{
+			public bool? InUnitTestRunner () => false;
+		}
 
 		static Application current;
 		/// <summary>The application context: the first Application made in this process.</summary>
