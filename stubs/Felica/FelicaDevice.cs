@@ -6,12 +6,21 @@
 //   A call out of order throws the FelicaException the SDK names for it (not activated / not opened / not selected).
 // - The chip keeps the cards that the MFI client issues (issueCard with linkage data and a one-time password): each
 //   with its IDm (assigned by the chip from its SE ID, the linkage data and the issue serial) and its CID (the issue
-//   serial, then the IDm). getCardList reads them back; select by system code takes the card in the foreground,
-//   select by CID that card. A card's access (the server's operation through the chip with its linkage data) and
+//   serial, then the IDm). getCardList reads them back; select by system code takes the card in the foreground (the
+//   one issued last), select by CID that card. A card's access (the server's operation through the chip with its linkage data) and
 //   delete (which takes it off the chip) answer the card's callback: success while the chip holds the card and the
 //   linkage data is there, else the callback's error (card not exist / invalid linkage data).
-// - A block read answers from the bytes the chip holds for the selected card under that service and block: nothing
-//   is written yet, so a new card reads 16 zero bytes. Cyclic and random services give CyclicData / RandomData.
+// - A block read answers from the bytes the chip holds for the selected card under that service and block (a block
+//   never written reads 16 zero bytes). Cyclic and random services give CyclicData / RandomData.
+// - Each card keeps its stored fare as the transit IC layout has it: the attribute block (service 008B: in-station
+//   flag in the top bit of byte 0, balance in bytes 11-12 little-endian), the stored-fare log (cyclic 090F, 20
+//   blocks, newest first: terminal, process, date in bytes 4-5, entry and exit line/station in bytes 6-9, balance
+//   after in bytes 10-11, serial in bytes 12-14) and the gate log (cyclic 108F, 3 blocks: enter flag in the top bit
+//   of byte 0, line/station in bytes 2-3, date in bytes 6-7, BCD hour and minute in bytes 8-9). A new card holds
+//   nothing. The world outside the phone changes them: a gate (Gate) and a charge machine (Charge); so does the
+//   server's operation through the chip (access with linkage data: a charge "SFCHARGE-N-..." credits N yen; the
+//   member menu's settings "SFUSE-n-..." / "BEEP-n-..." set the attribute flags balance-usable-with-a-pass (bit 5 of
+//   byte 0) and low-balance gate notice (bit 4)).
 // - The MFI client answers from the device: SE information (SE type "00", this chip's SE ID), the account hash of the
 //   signed-in account, identifyService 0 (no error); silentStart, stop and provisionServerOperation call the app's
 //   callbacks back with success.
@@ -35,7 +44,7 @@ namespace Com.Torvaria.Mfc
 		sealed class ChipCard
 		{
 			public string IDm, Cid;
-			public int CardPosition, CardStatus = 1, Task;
+			public int CardPosition, CardStatus = 1, Task, Serial;
 			public readonly Dictionary<(int service, int block), byte []> Blocks = new Dictionary<(int, int), byte []> ();
 		}
 
@@ -144,8 +153,10 @@ namespace Com.Torvaria.Mfc
 			// the server hands out; a card the chip no longer holds, or empty linkage data, ends in the callback's error.
 			JniHost.Register (Mfi + "Card", "access.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardAccessEventCallback;)V", c => {
 				var callback = (_CardAccessEventCallback) c.Arguments [1];
-				if (Operable (c, (string) c.Arguments [0], callback.OnError))
+				if (Operable (c, (string) c.Arguments [0], callback.OnError)) {
+					Operate (Held (c), (string) c.Arguments [0]);
 					callback.OnSuccess ();
+				}
 				return null;
 			});
 			JniHost.Register (Mfi + "Card", "delete.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardDeleteEventCallback;)V", c => {
@@ -174,13 +185,15 @@ namespace Com.Torvaria.Mfc
 			JniHost.Register (info, "getWalletAppId.()Ljava/lang/String;", c => Android.App.Application.Context?.PackageName);
 		}
 
-		/// <summary>Issues a card: the first is in the foreground, later ones in the background.</summary>
+		/// <summary>Issues a card: the new card is in the foreground (the one a reader selects), the others in the background.</summary>
 		static ChipCard Issue (string linkageData)
 		{
 			lock (chip) {
 				var serial = (cards.Count + 1).ToString ("D8");
 				var idm = Hex (seId, linkageData, serial).Substring (0, 16);
-				var card = new ChipCard { IDm = idm, Cid = serial + idm, CardPosition = cards.Count == 0 ? 0 : 1 };
+				foreach (var held in cards)
+					held.CardPosition = 1;
+				var card = new ChipCard { IDm = idm, Cid = serial + idm, CardPosition = 0 };
 				cards.Add (card);
 				return card;
 			}
@@ -210,6 +223,111 @@ namespace Com.Torvaria.Mfc
 					cards [0].CardPosition = 0;
 			}
 		}
+
+		const int AccessCheck = 0x008B, SfLog = 0x090F, GateLog = 0x108F;
+		/// <summary>Terminal kinds (byte 0 of a stored-fare log entry).</summary>
+		public const int TerminalChargeMachine = 0x07, TerminalGate = 0x16, TerminalServer = 0x1F;
+		/// <summary>Process kinds (byte 1 of a stored-fare log entry).</summary>
+		public const int ProcessFare = 0x01, ProcessCharge = 0x02;
+
+		/// <summary>A gate outside the phone reads the card: entering marks it in the station; leaving takes the fare
+		/// from the balance, logged with the entry and exit stations. False (the gate stays shut) when the balance is short.</summary>
+		public static bool Gate (string idm, bool enter, int line, int station, int fare, DateTime when)
+		{
+			lock (chip) {
+				var card = OnChip (idm);
+				if (!enter) {
+					var balance = Balance (card);
+					if (balance < fare)
+						return false;
+					var entry = Block (card, GateLog, 0);
+					LogSf (card, TerminalGate, ProcessFare, when, entry [2], entry [3], line, station, balance - fare);
+				}
+				var gate = new byte [16];
+				gate [0] = (byte) (enter ? 0x80 : 0);
+				(gate [2], gate [3]) = ((byte) line, (byte) station);
+				WriteDate (gate, 6, when);
+				(gate [8], gate [9]) = (Bcd (when.Hour), Bcd (when.Minute));
+				Push (card, GateLog, 3, gate);
+				var check = Block (card, AccessCheck, 0);
+				check [0] = (byte) (enter ? check [0] | 0x80 : check [0] & 0x7F);
+				card.Blocks [(AccessCheck, 0)] = check;
+				return true;
+			}
+		}
+
+		/// <summary>Cash charged onto the card at a charge machine outside the phone.</summary>
+		public static void Charge (string idm, int amount, DateTime when)
+		{
+			lock (chip)
+				Credit (OnChip (idm), amount, TerminalChargeMachine, when);
+		}
+
+		/// <summary>The server's operation that the linkage data carries: "SFCHARGE-N-..." credits N yen; "SFUSE-n-..." and
+		/// "BEEP-n-..." set (1) or clear (0) the attribute flags balance-usable-with-a-pass and low-balance gate notice.</summary>
+		static void Operate (ChipCard card, string linkageData)
+		{
+			var parts = linkageData.Split ('-');
+			if (parts.Length != 3 || !int.TryParse (parts [1], out var value))
+				return;
+			lock (chip)
+				if (parts [0] == "SFCHARGE")
+					Credit (card, value, TerminalServer, DateTime.Now);
+				else if (parts [0] is "SFUSE" or "BEEP") {
+					var check = Block (card, AccessCheck, 0);
+					var bit = parts [0] == "SFUSE" ? 0x20 : 0x10;
+					check [0] = (byte) (value == 1 ? check [0] | bit : check [0] & ~bit);
+					card.Blocks [(AccessCheck, 0)] = check;
+				}
+		}
+
+		static void Credit (ChipCard card, int amount, int terminal, DateTime when) =>
+			LogSf (card, terminal, ProcessCharge, when, 0, 0, 0, 0, Balance (card) + amount);
+
+		static ChipCard OnChip (string idm) => cards.FirstOrDefault (c => c.IDm == idm) ?? throw new ArgumentException ("the card is not on the chip", nameof (idm));
+
+		static byte [] Block (ChipCard card, int service, int block) =>
+			card.Blocks.TryGetValue ((service, block), out var held) ? (byte []) held.Clone () : new byte [16];
+
+		static int Balance (ChipCard card)
+		{
+			var check = Block (card, AccessCheck, 0);
+			return check [11] | (check [12] << 8);
+		}
+
+		/// <summary>A stored-fare log entry, and the balance after it in the attribute block.</summary>
+		static void LogSf (ChipCard card, int terminal, int process, DateTime when, int inLine, int inStation, int outLine, int outStation, int balance)
+		{
+			var log = new byte [16];
+			(log [0], log [1]) = ((byte) terminal, (byte) process);
+			WriteDate (log, 4, when);
+			(log [6], log [7], log [8], log [9]) = ((byte) inLine, (byte) inStation, (byte) outLine, (byte) outStation);
+			(log [10], log [11]) = ((byte) balance, (byte) (balance >> 8));
+			var serial = ++card.Serial;
+			(log [12], log [13], log [14]) = ((byte) (serial >> 16), (byte) (serial >> 8), (byte) serial);
+			Push (card, SfLog, 20, log);
+			var check = Block (card, AccessCheck, 0);
+			(check [11], check [12]) = ((byte) balance, (byte) (balance >> 8));
+			card.Blocks [(AccessCheck, 0)] = check;
+		}
+
+		/// <summary>A cyclic service: the new entry is block 0, older ones move down, the oldest falls off.</summary>
+		static void Push (ChipCard card, int service, int blocks, byte [] entry)
+		{
+			for (var i = blocks - 1; i > 0; i--)
+				if (card.Blocks.TryGetValue ((service, i - 1), out var older))
+					card.Blocks [(service, i)] = older;
+			card.Blocks [(service, 0)] = entry;
+		}
+
+		/// <summary>A date as the card keeps it: 7 bits of year from 2000, 4 of month, 5 of day, high bit first.</summary>
+		static void WriteDate (byte [] block, int at, DateTime date)
+		{
+			var bits = ((date.Year - 2000) << 9) | (date.Month << 5) | date.Day;
+			(block [at], block [at + 1]) = ((byte) (bits >> 8), (byte) bits);
+		}
+
+		static byte Bcd (int value) => (byte) (((value / 10) << 4) | (value % 10));
 
 		static Card CardPeer (ChipCard card) => (Card) JniHost.GetObject (JniHost.NewObject (Mfi + "Card", card), typeof (Card));
 

@@ -136,7 +136,7 @@ namespace NorsaRaServer
 						BusCommuterPass = targets.Contains ("busCommuterPass") && bus != null ? BusPass (bus) : null,
 						RailwayCommuterPassHistory = targets.Contains ("railwayCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && !x.Bus).Select (RailHistory).ToList () : null,
 						BusCommuterPassHistory = targets.Contains ("busCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && x.Bus).Select (BusHistory).ToList () : null,
-						UsageHistory = new (),
+						UsageHistory = targets.Contains ("usageHistory") ? UsageHistoryOf (rc.HistoryData) : new (), CardId = CardNumberOf (card?.Cid),
 					});
 				}
 				if (targets.Contains ("noticeList"))

@@ -11,6 +11,7 @@ using NorsaRa.Component;
 using NorsaRa.Services;
 using NorsaRa.ViewBase;
 using System;
+using System.Reactive.Disposables;
 using SimpleInjector;
 
 namespace NorsaRa
@@ -55,6 +56,13 @@ namespace NorsaRa
         /// 最初のロードが完了しているかどうか
         /// </summary>
         bool BusPointLoaded = false;
+
+        public BusPointActivity()
+        {
+            this.WhenActivated(disposables => MessageBus.Current.Listen<BusPointViewModel.ShowNoBusTokutenDialogEventArgs>()
+                .Subscribe(_ => new AlertDialog.Builder(this).SetMessage(Resource.String.bus_point_none).SetPositiveButton(Resource.String.ok, (s, e) => { }).Show())
+                .DisposeWith(disposables));
+        }
 
         /// <summary>
         /// 初期化

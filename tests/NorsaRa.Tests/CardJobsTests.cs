@@ -1,0 +1,132 @@
+using Android.App;
+using BRIVAREN.Dependency;
+using Com.Torvaria.Mfc;
+using NorsaRa.Component;
+using System.Reactive.Linq;
+using Xunit;
+
+namespace NorsaRa.Tests
+{
+	// A card's own screens from the start (StartTests.Run), with typed commands: its detail and management menu, its
+	// stored-fare history and last use as the chip logged them, its bus points, its deletion.
+	[Collection ("FeliCa device")]
+	public class CardJobsTests
+	{
+		/// <summary>A member's card on the main screen, after the chip logged what the world did with it.</summary>
+		static async Task<string> MemberCard (StartTests.Run run, string mail, Action<string> world = null)
+		{
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember (mail, "pass1234"));
+			world?.Invoke (idm);
+			run.Host.Command ("click reloadButton");
+			return idm;
+		}
+
+		static string Sub (StartTests.Run run, string id) => ((TwoColumnListItem) run.Host.View (id)).SubText;
+
+		/// <summary>Reads the chip through the app's provider, as its screens do (then lets the chip go).</summary>
+		static Task<T> Chip<T> (StartTests.Run run, Func<NorsaRa.Services.IPASMOProvider, IObservable<T>> read) => run.Host.OnMain (async () => {
+			var provider = BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.IPASMOProvider> ();
+			try { return await read (provider); } finally { await provider.Inactivate (); }
+		});
+
+		// A5: cash charged at a machine and a ride through the gates are on the chip; the card's stored-fare history
+		// (read from the chip, named by the server) shows the ride with its stations and fare, and last use shows the gate.
+		[Fact]
+		public async Task SFHistoryAndLastUse_ShowTheRideTheChipLogged ()
+		{
+			using var run = new StartTests.Run ();
+			var today = DateTime.Today;
+			await MemberCard (run, "shiro@example.org", idm => {
+				FelicaDevice.Charge (idm, 1000, today.AddDays (-1));
+				FelicaDevice.Gate (idm, true, 1, 1, 0, today.AddHours (8));
+				Assert.False (FelicaDevice.Gate (idm, false, 1, 2, 2000, today.AddHours (8.5)));
+				Assert.True (FelicaDevice.Gate (idm, false, 1, 2, 210, today.AddHours (8.5)));
+			});
+			run.Host.Command ("click brivarenCardInfoButton");
+			Assert.Equal ("￥790", Sub (run, "balanceItem"));
+			run.Host.Command ("click sfHistoryButton");
+			var rows = ((SFHistoryActivity) AndroidHost.CurrentActivity).HistoryList.Descendants ().OfType<TwoColumnListItem> ().ToList ();
+			Assert.Equal (2, rows.Count);
+			Assert.Equal ($"{today:yyyy/MM/dd} 改札機 運賃支払 中央 港町", rows [0].MainText);
+			Assert.Equal ("-210 / ¥790", rows [0].SubText);
+
+			run.Host.Command ("back");
+			Thread.Sleep (5000); // a person's pace: a screen takes no second screen change within 5 s of one
+			run.Host.Command ("click lastUseHistoryButton");
+			Assert.Equal (Application.Context.GetString (Resource.String.label_tickey_log), Sub (run, "lastUseStateItem"));
+			Assert.Equal (today.ToString ("yyyy/MM/dd"), Sub (run, "lastUseDateItem"));
+		}
+
+		// A4: the card's detail shows its number; on its management menu the stored-fare use setting (the member menu's
+		// page) is written to the card by the chip, and the deposit refund, confirmed and then on the member menu's page,
+		// deletes the card: the server forgets it, the chip takes it off.
+		[Fact]
+		public async Task CardDetail_ManagementMenu_DeletesTheCard ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await MemberCard (run, "goro@example.org");
+			run.Host.Command ("click brivarenCardInfoButton");
+			Assert.Matches (@"^PB\w{3} \w{4} \w{4} \w{4}$", Sub (run, "cardIdItem"));
+			run.Host.Command ("click ticketPurchaseButton");
+			run.Host.Command ("click sfSettingButton");
+			run.Host.Command ("item choice#0 0");
+			run.Host.Command ("click button#0");
+			Assert.IsType<BrivarenManagementActivity> (AndroidHost.CurrentActivity);
+			var cid = BRIVAREN.Models.AppState.GetInstance ().CurrentBRIVARENCardCid;
+			Assert.True ((await Chip (run, p => p.GetBRIVARENPassPropertiesAsync (cid))).IsBalanceAllowedForCommute);
+			run.Host.Command ("click brivarenRefundButton");
+			run.Host.Command ("dialog positive");
+			run.Host.Command ("click button#0");
+			Assert.IsType<CardDeleteCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.DoesNotContain (run.Server.Cards, c => c.IDm == idm);
+			run.Host.Command ("click CardDeleteCompleteButton");
+			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+			Assert.DoesNotContain (await Chip (run, p => p.GetBRIVARENPassListAsync ()), c => c.IDm == idm);
+		}
+
+		// A17 (bus points): the points the bus operator credited to the card show on its bus-point screen; a card
+		// with none gets the app's no-points dialog.
+		[Fact]
+		public async Task BusPoints_CreditedByTheOperator_ShowOnTheCardsBusPointScreen ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await MemberCard (run, "rokuro@example.org");
+			run.Host.Command ("click brivarenCardInfoButton");
+			run.Host.Command ("click busPointButton");
+			Assert.Contains (AndroidHost.Dialogs.OfType<AlertDialog> (), d => d.Message == Application.Context.GetString (Resource.String.bus_point_none));
+			run.Host.Command ("dialog positive");
+			run.Server.AwardBusPoints (idm, 1250);
+			run.Host.Command ("back");
+			Thread.Sleep (5000);
+			run.Host.Command ("click busPointButton");
+			Assert.Equal ("1,250P", Sub (run, "PointItem"));
+		}
+
+		// A4 (media change): a member moving a card onto this phone registers with the media-change choice; the
+		// server's page asks for the old card's number, then the member's card is issued on the chip, the
+		// media-change complete screen shows, and the card the main screen lists is the member's.
+		[Fact]
+		public void MediaChange_IssuesTheMembersCardOnThePhone ()
+		{
+			using var run = new StartTests.Run ();
+			run.Host.Command ("start MemberRegistrationActivity MemberRegistrationContext={\"MailAddress\":\"nana@example.org\"}");
+			foreach (var field in new [] { "password_editText Pass1234", "password_editText#1 Pass1234", "brivarenNameEdit 通勤用", "famillyNameEdit 山田",
+				"givenNameEdit 花子", "famillyNameKanaEdit ヤマダ", "givenNameKanaEdit ハナコ", "birthDayEdit 19900401", "postalCodeEdit 1000001",
+				"phoneNumberEdit 09012345678", "secretQuestionAnswerEdit やまのて" })
+				run.Host.Command ("type " + field);
+			// What the gender and secret-question pickers hand back (each a screen of its own).
+			var info = ((MemberRegistrationActivity) AndroidHost.CurrentActivity).ViewModel.MemberRegistrationInfo;
+			run.Host.OnMain (() => (info.Gender, info.SecretQuestion) = ("男性", "好きな電車は?"));
+			run.Host.Command ("check registrationCreditCardNotRegistrationRadioButton");
+			run.Host.Command ("check brivarenMediaChangeRadioButton");
+			run.Host.Command ("click nextButton");
+			run.Host.Command ("type field#0 1234567890");
+			run.Host.Command ("click button#0");
+			Assert.IsType<IdiMediaChangeCompleteActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("click topButton");
+			run.Host.Command ("click reloadButton");
+			var member = run.Server.Members.Single (m => m.MailAddress == "nana@example.org");
+			Assert.Contains (run.Server.Cards, c => c.UserNumber == member.UserNumber);
+		}
+	}
+}
