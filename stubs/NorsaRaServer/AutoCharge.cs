@@ -1,7 +1,8 @@
 // Stand-in for the app's own server: auto-charge of a card. The card's payment account comes from the payment
 // service (SetACCustomer gives its access token, ReceiveACInsertAccountResult the account the app registered); a
 // setting, change or stop is handed to the chip as linkage data and takes effect once the app reports the chip has it
-// (CheckACDownLoadResult).
+// (CheckACDownLoadResult). The request status sends the app to the card-info input (new), to the setting's write
+// (account registered: first set, or an extension within a month of its end) or to the amount change (set).
 using BRIVAREN.WebAPI.CheckACDownLoadResult;
 
 namespace NorsaRaServer
@@ -25,6 +26,9 @@ namespace NorsaRaServer
 		// The operator's rules for auto-charge amounts (yen).
 		const int AutoChargeMin = 1000, AutoChargeMax = 10000, AutoChargeUnit = 1000, StoredFareMax = 20000;
 
+		static bool Expiring (AutoChargeSetting s) =>
+			DateTime.TryParseExact (s.GoodThru, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out var end) && end < DateTime.Now.AddMonths (1);
+
 		string Stage (AutoChargeSetting s, eProcessCodeType code, int amount, int threshold)
 		{
 			if (s.Account == null)
@@ -40,14 +44,17 @@ namespace NorsaRaServer
 			On<BRIVAREN.WebAPI.CheckACRequestStatus.RequestPayload, BRIVAREN.WebAPI.CheckACRequestStatus.ResponsePayload> ("/ac/ai/checkACRequestStatus", (h, p) => {
 				var s = AutoChargeOf (h.IDm);
 				return new () {
-					// 00 set on the card, 01 account registered but not on the card yet, 02 new.
-					RequestStatus = s.OnChip ? "00" : s.Account != null ? "01" : "02",
+					// 00 set on the card; 03 the card's account is registered and the setting waits for the card (first
+					// set, or an extension once its validity ends within a month); 02 new.
+					RequestStatus = s.OnChip && !Expiring (s) ? "00" : s.Account != null ? "03" : "02",
 					AutoChargeInfos = new () { new () { AutoChargeAmount = s.Amount, AutoChargeExecutionAmount = s.Threshold, GoodThru = s.GoodThru } },
 					ControlInfos = new () { new () { ExecJudgeAmountFrom = AutoChargeMin, ExecJudgeAmountTo = AutoChargeMax, AutoChargeAmountFrom = AutoChargeMin,
 						AutoChargeAmountTo = AutoChargeMax, Unit = AutoChargeUnit, StoresFareMax = StoredFareMax } },
 				};
 			});
+			// Auto-charge is for a member's card.
 			On<BRIVAREN.WebAPI.SetACCustomer.RequestPayload, BRIVAREN.WebAPI.SetACCustomer.ResponsePayload> ("/ac/ai/setACCustomer", (h, p) =>
+				CardOf (h.IDm)?.UserNumber == null ? throw new ResultError ("5501", "会員登録したカードでお申し込みください。") :
 				new () { CAccessToken = CustomerToken ("ac:" + h.IDm, renew: true) });
 			On<BRIVAREN.WebAPI.ReceiveACInsertAccountResult.RequestPayload, BRIVAREN.WebAPI.ReceiveACInsertAccountResult.ResponsePayload> ("/ac/ai/receiveACInsertAccountResult", (h, p) => {
 				if (!string.IsNullOrEmpty (p.AccountMethod))

@@ -68,7 +68,7 @@ namespace NorsaRaServer
 				return new () { MailAddress1 = member.MailAddress, PhoneNumber3 = member.Phone };
 			});
 			On<BRIVAREN.WebAPI.SetCustomer.RequestPayload, BRIVAREN.WebAPI.SetCustomer.ResponsePayload> ("/si/ai/setCustomer", (h, p) =>
-				new () { CAccessToken = CustomerToken (MemberNumbered (p.RepresentUserNumber.ToString ()).UserNumber, renew: true) });
+				new () { CAccessToken = CustomerToken (MemberNumbered (p.RepresentUserNumber.ToString ()).UserNumber, renew: false) });
 			On<BRIVAREN.WebAPI.GetCustomerAccessToken.RequestPayload, BRIVAREN.WebAPI.GetCustomerAccessToken.ResponsePayload> ("/si/ai/getCustomerAccessToken", (h, p) =>
 				new () { CAccessToken = CustomerToken (MemberNumbered (p.RepresentUserNumber.ToString ()).UserNumber, renew: false) });
 			On<BRIVAREN.WebAPI.ReceiveInsertAccountResult.RequestPayload, BRIVAREN.WebAPI.ReceiveInsertAccountResult.ResponsePayload> ("/si/ai/receiveInsertAccountResult", (h, p) => {
@@ -153,7 +153,7 @@ namespace NorsaRaServer
 		List<CreditCard> CardsOf (Member member) =>
 			CreditCards.TryGetValue (member.UserNumber, out var list) ? list : CreditCards [member.UserNumber] = new List<CreditCard> ();
 
-		/// <summary>The member's customer access token for the payment service (a new one on SetCustomer).</summary>
+		/// <summary>The member's customer access token for the payment service (one per member; renew: a new one).</summary>
 		string CustomerToken (string userNumber, bool renew)
 		{
 			if (renew || !customerTokens.ContainsKey (userNumber))

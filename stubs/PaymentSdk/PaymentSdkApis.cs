@@ -1,5 +1,6 @@
 // Stand-in for the payment SDK's Java side (see PaymentSdk.cs): what execute() does for the APIs that the app's jobs
-// call, with the state that the SDK and its payment service keep for the app's one customer.
+// call, with the state that the SDK and its payment service keep: each customer's accounts, under the customer access
+// token the app registered for that customer.
 // - CSPSdkInitialize succeeds when it is given a mode and the application context.
 // - CSPCustomerAccessTokenRegister keeps the customer access token it is given (an empty one is refused);
 //   CSPCustomerAccessTokenDelete forgets it.
@@ -7,8 +8,10 @@
 // - CSPAccountCreditRegister keeps the card under a new account method (its type, its number masked to the last
 //   four digits, expiry date and label) and answers them; a number that is not 8 to 19 digits, or no expiry date,
 //   is refused.
-// - CSPAccountQueryList lists the kept accounts, by account method and type when given, with the expiry date when
-//   asked for it.
+// - CSPAccountCreditModify changes a kept account of the customer (by its account method) as Register checks and keeps
+//   a card, and answers it the same way.
+// - CSPAccountQueryList lists the customer's accounts, by account method and type when given, with the expiry date
+//   when asked for it.
 // - CSPAccountOTATokenRequest issues a new one-time token for a kept account method and keeps it with the account.
 // No 3-D Secure page is shown (the delegate is not called): there is no card issuer to authenticate with here.
 using System.Globalization;
@@ -23,13 +26,17 @@ namespace PaymentSdk
 
 		sealed class Account
 		{
-			public string Method, Type, Num, Expiry, Label;
+			/// <summary>The customer access token the app registered for the account's customer.</summary>
+			public string Customer, Method, Type, Num, Expiry, Label;
 			public readonly List<string> Tokens = new List<string> ();
 		}
 
 		static readonly object service = new object ();
 		static readonly List<Account> accounts = new List<Account> ();
 		static string customerToken;
+
+		/// <summary>The signed-in customer's accounts.</summary>
+		static IEnumerable<Account> Mine => accounts.Where (a => a.Customer == customerToken);
 		static int lastAccount;
 
 		delegate bool Api (IDictionary<string, object> dto, IDictionary<string, object> result);
@@ -45,32 +52,27 @@ namespace PaymentSdk
 			},
 			["api/customer/CSPCustomerAccessTokenDelete"] = (dto, result) => { customerToken = null; return true; },
 			["api/account/credit/CSPAccountCreditRegister"] = (dto, result) => {
-				var num = dto.Text ("AccountNum");
-				if (!SignedIn (result) || num == null || num.Length < 8 || num.Length > 19 || !num.All (char.IsAsciiDigit) || string.IsNullOrEmpty (dto.Text ("ExpiryDate")))
+				if (!SignedIn (result) || !Card (dto))
 					return false;
-				var account = new Account {
-					Method = (++lastAccount).ToString ("D10"), Type = dto.Text ("AccountType"), Num = new string ('*', num.Length - 4) + num [^4..],
-					Expiry = dto.Text ("ExpiryDate"), Label = dto.Text ("AccountLabel"),
-				};
+				var account = new Account { Customer = customerToken, Method = (++lastAccount).ToString ("D10") };
 				accounts.Add (account);
-				result ["AccountMethod"] = account.Method;
-				result ["AccountType"] = account.Type;
-				result ["AccountNum"] = account.Num;
-				result ["ExpiryDate"] = account.Expiry;
-				result ["AccountLabel"] = account.Label;
-				return true;
+				return Keep (account, dto, result);
+			},
+			["api/account/credit/CSPAccountCreditModify"] = (dto, result) => {
+				var account = SignedIn (result) ? Mine.FirstOrDefault (a => a.Method == dto.Text ("AccountMethod")) : null;
+				return account != null && Card (dto) && Keep (account, dto, result);
 			},
 			["api/account/CSPAccountQueryList"] = (dto, result) => {
 				if (!SignedIn (result))
 					return false;
 				string method = dto.Text ("AccountMethod"), type = dto.Text ("AccountType");
 				var expiry = (dto.Get ("ExpiryDateFlag") as Java.Lang.Boolean)?.BooleanValue () == true;
-				result ["AccountMethodInfo"] = accounts.Where (a => (method == null || a.Method == method) && (type == null || a.Type == type))
+				result ["AccountMethodInfo"] = Mine.Where (a => (method == null || a.Method == method) && (type == null || a.Type == type))
 					.Select (a => MethodInfo (a, expiry)).ToList ();
 				return true;
 			},
 			["api/account/token/CSPAccountOTATokenRequest"] = (dto, result) => {
-				var account = SignedIn (result) ? accounts.FirstOrDefault (a => a.Method == dto.Text ("AccountMethod")) : null;
+				var account = SignedIn (result) ? Mine.FirstOrDefault (a => a.Method == dto.Text ("AccountMethod")) : null;
 				if (account == null)
 					return false;
 				var token = Convert.ToHexString (RandomNumberGenerator.GetBytes (16));
@@ -94,6 +96,26 @@ namespace PaymentSdk
 			result ["ProcessingDate"] = DateTime.Now.ToString ("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			result ["TransactionId"] = Guid.NewGuid ().ToString ();
 			return ok;
+		}
+
+		/// <summary>A card number of 8 to 19 digits and an expiry date.</summary>
+		static bool Card (IDictionary<string, object> dto)
+		{
+			var num = dto.Text ("AccountNum");
+			return num != null && num.Length >= 8 && num.Length <= 19 && num.All (char.IsAsciiDigit) && !string.IsNullOrEmpty (dto.Text ("ExpiryDate"));
+		}
+
+		/// <summary>Keeps the card on the account (its type, its number masked to the last four digits, expiry, label) and answers them.</summary>
+		static bool Keep (Account account, IDictionary<string, object> dto, IDictionary<string, object> result)
+		{
+			var num = dto.Text ("AccountNum");
+			(account.Type, account.Num, account.Expiry, account.Label) = (dto.Text ("AccountType"), new string ('*', num.Length - 4) + num [^4..], dto.Text ("ExpiryDate"), dto.Text ("AccountLabel"));
+			result ["AccountMethod"] = account.Method;
+			result ["AccountType"] = account.Type;
+			result ["AccountNum"] = account.Num;
+			result ["ExpiryDate"] = account.Expiry;
+			result ["AccountLabel"] = account.Label;
+			return true;
 		}
 
 		static bool SignedIn (IDictionary<string, object> result)

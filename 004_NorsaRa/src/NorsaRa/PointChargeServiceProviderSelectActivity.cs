@@ -62,6 +62,8 @@ namespace NorsaRa
             this.BindCommand(ViewModel, vm => vm.SeibuButtonClickCommand, v => v.SeibuButton, "Click");
             this.BindCommand(ViewModel, vm => vm.MetroButtonClickCommand, v => v.MetroButton, "Click");
             this.BindCommand(ViewModel, vm => vm.KeioButtonClickCommand, v => v.KeioButton, "Click");
+            ViewModel.TransitionPointChargeSecurityAgreementStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(PointChargeSecurityAgreementActivity.GetTransitionIntent(this, context))));
+            ViewModel.TransitionPointChargeWebViewStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(PointChargeWebViewActivity.GetTransitionIntent(this, context))));
         }
 
         public static Intent GetTransitionIntent(Activity activity, PointChargeContext pointChargeContext)
