@@ -900,7 +900,7 @@ namespace BRIVAREN.Util
         {
             if (string.IsNullOrWhiteSpace(input))
             {
-                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.U055); // the card form's "required" message
             }
             validateCreditCardName(input);
         }

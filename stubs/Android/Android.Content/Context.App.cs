@@ -193,11 +193,11 @@ namespace Android.Content
 		}
 	}
 
-	/// <summary>No content providers are installed: queries find nothing.</summary>
+	/// <summary>The phone's providers (contacts, ...) hold no data: queries find no rows.</summary>
 	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
 	public partial class ContentResolver : Java.Lang.Object
 	{
-		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) => null;
+		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) => new Android.Database.EmptyCursor ();
 	}
 
 	public partial class DialogClickEventArgs : EventArgs
