@@ -64,6 +64,7 @@ namespace Android.Views
 				if (Attr (e, "id") is string id)
 					view.Id = context.Resources.Resolve (id);
 			}
+			view.LayoutParameters ??= new ViewGroup.LayoutParams (Size (Attr (e, "layout_width")), Size (Attr (e, "layout_height")));
 			parent?.AddView (view);
 			if (view is ViewGroup g)
 				foreach (var c in e.Elements ())
@@ -71,6 +72,15 @@ namespace Android.Views
 			view.FinishInflate ();
 			return view;
 		}
+
+		/// <summary>A layout_width / layout_height: match_parent -1, wrap_content -2, else the size in pixels (density 3).</summary>
+		static int Size (string value) => value switch {
+			"match_parent" or "fill_parent" => ViewGroup.LayoutParams.MatchParent,
+			null or "wrap_content" => ViewGroup.LayoutParams.WrapContent,
+			_ when float.TryParse (value.TrimEnd ('d', 'i', 'p', 'x', 's'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n)
+				=> (int) (value.EndsWith ("px") ? n : n * 3),
+			_ => ViewGroup.LayoutParams.WrapContent,
+		};
 
 		static string Attr (XElement e, string name) => e.Attributes ().FirstOrDefault (a => a.Name.LocalName == name)?.Value;
 

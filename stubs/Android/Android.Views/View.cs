@@ -397,6 +397,9 @@ namespace Android.Views
 
 		public partial class LayoutParams : Java.Lang.Object
 		{
+			public const int MatchParent = -1;
+			public const int WrapContent = -2;
+
 			public LayoutParams (int width, int height)
 			{
 				Width = width;

@@ -7,7 +7,7 @@ namespace NorsaRa.Platform
     /// <summary>
     /// API引数定義クラス。値はすべてアプリの設定（AppProperties）から取る。
     /// サーバ・WebAPIのURLは environments、定期券サイトは airCommuterPassURL、外部サイトは externalSiteURL、
-    /// コードマネージャとトークン決済は paymentToken の各項目。利用規約と学生定期申込のページは WebAPI のベースURL上にある。
+    /// コードマネージャとトークン決済は paymentToken の各項目。利用規約のページは WebAPI のベースURL上、学生定期申込のページは定期券サイト上にある。
     /// </summary>
     public class APIParams : IAPIParams
     {
@@ -29,6 +29,8 @@ namespace NorsaRa.Platform
 
         private string WebAPIPage(string path) => $"{WebAPIBaseUrl}/{path}";
 
+        private string AirCommuterPassPage(string path) => new System.Uri(AppProps_.AirCommuterPassURL.RailwayNewPurchase, "/" + path).ToString();
+
         public string MESIAServerBaseUrl => AppProps_.Environment.ServerBaseURL;
 
         public string ServerBaseUrl => AppProps_.Environment.ServerBaseURL;
@@ -45,9 +47,9 @@ namespace NorsaRa.Platform
 
         public string BusPassPurchaseUrl => AppProps_.AirCommuterPassURL.BusNewPurchase?.ToString();
 
-        public string RailwayStudentReservation => WebAPIPage("reservation/student/railway");
+        public string RailwayStudentReservation => AirCommuterPassPage("reservation/student/railway");
 
-        public string BusStudentReservation => WebAPIPage("reservation/student/bus");
+        public string BusStudentReservation => AirCommuterPassPage("reservation/student/bus");
 
         public int OdakyuTermsVersion => TermsVersion;
 

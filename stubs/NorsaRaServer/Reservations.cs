@@ -1,0 +1,175 @@
+// Stand-in for the app's own server: a pass's refund and student-pass reservations.
+// - getBankInformation / getBranchInformation: the banks and branches a refund can be paid into (the small list below),
+//   found by the (katakana) name the app sends;
+// - getPassInfo for a refund (the history search the refund menu sends): the refund of the card's current pass;
+// - the operator's student-pass pages (reservation/student/railway|bus on the commuter-pass site): a student pass quoted for the
+//   section and term entered, its token handed to the page's script bridge; getPassInfo with it answers a student reservation;
+// - schoolPassReserve: the student's application for the card's quoted pass, unapproved until the operator approves it;
+// - getTickenInfo: the card's reservations and whether they wait for approval;
+// - getPassInfo for a reservation: the card's reserved pass to buy, or to change its pass in force to (fare and sale:
+//   Tickets.cs, Passes.cs); the sale ends it;
+// - deletePassReservation: the card's reservation cancelled.
+using System.Security;
+using BRIVAREN.WebAPI.GetPassInfo;
+using Newtonsoft.Json.Linq;
+
+namespace NorsaRaServer
+{
+	public partial class NorsaRaServer
+	{
+		/// <summary>The banks (code, katakana name) and their branches the server knows.</summary>
+		static readonly (string Code, string Name, (string Code, string Name) [] Branches) [] Banks = {
+			("0901", "ミナトギンコウ", new [] { ("001", "ホンテン"), ("101", "エキマエ"), ("102", "ミナトマチ") }),
+			("0902", "チュウオウギンコウ", new [] { ("001", "ホンテン"), ("201", "ミナミグチ") }),
+			("0903", "ミナトシンヨウキンコ", new [] { ("001", "ホンテン") }),
+		};
+
+		public class Reservation
+		{
+			public Pass Pass;
+			public string SchoolName;
+			public string GraduationYM;
+			public bool Approved;
+		}
+
+		/// <summary>Student-pass reservations per card IDm.</summary>
+		public Dictionary<string, List<Reservation>> Reservations { get; } = new ();
+		/// <summary>The reservation each quote offered for purchase sells.</summary>
+		readonly Dictionary<string, Reservation> reservedQuotes = new ();
+
+		/// <summary>The operator approves the card's reservation of that kind; the app can then buy it.</summary>
+		public void Approve (string idm, bool bus)
+		{
+			lock (gate)
+				ReservationOf (idm, bus).Approved = true;
+		}
+
+		/// <summary>The card's pass of that kind in force (not refunded, not yet ended).</summary>
+		Pass InForce (string idm, bool bus) => Passes.LastOrDefault (x => x.IDm == idm && x.Bus == bus && !x.Refunded && x.End.Date >= DateTimeOffset.Now.Date);
+
+		Reservation ReservationOf (string idm, bool bus) =>
+			Reservations.TryGetValue (idm ?? "", out var list) ? list.FirstOrDefault (r => r.Pass.Bus == bus) : null;
+
+		string StudentPage (bool bus, Dictionary<string, string> query)
+		{
+			var kind = bus ? "バス通学定期券" : "鉄道通学定期券";
+			if (string.IsNullOrEmpty (Field (query, "from")) || string.IsNullOrEmpty (Field (query, "to")))
+				return $"<html><body><h1>{kind} 予約</h1><form method=\"get\"><input name=\"from\"/><input name=\"to\"/>" +
+					"<select name=\"months\"><option>1</option><option>3</option><option>6</option></select><input type=\"submit\"/></form></body></html>";
+			var months = int.TryParse (Field (query, "months"), out var m) && m is 1 or 3 or 6 ? m : 1;
+			var start = DateTimeOffset.Now.Date;
+			var quote = new Quote {
+				Kind = eResponseProcessingType.TicketPurchaseStudentReservation,
+				Pass = new Pass {
+					Bus = bus, From = Field (query, "from"), To = Field (query, "to"), Section = $"{Field (query, "from")}－{Field (query, "to")}",
+					Company = bus ? "NorsaRaバス" : "NorsaRa鉄道", ValidityTerm = $"{months}ヶ月", Start = start, End = start.AddMonths (months).AddDays (-1),
+					Fare = MonthlyFare (bus) * months,
+				},
+			};
+			quotes [quote.Token] = quote;
+			var text = SecurityElement.Escape ($"{kind} {quote.Pass.Section} {quote.Pass.ValidityTerm} {quote.Pass.Fare}円");
+			return $"<html><body><p>{text}</p><script>BRIVARENTeiki.success(\"{quote.Token}\")</script></body></html>";
+		}
+
+		partial void RegisterReservations ()
+		{
+			On<BRIVAREN.WebAPI.GetBankInformation.RequestPayload, BRIVAREN.WebAPI.GetBankInformation.ResponsePayload> ("/kh/tk/getBankInformation", (h, p) => new () {
+				BankInformations = Banks.Where (b => b.Name.Contains (p.SearchBankName ?? "")).Select (b => new BRIVAREN.WebAPI.GetBankInformation.BankInformation { BankCode = b.Code, BankName = b.Name }).ToList (),
+			});
+			On<BRIVAREN.WebAPI.GetBranchInformation.RequestPayload, BRIVAREN.WebAPI.GetBranchInformation.ResponsePayload> ("/kh/tk/getBranchInformation", (h, p) => new () {
+				BranchInformations = Banks.Where (b => b.Code == p.BankCode).SelectMany (b => b.Branches).Where (x => x.Name.Contains (p.SearchBranchName ?? ""))
+					.Select (x => new BRIVAREN.WebAPI.GetBranchInformation.BranchInformation { BranchCode = x.Code, BranchName = x.Name }).ToList (),
+			});
+
+			// The refund menu asks with a history search: the refund of the card's pass in force, of the kind asked for.
+			passInfoParts.Add ((h, p, reply) => {
+				if (p.ProcessingType == eProcessingType.HistorySearch && InForce (h.IDm, p.TicketDistinguish == eTicketDistinguish.Bus) is Pass pass)
+					RefundInfo (pass, reply);
+			});
+
+			pages ["/reservation/student/railway"] = query => StudentPage (false, query);
+			pages ["/reservation/student/bus"] = query => StudentPage (true, query);
+
+			On<BRIVAREN.WebAPI.SchoolPassReserve.RequestPayload, BRIVAREN.WebAPI.SchoolPassReserve.ResponsePayload> ("/kh/tk/schoolPassReserve", (h, p) => {
+				var bus = p.PassType == BRIVAREN.WebAPI.SchoolPassReserve.ePassType.Bus;
+				var quote = quotes.Values.LastOrDefault (q => q.Pass.IDm == h.IDm && q.Kind == eResponseProcessingType.TicketPurchaseStudentReservation && q.Pass.Bus == bus)
+					?? throw new ResultError ("5501", "予約する定期券がありません。");
+				var s = p.StudentInformation ?? new ();
+				if (s.GraduationYM?.Length != 6)
+					throw new ResultError ("5502", "卒業予定年月が正しくありません。");
+				if (ReservationOf (h.IDm, bus) != null)
+					throw new ResultError ("5503", "すでに予約があります。");
+				quotes.Remove (quote.Token);
+				var list = Reservations.TryGetValue (h.IDm, out var l) ? l : Reservations [h.IDm] = new ();
+				list.Add (new Reservation {
+					Pass = quote.Pass, SchoolName = s.SchoolName, GraduationYM = s.GraduationYM,
+				});
+				return new ();
+			});
+
+			// A reservation offered for purchase, to start on a day within the next two weeks: bought, or, while the card
+			// holds a pass of that kind in force, in place of that pass (a section change: its rest refunded).
+			passInfoQuotes.Add ((h, p) => p.ProcessingType != eProcessingType.Reservation ||
+				ReservationOf (h.IDm, p.TicketDistinguish == eTicketDistinguish.Bus) is not Reservation r ? null :
+				new Quote {
+					Replaces = InForce (h.IDm, r.Pass.Bus), Pass = Copy (r.Pass, h.IDm), Priced = false, Terms = Terms (DateTime.Today, DateTime.Today.AddDays (13)),
+					Kind = InForce (h.IDm, r.Pass.Bus) != null ? eResponseProcessingType.ReserveSectionChange : eResponseProcessingType.ReservePurchase,
+				});
+			// A student pass, applied for or reserved (unapproved until the operator approves it).
+			passInfoParts.Add ((h, p, reply) => {
+				var kind = reply.commonInfo?.ProcessingType;
+				if (kind != eResponseProcessingType.ReservePurchase && kind != eResponseProcessingType.ReserveSectionChange && kind != eResponseProcessingType.TicketPurchaseStudentReservation)
+					return;
+				var r = kind != eResponseProcessingType.TicketPurchaseStudentReservation ? ReservationOf (h.IDm, reply.busPassBuyInfo != null) : null;
+				if (kind == eResponseProcessingType.ReserveSectionChange && InForce (h.IDm, reply.busPassBuyInfo != null) is Pass old)
+					RefundInfo (old, reply);
+				if (r != null)
+					reservedQuotes [reply.busPassBuyInfo?.KeyInfo ?? reply.railwayPassBuyInfo.KeyInfo] = r;
+				var unapproved = r is { Approved: false } ? "1" : "0";
+				if (reply.busPassBuyInfo is BusPassBuyInfo b)
+					(b.TicketType, b.SchoolPassType, b.Unapproved) = ("通学", "2", unapproved);
+				else
+					(reply.railwayPassBuyInfo.TicketType, reply.railwayPassBuyInfo.SchoolPassType, reply.railwayPassBuyInfo.Unapproved) = ("通学", "2", unapproved);
+			});
+
+			On<BRIVAREN.WebAPI.DeletePassReservation.RequestPayload, BRIVAREN.WebAPI.DeletePassReservation.ResponsePayload> ("/kh/tk/deletePassReservation", (h, p) => {
+				var r = ReservationOf (h.IDm, p.PassType == BRIVAREN.WebAPI.DeletePassReservation.ePassType.Bus) ?? throw new ResultError ("5501", "予約がありません。");
+				Reservations [h.IDm].Remove (r);
+				return new ();
+			});
+
+			// The reserved pass on the chip: the reservation is done.
+			var downloaded = webApi ["/kh/cm/checkDownLoadResult"];
+			webApi ["/kh/cm/checkDownLoadResult"] = json => {
+				var key = (string) JObject.Parse (json) ["payload"]? ["operationBusinessId"] ?? "";
+				var reply = downloaded (json);
+				if ((string) JObject.Parse (reply) ["header"]? ["resultCode"] == "0000" && reservedQuotes.Remove (key, out var r))
+					foreach (var list in Reservations.Values)
+						list.Remove (r);
+				return reply;
+			};
+
+			// The card list as the other parts answer it, with the card's reservations: 1 rail, 2 bus, 3 both; unapproved ones flagged.
+			var cardList = webApi ["/ai/dc/getTickenInfo"];
+			webApi ["/ai/dc/getTickenInfo"] = json => {
+				var reply = JObject.Parse (cardList (json));
+				foreach (var card in reply ["payload"]? ["cardList"]?.OfType<JObject> () ?? Enumerable.Empty<JObject> ()) {
+					var idm = (string) card ["idm"] ?? "";
+					var (rail, bus) = (ReservationOf (idm, false), ReservationOf (idm, true));
+					var status = (int?) card ["purchaseReservationStatus"] ?? 0;
+					var hasRail = rail != null || status is 1 or 3;
+					var hasBus = bus != null || status is 2 or 3;
+					card ["purchaseReservationStatus"] = hasRail && hasBus ? 3 : hasRail ? 1 : hasBus ? 2 : status;
+					card ["railwayUnapproved"] = rail is { Approved: false } ? 1 : 0;
+					card ["busUnapproved"] = bus is { Approved: false } ? 1 : 0;
+					// A student pass can be reserved for the card's pass while none of its kind is.
+					if (card ["railwayCommuterPass"] is JObject railPass && railPass ["purchaseReservationInfo"] is JObject railInfo)
+						railInfo ["operationFlg"] = rail == null ? 1 : 0;
+					if (card ["busCommuterPass"] is JObject busPass && busPass ["purchaseReservationInfo"] is JObject busInfo)
+						busInfo ["operationFlg"] = bus == null ? 1 : 0;
+				}
+				return reply.ToString (Newtonsoft.Json.Formatting.None);
+			};
+		}
+	}
+}

@@ -1,0 +1,144 @@
+using Android.App;
+using Xunit;
+
+namespace NorsaRa.Tests
+{
+	// A pass's refund (its bank account searches) and student-pass reservations, from the start (StartTests.Run), typed as a user would.
+	[Collection ("FeliCa device")]
+	public class ReservationJobsTests
+	{
+		/// <summary>Until the screen shows the text (the searches run 0.5 s after the tap), at most 10 s.</summary>
+		static string Shows (StartTests.Run run, string text)
+		{
+			string screen = null;
+			for (var waited = 0; waited < 10000; waited += 100) {
+				run.Host.OnMain (() => screen = run.Host.Screen ());
+				if (screen.Contains (text))
+					break;
+				Thread.Sleep (100);
+			}
+			return screen;
+		}
+
+		// A15: the rail-pass menu's refund asks the server for the refund of the card's pass and opens the refund notes;
+		// the refund's bank search lists the banks the server finds for the name typed in hiragana (the app sends
+		// it in katakana), and the branch search the chosen bank's branches; a row picked closes the search.
+		[Fact]
+		public async Task Refund_OpensTheNotes_ThenTheBankAndBranchSearchListTheServers ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("hanako@example.org", "pass1234"));
+			run.Host.Start (run.Server.BaseUrl);
+			var start = DateTimeOffset.Now.Date.AddMonths (-1);
+			run.Server.Passes.Add (new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Number = "P000000002", Section = "中央－港町", From = "中央", To = "港町",
+				Company = "NorsaRa鉄道", ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start });
+			run.Host.Command ("click reloadButton");
+			run.Host.Command ("click ticketPurchaseButton");
+			run.Host.Command ("click railSeasonPassButton");
+			run.Host.Command ("click TicketRefundButton");
+			Assert.IsType<TicketRefundNotesActivity> (AndroidHost.CurrentActivity);
+
+			run.Host.Command ("start TicketRefundBankSearchActivity");
+			run.Host.Command ("type editTxtRfdBkSearchInput みなと");
+			run.Host.Command ("click btnRfdBkSearch");
+			var screen = Shows (run, "ミナトシンヨウキンコ");
+			Assert.Contains ("ミナトギンコウ", screen);
+			Assert.DoesNotContain ("チュウオウギンコウ", screen);
+
+			run.Host.Command ("start TicketRefundBankBranchSearchActivity BANK_INFO={\"BankCode\":\"0901\",\"BankName\":\"ミナトギンコウ\"}");
+			run.Host.Command ("type editTxtRfdBkSearchInput えき");
+			run.Host.Command ("click btnRfdBkSearch");
+			Assert.DoesNotContain ("ホンテン", Shows (run, "エキマエ"));
+			run.Host.Command ("item resultList 0");
+			Assert.IsType<TicketRefundBankSearchActivity> (AndroidHost.CurrentActivity);
+		}
+	
+		// A16: a student bus pass reserved for the card: the bus-pass menu's reservation opens the operator's student page in
+		// the app's web view, whose quote opens the input screen; the student's details are typed there and applied; the server
+		// keeps the reservation unapproved (no photo: a bus pass needs none, and the phone has no camera); the card's menu then
+		// offers it, and it is cancelled there.
+		[Fact]
+		public async Task StudentBusPass_ReservedOnTheInputScreen_IsCancelledFromTheCardsMenu ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("yuki@example.org", "pass1234"));
+			run.Host.Start (run.Server.BaseUrl);
+			var start = DateTimeOffset.Now.Date.AddMonths (-1);
+			run.Server.Passes.Add (new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Number = "P000000003", Section = "駅前－学園前",
+				Company = "NorsaRaバス", ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 24000, Bought = start });
+			run.Host.Command ("click reloadButton");
+			run.Host.Command ("click ticketPurchaseButton");
+			run.Host.Command ("click busSeasonPassButton");
+			run.Host.Command ("click TicketReservationButton");
+			run.Host.Command ("web from=駅前 to=学園前 months=6");
+			Assert.IsType<TicketPurchaseReservedStudentInputActivity> (AndroidHost.CurrentActivity);
+			// This phone has no camera: the photo screen gives up and the input screen shows the camera error.
+			run.Host.Command ("click AddStudentCardFrontButton");
+			Assert.IsType<TicketPurchaseReservedStudentInputActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("dialog positive");
+			// A person's pace: the screen takes no second screen change within 5 s of one (its double-tap guard).
+			Thread.Sleep (5000);
+
+			run.Host.Command ("type SchoolNameEdit 港町高校");
+			run.Host.Command ("type SchoolAddressEdit 港町1-1");
+			run.Host.Command ("type MemberAddressEdit 駅前2-2");
+			run.Host.Command ("type SpecialNoteEdit なし");
+			run.Host.Command ("click GraduationYearMonthEdit");
+			run.Host.OnMain (() => ((Android.Widget.NumberPicker) run.Host.View ("yearmonthpicker_year")).Value = DateTime.Today.Year + 1);
+			run.Host.Command ("dialog positive");
+			foreach (var check in new [] { "Confirmation1Check", "Confirmation2Check", "Confirmation3Check" })
+				run.Host.Command ("check " + check);
+			run.Host.Command ("click ApplyButton");
+			Assert.IsType<TicketPurchaseReservedStudentCompleteActivity> (AndroidHost.CurrentActivity);
+			var reservation = Assert.Single (run.Server.Reservations [idm]);
+			Assert.Equal (("港町高校", $"{DateTime.Today.Year + 1}01", false), (reservation.SchoolName, reservation.GraduationYM, reservation.Approved));
+
+			// The card's bus-pass menu now offers the reservation (unapproved: it can't be bought yet), which is cancelled.
+			run.Host.Command ("click top_button");
+			run.Host.Command ("click ticketPurchaseButton");
+			run.Host.Command ("click busSeasonPassButton");
+			run.Host.Command ("click BusReservationButton");
+			Assert.IsType<TicketPurchaseReservedActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("click cancel_button");
+			run.Host.Command ("click cancel_button");
+			Assert.IsType<TicketPurchaseReservedCancelCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Empty (run.Server.Reservations [idm]);
+		}
+	
+		// A16: once the operator approves the student's reservation, the card's bus-pass menu offers it; as the card still
+		// holds a bus pass in force, the reserved pass takes its place (term and start day chosen, the old pass's refund
+		// shown, paid by credit card): the old pass is refunded, the new one sold, the reservation done.
+		[Fact]
+		public async Task ApprovedReservation_TakesThePlaceOfTheCardsPassInForce ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("aoi@example.org", "pass1234"));
+			await run.Host.OnMain (() => BRIVAREN.Dependency.BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.ICreditCardService> ().RegistrationCreditCard (
+				new NorsaRa.Services.Models.RegistrationCreditCardInfo { AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "AOI YAMADA" }, false, null));
+			run.Host.Start (run.Server.BaseUrl);
+			var today = DateTimeOffset.Now.Date;
+			var old = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Number = "P000000004", Section = "駅前－学園前",
+				Company = "NorsaRaバス", ValidityTerm = "3ヶ月", Start = today.AddMonths (-1), End = today.AddMonths (2).AddDays (-1), Fare = 24000, Bought = today.AddMonths (-1) };
+			run.Server.Passes.Add (old);
+			run.Server.Reservations [idm] = new () { new NorsaRaServer.NorsaRaServer.Reservation { SchoolName = "港町高校", GraduationYM = "209903",
+				Pass = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Section = "駅前－高校前", Company = "NorsaRaバス", ValidityTerm = "6ヶ月" } } };
+			run.Server.Approve (idm, true);
+
+			foreach (var command in new [] { "click reloadButton", "click ticketPurchaseButton", "click busSeasonPassButton", "click BusReservationButton",
+				"click next_button", "item period_selector 0", "click start_date_selector", "dialog positive" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			run.Host.Command ("click next_button");
+			Assert.IsType<TicketPurchaseReservedSectionChangeConfirmActivity> (AndroidHost.CurrentActivity);
+			foreach (var command in new [] { "click next_button", "check Confirmation1Check", "check Confirmation2Check", "click PaymentButton",
+				"item creditCardList 0", "click nextButton" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			run.Host.Command ("dialog positive");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.True (old.Refunded);
+			Assert.Contains (run.Server.Passes, p => p.IDm == idm && p.Section == "駅前－高校前" && !p.Refunded);
+			Assert.Empty (run.Server.Reservations [idm]);
+		}
+	}
+}
