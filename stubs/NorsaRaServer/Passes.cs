@@ -42,14 +42,14 @@ namespace NorsaRaServer
 		/// <summary>The card's token for the operator pages (ssapi), per IDm.</summary>
 		readonly Dictionary<string, string> pageTokens = new ();
 
-		/// <summary>An operator page: the form with no query; with one, the quote and the script call that hands it to the app.</summary>
-		string PurchasePage (bool bus, Dictionary<string, string> query)
+		/// <summary>An operator page (student: the student-pass reservation page): the form with no query; with one, the quote and the script call that hands it to the app.</summary>
+		string PurchasePage (bool bus, Dictionary<string, string> query, bool student = false)
 		{
-			var kind = bus ? "バス定期券" : "鉄道定期券";
+			var kind = (bus ? "バス" : "鉄道") + (student ? "通学定期券" : "定期券");
 			if (string.IsNullOrEmpty (Field (query, "from")) || string.IsNullOrEmpty (Field (query, "to")))
-				return $"<html><body><h1>{kind}</h1><form method=\"get\"><input name=\"from\"/><input name=\"to\"/>" +
+				return $"<html><body><h1>{kind}{(student ? " 予約" : "")}</h1><form method=\"get\"><input name=\"from\"/><input name=\"to\"/>" +
 					"<select name=\"months\"><option>1</option><option>3</option><option>6</option></select><input type=\"submit\"/></form></body></html>";
-			var months = int.TryParse (Field (query, "months"), out var m) && m is 1 or 3 or 6 or 12 ? m : 1;
+			var months = int.TryParse (Field (query, "months"), out var m) && (m is 1 or 3 or 6 || m == 12 && !student) ? m : 1;
 			var start = DateTimeOffset.Now.Date;
 			var quote = new Quote {
 				Pass = new Pass {
@@ -58,6 +58,8 @@ namespace NorsaRaServer
 					Fare = MonthlyFare (bus) * months,
 				},
 			};
+			if (student)
+				quote.Kind = eResponseProcessingType.TicketPurchaseStudentReservation;
 			quotes [quote.Token] = quote;
 			var text = SecurityElement.Escape ($"{kind} {quote.Pass.Section} {quote.Pass.ValidityTerm} {quote.Pass.Fare}円");
 			return $"<html><body><p>{text}</p><script>BRIVARENTeiki.success(\"{quote.Token}\")</script></body></html>";

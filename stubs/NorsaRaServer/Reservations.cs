@@ -50,27 +50,6 @@ namespace NorsaRaServer
 		Reservation ReservationOf (string idm, bool bus) =>
 			Reservations.TryGetValue (idm ?? "", out var list) ? list.FirstOrDefault (r => r.Pass.Bus == bus) : null;
 
-		string StudentPage (bool bus, Dictionary<string, string> query)
-		{
-			var kind = bus ? "バス通学定期券" : "鉄道通学定期券";
-			if (string.IsNullOrEmpty (Field (query, "from")) || string.IsNullOrEmpty (Field (query, "to")))
-				return $"<html><body><h1>{kind} 予約</h1><form method=\"get\"><input name=\"from\"/><input name=\"to\"/>" +
-					"<select name=\"months\"><option>1</option><option>3</option><option>6</option></select><input type=\"submit\"/></form></body></html>";
-			var months = int.TryParse (Field (query, "months"), out var m) && m is 1 or 3 or 6 ? m : 1;
-			var start = DateTimeOffset.Now.Date;
-			var quote = new Quote {
-				Kind = eResponseProcessingType.TicketPurchaseStudentReservation,
-				Pass = new Pass {
-					Bus = bus, From = Field (query, "from"), To = Field (query, "to"), Section = $"{Field (query, "from")}－{Field (query, "to")}",
-					Company = bus ? "NorsaRaバス" : "NorsaRa鉄道", ValidityTerm = $"{months}ヶ月", Start = start, End = start.AddMonths (months).AddDays (-1),
-					Fare = MonthlyFare (bus) * months,
-				},
-			};
-			quotes [quote.Token] = quote;
-			var text = SecurityElement.Escape ($"{kind} {quote.Pass.Section} {quote.Pass.ValidityTerm} {quote.Pass.Fare}円");
-			return $"<html><body><p>{text}</p><script>BRIVARENTeiki.success(\"{quote.Token}\")</script></body></html>";
-		}
-
 		partial void RegisterReservations ()
 		{
 			On<BRIVAREN.WebAPI.GetBankInformation.RequestPayload, BRIVAREN.WebAPI.GetBankInformation.ResponsePayload> ("/kh/tk/getBankInformation", (h, p) => new () {
@@ -87,8 +66,8 @@ namespace NorsaRaServer
 					RefundInfo (pass, reply);
 			});
 
-			pages ["/reservation/student/railway"] = query => StudentPage (false, query);
-			pages ["/reservation/student/bus"] = query => StudentPage (true, query);
+			pages ["/reservation/student/railway"] = query => PurchasePage (false, query, student: true);
+			pages ["/reservation/student/bus"] = query => PurchasePage (true, query, student: true);
 
 			On<BRIVAREN.WebAPI.SchoolPassReserve.RequestPayload, BRIVAREN.WebAPI.SchoolPassReserve.ResponsePayload> ("/kh/tk/schoolPassReserve", (h, p) => {
 				var bus = p.PassType == BRIVAREN.WebAPI.SchoolPassReserve.ePassType.Bus;
