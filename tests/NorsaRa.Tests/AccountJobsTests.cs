@@ -2,7 +2,6 @@ using Android.App;
 using BRIVAREN.Dependency;
 using BRIVAREN.Models;
 using NorsaRa.Services;
-using NorsaRa.Services.Models;
 using Xunit;
 
 namespace NorsaRa.Tests
@@ -51,8 +50,7 @@ namespace NorsaRa.Tests
 			using var run = new StartTests.Run ();
 			await run.Host.OnMain (() => JobsTests.RegisterMember ("jiro@example.org", "pass2468"));
 			run.Host.Start (run.Server.BaseUrl);
-			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
-				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA", CardName = "通勤用" }, false, null));
+			await JobsTests.RegisterCreditCard (run, "JIRO YAMADA", "通勤用");
 
 			foreach (var command in new [] { "click accountSettingsButton", "click creditCardInfoButton", "item creditCardList 0", "click nextButton",
 				"click credit_card_name_change_button", "type card_usage_edit 休日用", "click next_button", "click registrationButton" })

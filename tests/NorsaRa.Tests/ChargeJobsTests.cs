@@ -1,7 +1,6 @@
 using Android.App;
 using BRIVAREN.Dependency;
 using NorsaRa.Services;
-using NorsaRa.Services.Models;
 using Xunit;
 
 namespace NorsaRa.Tests
@@ -24,8 +23,7 @@ namespace NorsaRa.Tests
 		static async Task<string> MemberWithCreditCard (StartTests.Run run, string mail, string password)
 		{
 			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember (mail, password));
-			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
-				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "TARO YAMADA" }, false, null));
+			await JobsTests.RegisterCreditCard (run, "TARO YAMADA");
 			run.Host.Command ("click reloadButton");
 			return idm;
 		}

@@ -30,6 +30,11 @@ namespace NorsaRa.Tests
 			return AppState.GetInstance ().CurrentBRIVARENCardIdm;
 		}
 
+		/// <summary>Registers a credit card for the member as the card-registration screen does (the app's CreditCardService).</summary>
+		internal static Task RegisterCreditCard (StartTests.Run run, string holder, string usage = null) =>
+			run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
+				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = holder, CardName = usage }, false, null));
+
 		// A3 + A9: member registration issues a named card on the chip; on the next start the server knows the
 		// card as the member's, and the member logs in with the card and the password (a wrong one is refused).
 		[Fact]
@@ -59,8 +64,7 @@ namespace NorsaRa.Tests
 		{
 			using var run = new StartTests.Run ();
 			var idm = await run.Host.OnMain (() => RegisterMember ("jiro@example.org", "pass2468"));
-			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
-				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "JIRO YAMADA" }, false, null));
+			await RegisterCreditCard (run, "JIRO YAMADA");
 			run.Host.Start (run.Server.BaseUrl);
 
 			foreach (var command in new [] { "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketPurchaseNewButton",

@@ -113,8 +113,7 @@ namespace NorsaRa.Tests
 		{
 			using var run = new StartTests.Run ();
 			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("aoi@example.org", "pass1234"));
-			await run.Host.OnMain (() => BRIVAREN.Dependency.BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.ICreditCardService> ().RegistrationCreditCard (
-				new NorsaRa.Services.Models.RegistrationCreditCardInfo { AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "AOI YAMADA" }, false, null));
+			await JobsTests.RegisterCreditCard (run, "AOI YAMADA");
 			run.Host.Start (run.Server.BaseUrl);
 			var today = DateTimeOffset.Now.Date;
 			var old = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Number = "P000000004", Section = "駅前－学園前",

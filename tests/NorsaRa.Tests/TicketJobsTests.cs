@@ -1,7 +1,4 @@
 using Android.App;
-using BRIVAREN.Dependency;
-using NorsaRa.Services;
-using NorsaRa.Services.Models;
 using Xunit;
 using Pass = NorsaRaServer.NorsaRaServer.Pass;
 
@@ -18,8 +15,7 @@ namespace NorsaRa.Tests
 		{
 			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember (mail, "pass1234"));
 			run.Host.Start (run.Server.BaseUrl);
-			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
-				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = "TARO YAMADA" }, false, null));
+			await JobsTests.RegisterCreditCard (run, "TARO YAMADA");
 			var start = DateTimeOffset.Now.Date.AddMonths (-startedMonthsAgo);
 			var pass = new Pass { IDm = idm, Number = "P000000001", Section = "中央－港町", From = "中央", To = "港町", Company = "NorsaRa鉄道",
 				ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start };
