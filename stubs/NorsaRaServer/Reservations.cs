@@ -47,6 +47,24 @@ namespace NorsaRaServer
 		/// <summary>The card's pass of that kind in force (not refunded, not yet ended).</summary>
 		Pass InForce (string idm, bool bus) => Passes.LastOrDefault (x => x.IDm == idm && x.Bus == bus && !x.Refunded && x.End.Date >= DateTimeOffset.Now.Date);
 
+		/// <summary>The card in the card list with its reservations (a student pass, or a reissue the operator queued: Tickets.cs):
+		/// status 1 rail, 2 bus, 3 both; unapproved ones flagged; a student pass can be reserved while none of its kind is.</summary>
+		BRIVAREN.WebAPI.getTicketInfo.CardList WithReservations (BRIVAREN.WebAPI.getTicketInfo.CardList card)
+		{
+			var (rail, bus) = (ReservationOf (card.Idm, false), ReservationOf (card.Idm, true));
+			var reissue = reissues.TryGetValue (card.Idm ?? "", out var x) && !x.Refunded ? x : null;
+			var hasRail = rail != null || reissue is { Bus: false };
+			var hasBus = bus != null || reissue is { Bus: true };
+			card.PurchaseReservationStatus = hasRail && hasBus ? 3 : hasRail ? 1 : hasBus ? 2 : 0;
+			card.RailwayUnapproved = rail is { Approved: false } ? 1 : 0;
+			card.BusUnapproved = bus is { Approved: false } ? 1 : 0;
+			if (card.RailwayCommuterPass?.PurchaseReservationInfo is { } railInfo)
+				railInfo.OperationFlg = rail == null ? 1 : 0;
+			if (card.BusCommuterPass?.PurchaseReservationInfo is { } busInfo)
+				busInfo.OperationFlg = bus == null ? 1 : 0;
+			return card;
+		}
+
 		Reservation ReservationOf (string idm, bool bus) =>
 			Reservations.TryGetValue (idm ?? "", out var list) ? list.FirstOrDefault (r => r.Pass.Bus == bus) : null;
 
@@ -126,28 +144,6 @@ namespace NorsaRaServer
 					foreach (var list in Reservations.Values)
 						list.Remove (r);
 				return reply;
-			};
-
-			// The card list as the other parts answer it, with the card's reservations: 1 rail, 2 bus, 3 both; unapproved ones flagged.
-			var cardList = webApi ["/ai/dc/getTickenInfo"];
-			webApi ["/ai/dc/getTickenInfo"] = json => {
-				var reply = JObject.Parse (cardList (json));
-				foreach (var card in reply ["payload"]? ["cardList"]?.OfType<JObject> () ?? Enumerable.Empty<JObject> ()) {
-					var idm = (string) card ["idm"] ?? "";
-					var (rail, bus) = (ReservationOf (idm, false), ReservationOf (idm, true));
-					var status = (int?) card ["purchaseReservationStatus"] ?? 0;
-					var hasRail = rail != null || status is 1 or 3;
-					var hasBus = bus != null || status is 2 or 3;
-					card ["purchaseReservationStatus"] = hasRail && hasBus ? 3 : hasRail ? 1 : hasBus ? 2 : status;
-					card ["railwayUnapproved"] = rail is { Approved: false } ? 1 : 0;
-					card ["busUnapproved"] = bus is { Approved: false } ? 1 : 0;
-					// A student pass can be reserved for the card's pass while none of its kind is.
-					if (card ["railwayCommuterPass"] is JObject railPass && railPass ["purchaseReservationInfo"] is JObject railInfo)
-						railInfo ["operationFlg"] = rail == null ? 1 : 0;
-					if (card ["busCommuterPass"] is JObject busPass && busPass ["purchaseReservationInfo"] is JObject busInfo)
-						busInfo ["operationFlg"] = bus == null ? 1 : 0;
-				}
-				return reply.ToString (Newtonsoft.Json.Formatting.None);
 			};
 		}
 	}

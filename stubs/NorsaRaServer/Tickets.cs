@@ -4,7 +4,7 @@
 // - getPassFareInfo: the fare for the term and start day chosen;
 // - the operator's section-change page (airCommuterPassURL's railwayChangeSection): the new section for the card's
 //   rail pass, for the rest of its term, quoted with the refund of the old pass;
-// - getTickenInfo: the card's reservation status (a reissue waiting) and the notes on a section change.
+// - the card list (getTickenInfo, WebApi.cs): a reissue waiting shows as the card's reservation (Reservations.cs), with the notes on a section change.
 // The sale itself is passPurchase / checkDownLoadResult (Passes.cs).
 using System.Security;
 using BRIVAREN.WebAPI;
@@ -111,20 +111,6 @@ namespace NorsaRaServer
 						StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", RoutedStationSummaryDisplay = "" };
 				return reply;
 			});
-
-			// The card list as WebApi.cs answers it, with a reissue waiting shown as the card's reservation, and the section-change notes.
-			var cardList = webApi ["/ai/dc/getTickenInfo"];
-			webApi ["/ai/dc/getTickenInfo"] = json => {
-				var reply = JObject.Parse (cardList (json));
-				foreach (var card in reply ["payload"]?["cardList"]?.OfType<JObject> () ?? Enumerable.Empty<JObject> ()) {
-					// The app's reservation status: 1 a rail pass reserved, 2 a bus pass.
-					if (reissues.TryGetValue ((string) card ["idm"] ?? "", out var x) && !x.Refunded)
-						card ["purchaseReservationStatus"] = x.Bus ? 2 : 1;
-					if (card ["railwayCommuterPass"] is JObject rail)
-						rail ["changeSectionNotes"] = SectionChangeNotes;
-				}
-				return reply.ToString (Newtonsoft.Json.Formatting.None);
-			};
 
 			// The request's term (its payload class writes the term but reads none back).
 			var fare = webApi ["/kh/tk/getPassFareInfo"];

@@ -128,7 +128,7 @@ namespace NorsaRaServer
 					var passes = Passes.Where (x => x.IDm == rc.Idm && !x.Refunded).ToList ();
 					var rail = passes.LastOrDefault (x => !x.Bus);
 					var bus = passes.LastOrDefault (x => x.Bus);
-					reply.CardList.Add (new BRIVAREN.WebAPI.getTicketInfo.CardList {
+					reply.CardList.Add (WithReservations (new BRIVAREN.WebAPI.getTicketInfo.CardList {
 						Idm = rc.Idm, Cid = rc.Cid, Available = true, Name = card?.Name ?? "",
 						CardFaceId = card?.UserNumber != null ? 1 : 0,
 						DisplayInformation = targets.Contains ("displayInformation") ? new BRIVAREN.WebAPI.getTicketInfo.DisplayInformation { Visible = true, Div1 = card?.Name ?? "" } : null,
@@ -137,7 +137,7 @@ namespace NorsaRaServer
 						RailwayCommuterPassHistory = targets.Contains ("railwayCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && !x.Bus).Select (RailHistory).ToList () : null,
 						BusCommuterPassHistory = targets.Contains ("busCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && x.Bus).Select (BusHistory).ToList () : null,
 						UsageHistory = targets.Contains ("usageHistory") ? UsageHistoryOf (rc.HistoryData) : new (), CardId = CardNumberOf (card?.Cid),
-					});
+					}));
 				}
 				if (targets.Contains ("noticeList"))
 					reply.NoticeList = Notices.Select ((n, i) => new BRIVAREN.WebAPI.getTicketInfo.NoticeList {
@@ -170,7 +170,7 @@ namespace NorsaRaServer
 			TRailwayIssueCompanyName = x.Company, StartDateForUsing = x.Start, EndDate = x.End, PassNumber = x.Number, ContactFare = x.Fare, OriginalDate = x.Bought,
 			NewPurchasePossibleInfo = new () { OperationFlg = 1 }, ContinuedPurchaseInfo = new () { OperationFlg = 1 }, ChangeSectionInfo = new () { OperationFlg = 1 }, RefundInfo = new () { OperationFlg = 1 },
 			// No purchase is reserved for the card. The card's current pass is the one on its face.
-			PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = 1, UsingFlg = InUse (x) ? 1 : 0,
+			PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = 1, UsingFlg = InUse (x) ? 1 : 0, ChangeSectionNotes = SectionChangeNotes,
 		};
 
 		static BRIVAREN.WebAPI.getTicketInfo.BusCommuterPass BusPass (Pass x) => new () {
