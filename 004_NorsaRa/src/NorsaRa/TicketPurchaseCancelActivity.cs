@@ -1,12 +1,6 @@
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
-using Android.Graphics;
-using Android.OS;
-using Android.Widget;
-using NorsaRa.Services;
 using NorsaRa.ViewBase;
-using NorsaRa.ViewModels;
 
 namespace NorsaRa
 {
@@ -14,32 +8,10 @@ namespace NorsaRa
     /// 定期券購入の中止確認。中止するとメイン画面へ戻り、戻るボタンで購入確認画面へ戻る。
     /// </summary>
     [Activity(Label = "TicketPurchaseCancelActivity", ScreenOrientation = ScreenOrientation.Portrait)]
-    public class TicketPurchaseCancelActivity : BrivarenReactiveActivityBase<EmptyViewModel>
+    public class TicketPurchaseCancelActivity : TicketCancelActivityBase
     {
-        public Toolbar Toolbar { get; private set; }
-        public Button CancelButton { get; private set; }
-
-        protected override void OnCreate(Bundle savedInstanceState)
+        public TicketPurchaseCancelActivity() : base(Resource.Layout.activity_ticket_purchase_cancel)
         {
-            base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.activity_ticket_purchase_cancel);
-
-            Toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
-            CancelButton = FindViewById<Button>(Resource.Id.cancel_button);
-            ViewModel = new EmptyViewModel();
-
-            Toolbar.SetNavigationIcon(Resource.Drawable.BRIVAREN3_back_button);
-            Toolbar.NavigationOnClick += (s, e) => Finish();
-            Toolbar.SetTitleTextColor(Color.White);
-
-            CancelButton.Click += (s, e) => ViewModel.ExecuteTransitTask(() =>
-            {
-                var intent = new Intent(this, typeof(MainActivity));
-                intent.AddFlags(ActivityFlags.ClearTop);
-                intent.PutExtra("isNeedReload", true);
-                StartActivity(intent);
-                ActivityAnimationService.AnimateGoTop(this);
-            });
         }
     }
 }
