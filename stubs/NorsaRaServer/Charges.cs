@@ -55,8 +55,8 @@ namespace NorsaRaServer
 		/// <summary>The SF charges taken, oldest first.</summary>
 		public List<Charge> Charges { get; } = new List<Charge> ();
 
-		// The smallest charge and its unit (yen), as the app's charge screen offers them.
-		const int ChargeMin = 1000;
+		/// <summary>The amounts the app's charge screens offer (yen): 500, then 1,000 steps up to 10,000 for one charge.</summary>
+		static bool Offered (int amount) => amount == 500 || amount >= 1000 && amount <= 10000 && amount % 1000 == 0;
 
 		partial void RegisterCharges ()
 		{
@@ -106,11 +106,12 @@ namespace NorsaRaServer
 				if (CardOf (h.IDm) == null || !int.TryParse (p.Balance, out var balance))
 					throw new ResultError ("5501", "カードが見つかりません。");
 				var token = Guid.NewGuid ().ToString ("N");
-				corporateTokens [token] = (h.IDm, p.CorporateCode?.ToLowerInvariant (), balance);
+				corporateTokens [token] = (h.IDm, p.CorporateCode, balance);
 				return new () { CorporateToken = token };
 			});
-			foreach (var op in new [] { "odakyu", "tobu", "keikyu", "seibu", "metro", "keio" })
-				pages [$"/point/terms/{op}"] = query => PointPage (op, query);
+			// Each operator's page (the settings' point WebView URL) takes the tokens given for its name as 005 declares it.
+			foreach (var op in Enum.GetNames<BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode> ())
+				pages [$"/point/terms/{op.ToLowerInvariant ()}"] = query => PointPage (op, query);
 			On<BRIVAREN.WebAPI.PointChargeCompleteWait.RequestPayload, BRIVAREN.WebAPI.PointChargeCompleteWait.ResponsePayload> ("/ai/pc/pointChargeCompleteWait", (h, p) => {
 				// 9000: not yet (the app asks again).
 				var charge = PointCharges.FirstOrDefault (c => c.IDm == h.IDm && !c.Confirmed) ?? throw new ResultError ("9000", "ポイントチャージの完了を確認できません。");
@@ -140,8 +141,8 @@ namespace NorsaRaServer
 			if (string.IsNullOrEmpty (Field (form, "SF_OnetimeAccountToken")))
 				return Message ("ES0104", "お支払いのクレジットカードを確認できません。");
 			if (!int.TryParse (Field (form, "SF_ChargedAmount"), out var amount) || !int.TryParse (Field (form, "SF_Balance"), out var balance) ||
-				amount < ChargeMin || amount % ChargeMin != 0 || balance + amount > StoredFareMax)
-				return Message ("ES0105", $"チャージできない金額です（{ChargeMin:#,0}円単位、チャージ後の残高{StoredFareMax:#,0}円まで）。");
+				!Offered (amount) || balance + amount > StoredFareMax)
+				return Message ("ES0105", $"チャージできない金額です（500円または1,000円単位で10,000円まで、チャージ後の残高{StoredFareMax:#,0}円まで）。");
 			var auth = threeDSecures.Values.FirstOrDefault (t => t.AuthId != null && t.AuthId == Field (form, "SF_ThreeDSAuthId"));
 			if (auth == null || auth.IDm != idm || auth.Account != account || auth.Amount != amount)
 				return Message ("ES0106", "クレジットカードの本人認証が完了していません。");

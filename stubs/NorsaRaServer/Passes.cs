@@ -115,7 +115,7 @@ namespace NorsaRaServer
 
 			// Before a new process on a card: whether a sale for it still waits for the chip ("0": none).
 			On<BRIVAREN.WebAPI.CheckGenerallyProgress.RequestPayload, BRIVAREN.WebAPI.CheckGenerallyProgress.ResponsePayload> ("/ka/cm/checkGenerallyProgress", (h, p) =>
-				new () { BusinessId = quotes.Values.FirstOrDefault (q => q.Pass.IDm == h.IDm && q.Sale != null)?.Sale ?? "0" });
+				new () { BusinessId = PendingSale (h.IDm) ?? "0" });
 
 			// The chip has the pass: it is sold, and shows in the card's passes and history.
 			On<BRIVAREN.WebAPI.CheckDownloadResult.RequestPayload, BRIVAREN.WebAPI.CheckDownloadResult.ResponsePayload> ("/kh/cm/checkDownLoadResult", (h, p) => {
@@ -132,6 +132,9 @@ namespace NorsaRaServer
 				return new ();
 			});
 		}
+
+		/// <summary>The sale on the card that the app began and never reported done on the chip (checkDownLoadResult), if any.</summary>
+		string PendingSale (string idm) => quotes.Values.FirstOrDefault (q => q.Pass.IDm == idm && q.Sale != null)?.Sale;
 
 		/// <summary>getPassInfo's reply for a quote: the pass to buy (and, for a section change, the refund of the pass it replaces).</summary>
 		ResponsePayload PassInfoReply (Quote quote)

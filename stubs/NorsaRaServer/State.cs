@@ -31,6 +31,7 @@ namespace NorsaRaServer
 			public string MaskedNumber;
 			public string ExpiryDate;
 			public string Name;
+			public string Holder;
 		}
 
 		public class Pass

@@ -65,6 +65,7 @@ namespace NorsaRaServer
 				var member = MemberNumbered (p.RepresentUserNumber.ToString ());
 				if (CreditCards.TryGetValue (member.UserNumber, out var cards) && cards.Any (c => c.MaskedNumber == p.CardNumberLower4 && c.ExpiryDate == p.ExpiryDate))
 					throw new ResultError ("5501", "このクレジットカードは登録済みです。");
+				holders [member.UserNumber] = p.CardHolderName;
 				return new () { MailAddress1 = member.MailAddress, PhoneNumber3 = member.Phone };
 			});
 			On<BRIVAREN.WebAPI.SetCustomer.RequestPayload, BRIVAREN.WebAPI.SetCustomer.ResponsePayload> ("/si/ai/setCustomer", (h, p) =>
@@ -75,31 +76,38 @@ namespace NorsaRaServer
 				var member = MemberNumbered (p.RepresentUserNumber.ToString ());
 				// Only a registration the payment service accepted (an account method came back) is kept.
 				if (!string.IsNullOrEmpty (p.AccountMethod))
-					CardsOf (member).Add (new CreditCard { AccountId = p.AccountMethod, MaskedNumber = p.CardNumberLower4, ExpiryDate = p.CardPeriod, Name = p.CardName });
+					CardsOf (member).Add (new CreditCard { AccountId = p.AccountMethod, MaskedNumber = p.CardNumberLower4, ExpiryDate = p.CardPeriod, Name = p.CardName,
+						Holder = holders.GetValueOrDefault (member.UserNumber) });
 				return new ();
 			});
 			On<BRIVAREN.WebAPI.ReceiveUpdateAccountResult.RequestPayload, BRIVAREN.WebAPI.ReceiveUpdateAccountResult.ResponsePayload> ("/si/ai/receiveUpdateAccountResult", (h, p) => {
-				var card = CardsOf (MemberNumbered (p.RepresentUserNumber.ToString ())).FirstOrDefault (c => c.AccountId == p.AccountMethod);
+				var member = MemberNumbered (p.RepresentUserNumber.ToString ());
+				var card = CardsOf (member).FirstOrDefault (c => c.AccountId == p.AccountMethod);
 				if (card != null) {
 					card.Name = p.CardName ?? card.Name;
 					if (!p.CardNameChangeOnlyFlg) {
 						card.MaskedNumber = p.CardNumberLower4 ?? card.MaskedNumber;
 						card.ExpiryDate = p.CardPeriod ?? card.ExpiryDate;
+						card.Holder = holders.GetValueOrDefault (member.UserNumber) ?? card.Holder;
 					}
 				}
 				return new ();
 			});
+			// A card unregistered leaves the payment service too (the list the app then reads from the payment SDK).
 			On<BRIVAREN.WebAPI.DeleteAccount.RequestPayload, BRIVAREN.WebAPI.DeleteAccount.ResponsePayload> ("/si/ai/deleteAccount", (h, p) => {
-				CardsOf (MemberNumbered (p.RepresentUserNumber.ToString ())).RemoveAll (c => c.AccountId == p.AccountMethod);
+				var member = MemberNumbered (p.RepresentUserNumber.ToString ());
+				CardsOf (member).RemoveAll (c => c.AccountId == p.AccountMethod);
+				PaymentService.Accounts.Delete (CustomerToken (member.UserNumber, renew: false), p.AccountMethod);
 				return new ();
 			});
-			// The cards the payment service lists, named as the member named them.
+			// The cards the payment service lists, named as the member named them, with the holder they were registered with.
 			On<BRIVAREN.WebAPI.UpdateAccountInfo.RequestPayload, BRIVAREN.WebAPI.UpdateAccountInfo.ResponsePayload> ("/si/ai/updateAccountInfo", (h, p) => {
 				var member = MemberNumbered (p.RepresentUserNumber.ToString ());
 				var cards = CardsOf (member);
 				return new () {
 					AccountInfos = p.AccountInfos.Select (a => new BRIVAREN.WebAPI.UpdateAccountInfo.ResponseAccountInfo {
-						AccountMethod = a.AccountMethod, CardName = cards.FirstOrDefault (c => c.AccountId == a.AccountMethod)?.Name ?? "", CardHolderName = member.Name,
+						AccountMethod = a.AccountMethod, CardName = cards.FirstOrDefault (c => c.AccountId == a.AccountMethod)?.Name ?? "",
+						CardHolderName = cards.FirstOrDefault (c => c.AccountId == a.AccountMethod)?.Holder ?? "",
 					}).ToList (),
 				};
 			});
@@ -130,6 +138,7 @@ namespace NorsaRaServer
 					var bus = passes.LastOrDefault (x => x.Bus);
 					reply.CardList.Add (WithReservations (new BRIVAREN.WebAPI.getTicketInfo.CardList {
 						Idm = rc.Idm, Cid = rc.Cid, Available = true, Name = card?.Name ?? "",
+						IsUnfinished = PendingSale (rc.Idm) != null,
 						CardFaceId = card?.UserNumber != null ? 1 : 0,
 						DisplayInformation = targets.Contains ("displayInformation") ? new BRIVAREN.WebAPI.getTicketInfo.DisplayInformation { Visible = true, Div1 = card?.Name ?? "" } : null,
 						RailwayCommuterPass = targets.Contains ("railwayCommuterPass") && rail != null ? RailPass (rail) : null,
@@ -162,6 +171,8 @@ namespace NorsaRaServer
 		}
 
 		readonly Dictionary<string, string> customerTokens = new ();
+		/// <summary>The card holder of the member's last card check (preInsertCreditInfo), for the card the payment service then takes.</summary>
+		readonly Dictionary<string, string> holders = new ();
 
 		static bool InUse (Pass x) => x.Start <= DateTimeOffset.Now && DateTimeOffset.Now < x.End.AddDays (1);
 

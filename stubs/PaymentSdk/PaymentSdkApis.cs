@@ -1,6 +1,6 @@
 // Stand-in for the payment SDK's Java side (see PaymentSdk.cs): what execute() does for the APIs that the app's jobs
-// call, with the state that the SDK and its payment service keep: each customer's accounts, under the customer access
-// token the app registered for that customer.
+// call, with the state that the SDK and its payment service keep: each customer's accounts (in the payment service,
+// stubs/PaymentService, which the app's server reaches too), under the customer access token the app registered for that customer.
 // - CSPSdkInitialize succeeds when it is given a mode and the application context.
 // - CSPCustomerAccessTokenRegister keeps the customer access token it is given (an empty one is refused);
 //   CSPCustomerAccessTokenDelete forgets it.
@@ -17,6 +17,7 @@
 using System.Globalization;
 using System.Security.Cryptography;
 using Java.Interop;
+using Account = PaymentService.Accounts.Account;
 
 namespace PaymentSdk
 {
@@ -24,15 +25,8 @@ namespace PaymentSdk
 	{
 		const string TokenExpired = "E100001";
 
-		sealed class Account
-		{
-			/// <summary>The customer access token the app registered for the account's customer.</summary>
-			public string Customer, Method, Type, Num, Expiry, Label;
-			public readonly List<string> Tokens = new List<string> ();
-		}
-
-		static readonly object service = new object ();
-		static readonly List<Account> accounts = new List<Account> ();
+		static readonly object service = PaymentService.Accounts.Gate;
+		static readonly List<Account> accounts = PaymentService.Accounts.All;
 		static string customerToken;
 
 		/// <summary>The signed-in customer's accounts.</summary>

@@ -59,5 +59,24 @@ namespace NorsaRa.Tests
 			Assert.IsType<AccountCreditCardSettingChangeUsageCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.Equal ("休日用", Assert.Single (AppState.GetInstance ().CreditCardInfoList).AccountLabel);
 		}
+
+		// A11: a registered credit card's screens show the holder it was registered with; unregistered on them, it
+		// leaves the server and the payment service, whose list the app reads.
+		[Fact]
+		public async Task CreditCard_ShowsItsHolder_ThenUnregistered_IsGoneFromTheAppsList ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("saburo@example.org", "pass1357"));
+			run.Host.Start (run.Server.BaseUrl);
+			await JobsTests.RegisterCreditCard (run, "HANAKO YAMADA");
+
+			foreach (var command in new [] { "click accountSettingsButton", "click creditCardInfoButton", "item creditCardList 0", "click nextButton", "click credit_card_unregister_button" })
+				run.Host.Command (command);
+			Assert.Equal ("HANAKO YAMADA", ((NorsaRa.Component.TwoColumnListItem) run.Host.View ("card_holder_name_item")).SubText);
+			run.Host.Command ("click unregister_button");
+
+			Assert.IsType<AccountCreditCardUnregisterCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Empty (AppState.GetInstance ().CreditCardInfoList);
+		}
 	}
 }

@@ -102,6 +102,37 @@ namespace NorsaRa.Tests
 			Assert.Equal ("1,250P", Sub (run, "PointItem"));
 		}
 
+		// A17 (recovery): the chip failed to write a rail pass the server sold, so the app never reported it done; the
+		// card list marks the card unfinished, and a tap on its image runs the recovery (confirmed, the server's
+		// progress check) to its complete screen.
+		[Fact]
+		public async Task UnfinishedCard_TappedOnItsImage_RunsTheRecoveryToItsCompleteScreen ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("hachiro@example.org", "pass1234"));
+			await JobsTests.RegisterCreditCard (run, "HACHIRO YAMADA");
+			run.Host.Start (run.Server.BaseUrl);
+			// A device fault: the chip fails the pass's write (registered again below, it works as before).
+			Java.Interop.JniHost.Register ("com/torvaria/mfc/mfi/Card", "access.(Ljava/lang/String;Lcom/torvaria/mfc/mfi/CardAccessEventCallback;)V", c => {
+				((Com.Torvaria.Mfc.Mfi._CardAccessEventCallback) c.Arguments [1]).OnError (Com.Torvaria.Mfc.Mfi.BaseMfiEventCallback.TypeAccessFailed, "access failed");
+				return null;
+			});
+			try {
+				foreach (var command in new [] { "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketPurchaseNewButton",
+					"web from=中央 to=港町 months=1", "click payment_button", "item creditCardList 0", "click nextButton" })
+					run.Host.Command (command);
+				Thread.Sleep (5000);
+				run.Host.Command ("dialog positive");
+			} finally {
+				FelicaDevice.Register ();
+			}
+
+			run.Host.Start (run.Server.BaseUrl);
+			run.Host.Command ("click brivarenCardInfoButton");
+			run.Host.Command ("dialog positive");
+			Assert.IsType<RecoveryCompleteActivity> (AndroidHost.CurrentActivity);
+		}
+
 		// A4 (media change): a member moving a card onto this phone registers with the media-change choice; the
 		// server's page asks for the old card's number, then the member's card is issued on the chip, the
 		// media-change complete screen shows, and the card the main screen lists is the member's.

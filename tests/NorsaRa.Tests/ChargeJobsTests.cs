@@ -57,6 +57,22 @@ namespace NorsaRa.Tests
 			Assert.Equal ("￥3,000", ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText);
 		}
 
+		// A6 near the balance limit: with ¥19,000 on the card the amount screen offers ¥500 and ¥1,000; the member
+		// picks ¥500, and the server takes it.
+		[Fact]
+		public async Task SFCharge_Of500_PickedOnTheAmountScreenNearTheBalanceLimit_IsTaken ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await MemberWithCreditCard (run, "kuro@example.org", "pass4444");
+			Com.Torvaria.Mfc.FelicaDevice.Charge (idm, 19000, DateTime.Now);
+			Typed (run, "click reloadButton", "click charge_button", "click charge_amount_change_button", "click amount_other_button");
+			Assert.Equal (2, ((MainChargeAmountActivity) AndroidHost.CurrentActivity).FindViewById<Android.Widget.LinearLayout> (Resource.Id.MainChargeAmountActivity_ItemsLayout).ChildCount);
+			Typed (run, "item MainChargeAmountActivity_ItemsLayout 0", "click close_button1");
+			await ChargeByCreditCard (run, "pass4444");
+			Assert.Equal (500, Assert.Single (run.Server.Charges).Amount);
+			Assert.Equal ("￥19,500", ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText);
+		}
+
 		// A6, next-day charge: the chip logged the card entering a station's gates, so the server books the charge for
 		// the next day (the Mesia script asks the chip) and the app shows its next-day screen; the chip is not written.
 		[Fact]
@@ -85,7 +101,7 @@ namespace NorsaRa.Tests
 			for (var i = 0; i < 200 && AndroidHost.CurrentActivity is not MainActivity; i++)
 				await Task.Delay (100);
 			var charge = Assert.Single (run.Server.PointCharges);
-			Assert.Equal (("odakyu", 500, true), (charge.Operator, charge.Points, charge.Confirmed));
+			Assert.Equal (("ODAKYU", 500, true), (charge.Operator, charge.Points, charge.Confirmed));
 			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
 		}
 

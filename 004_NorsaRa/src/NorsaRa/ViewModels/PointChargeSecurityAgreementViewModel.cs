@@ -158,17 +158,17 @@ public class PointChargeSecurityAgreementViewModel : BRIVARENViewModelBase
         switch (serviceProviderType)
         {
             case PointChargeContext.ServiceProviderType.Odakyu:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Odakyu;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.ODAKYU;
             case PointChargeContext.ServiceProviderType.Tobu:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Tobu;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.TOBU;
             case PointChargeContext.ServiceProviderType.Keikyu:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Keikyu;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.KEIKYU;
             case PointChargeContext.ServiceProviderType.Seibu:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Seibu;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.SEIBU;
             case PointChargeContext.ServiceProviderType.Metro:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Metro;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.METRO;
             case PointChargeContext.ServiceProviderType.Keio:
-                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Keio;
+                return BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.KEIO;
             default:
                 throw new ArgumentException("ServiceProviderType不正");
         }

@@ -114,7 +114,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
             // shared path.
             var termsVersion = ApiParams_.OdakyuTermsVersion;
             var agreementVersion = PrefService_.GetPointOdakyuAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Odakyu;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.ODAKYU;
             // Must be set before the shared path runs, since the agreement screen reads
             // ServiceProvider from the context.
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Odakyu;
@@ -131,7 +131,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
         {
             var termsVersion = ApiParams_.TobuTermsVersion;
             var agreementVersion = PrefService_.GetPointTobuAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Tobu;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.TOBU;
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Tobu;
             await ServiceProviderButtonClickCommand_(termsVersion, agreementVersion, corporateCode);
         });
@@ -146,7 +146,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
         {
             var termsVersion = ApiParams_.KeikyuTermsVersion;
             var agreementVersion = PrefService_.GetPointKeikyuAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Keikyu;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.KEIKYU;
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Keikyu;
             await ServiceProviderButtonClickCommand_(termsVersion, agreementVersion, corporateCode);
         });
@@ -161,7 +161,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
         {
             var termsVersion = ApiParams_.SeibuTermsVersion;
             var agreementVersion = PrefService_.GetPointSeibuAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Seibu;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.SEIBU;
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Seibu;
             await ServiceProviderButtonClickCommand_(termsVersion, agreementVersion, corporateCode);
         });
@@ -176,7 +176,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
         {
             var termsVersion = ApiParams_.MetroTermsVersion;
             var agreementVersion = PrefService_.GetPointMetroAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Metro;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.METRO;
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Metro;
             await ServiceProviderButtonClickCommand_(termsVersion, agreementVersion, corporateCode);
         });
@@ -191,7 +191,7 @@ public class PointChargeServiceProviderSelectViewModel : BRIVARENViewModelBase
         {
             var termsVersion = ApiParams_.KeioTermsVersion;
             var agreementVersion = PrefService_.GetPointKeioAgreementVersion();
-            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.Keio;
+            var corporateCode = BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode.KEIO;
             PointChargeContext_.ServiceProvider = PointChargeContext.ServiceProviderType.Keio;
             await ServiceProviderButtonClickCommand_(termsVersion, agreementVersion, corporateCode);
         });

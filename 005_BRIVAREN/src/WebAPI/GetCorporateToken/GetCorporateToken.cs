@@ -57,13 +57,7 @@ namespace BRIVAREN.WebAPI.GetCorporateToken
         /// <summary>
         /// 京王
         /// </summary>
-        KEIO = 5,
-        Odakyu = 6,
-        Tobu = 7,
-        Keikyu = 8,
-        Seibu = 9,
-        Metro = 10,
-        Keio = 11
+        KEIO = 5
     }
 
     public class ResponsePayload
