@@ -27,16 +27,16 @@ namespace LanneTia
         }
 
         /// <summary>
-        /// Query values are percent-encoded as Shift-JIS bytes, not UTF-8, so the server can decode
-        /// them in its own charset.
-        /// </summary>
-        /// <summary>
         /// Turns hiragana (ぁ to ゖ, and ゝ ゞ) into the katakana of the same sound; other
         /// characters stay. A null string stays null.
         /// </summary>
         public static string HiraganaToKatakana(this string instance) =>
             instance == null ? null : new string(instance.Select(c => (c >= 'ぁ' && c <= 'ゖ') || c == 'ゝ' || c == 'ゞ' ? (char)(c + 0x60) : c).ToArray());
 
+        /// <summary>
+        /// Query values are percent-encoded as Shift-JIS bytes, not UTF-8, so the server can decode
+        /// them in its own charset.
+        /// </summary>
         public static string URLEncoded(this string instance)
         {
             return HttpUtility.UrlEncode(instance, SJIS);

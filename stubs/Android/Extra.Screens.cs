@@ -1,4 +1,4 @@
-// Stand-in for the Android host: the members that the app's screens written for issue 9 call. SplashActivity reads
+// Stand-in for the Android host: the link and camera members that two of the app's screens call. SplashActivity reads
 // the query of the link it was opened with; the student-pass camera screen drives Camera2. As in Misc/Device.cs,
 // this phone has no camera: the camera service lists none, and opening one fails as Android does for an unknown id.
 using System.Runtime.CompilerServices;

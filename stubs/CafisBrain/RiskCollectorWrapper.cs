@@ -21,8 +21,3 @@ namespace Cafis.Brain.Wrapper
 		}
 	}
 }
-
-// Namespaces 004 imports from the SDK's binding library (CreditCardService.cs:8,16, BusSeasonPassMenuViewModel.cs:14)
-// without using a type from them.
-namespace CafisBrainWrapperBindingLibrary { }
-namespace ND.SPPay { }

@@ -194,9 +194,43 @@ namespace BRIVAREN.Constants
         T999,
 
         // Codes of the app's own checks: the credit card choice at registration and the pass-purchase notices.
-        POINT_MEMBER_OFF, E_STD_01_010_008, ApplicationError204, ApplicationError207, OverlappingSeasonTicket, ErrorDialogFromDateOfUse2, SpecialFareMessage,
+        POINT_MEMBER_OFF,
+        E_STD_01_010_008,
+        ApplicationError204,
+        ApplicationError207,
+        OverlappingSeasonTicket,
+        ErrorDialogFromDateOfUse2,
+        SpecialFareMessage,
 
         // Codes of the app's own checks: pass-menu conditions, student passes, web views and the camera.
-        SchoolNewReservationCondition, SchoolPass_NoPaymentMethod, SchoolPass_HistoryContinue_InProgress, SchoolPass_StationStop, SchoolPassErrorNoControlInformationFound, CheckSchoolPassReservationDeterFailed, NotImplemented_05020_000_02_OP, NotImplemented_05022_000_02_OP, NotImplemented_05023_000_02_OP, NotImplemented_05024_000_02_OP, NotImplemented_05026_000_02_OP, NotImplemented_05028_000_02_OP, NotImplemented_05029_000_02_OP, NotImplemented_05033_000_02_OP, NotImplemented_05034_000_02_OP, NotImplemented_05035_000_02_OP, NotImplemented_05036_000_02_OP, NotImplemented_05037_000_02_OP, NotImplemented_05038_000_02_OP, LackSelectImage, requestParameterError, Content_Network_Closed, webApiCallElse, WAFunexpectedMaintenanceInformation, SystemError, Unknown, TEST, CAMERA_INITIALIZE_STARTUP_FAILED, GetAcquisitionThreeDSecureResult
+        SchoolNewReservationCondition,
+        SchoolPass_NoPaymentMethod,
+        SchoolPass_HistoryContinue_InProgress,
+        SchoolPass_StationStop,
+        SchoolPassErrorNoControlInformationFound,
+        CheckSchoolPassReservationDeterFailed,
+        NotImplemented_05020_000_02_OP,
+        NotImplemented_05022_000_02_OP,
+        NotImplemented_05023_000_02_OP,
+        NotImplemented_05024_000_02_OP,
+        NotImplemented_05026_000_02_OP,
+        NotImplemented_05028_000_02_OP,
+        NotImplemented_05029_000_02_OP,
+        NotImplemented_05033_000_02_OP,
+        NotImplemented_05034_000_02_OP,
+        NotImplemented_05035_000_02_OP,
+        NotImplemented_05036_000_02_OP,
+        NotImplemented_05037_000_02_OP,
+        NotImplemented_05038_000_02_OP,
+        LackSelectImage,
+        requestParameterError,
+        Content_Network_Closed,
+        webApiCallElse,
+        WAFunexpectedMaintenanceInformation,
+        SystemError,
+        Unknown,
+        TEST,
+        CAMERA_INITIALIZE_STARTUP_FAILED,
+        GetAcquisitionThreeDSecureResult
     }
 }

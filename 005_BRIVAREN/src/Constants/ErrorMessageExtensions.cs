@@ -597,7 +597,10 @@ namespace BRIVAREN.Constants
                 case ErrorMessageCode.M_PASS_13:
                 case ErrorMessageCode.M_PASS_14:
                 case ErrorMessageCode.M_PASS_99:
-                case ErrorMessageCode.M_USER_26: case ErrorMessageCode.M_PASS_17: case ErrorMessageCode.M_PASS_18: case ErrorMessageCode.M_PASS_19:
+                case ErrorMessageCode.M_USER_26:
+                case ErrorMessageCode.M_PASS_17:
+                case ErrorMessageCode.M_PASS_18:
+                case ErrorMessageCode.M_PASS_19:
                     // The M-PASS codes listed here get an empty title, so a dialog shows only the
                     // formatted message.
                     return "";
@@ -796,7 +799,10 @@ namespace BRIVAREN.Constants
                 case ErrorMessageCode.M_PASS_14:
                 case ErrorMessageCode.M_PASS_16:
                 case ErrorMessageCode.M_PASS_99:
-                case ErrorMessageCode.M_USER_26: case ErrorMessageCode.M_PASS_17: case ErrorMessageCode.M_PASS_18: case ErrorMessageCode.M_PASS_19:
+                case ErrorMessageCode.M_USER_26:
+                case ErrorMessageCode.M_PASS_17:
+                case ErrorMessageCode.M_PASS_18:
+                case ErrorMessageCode.M_PASS_19:
                     // string.Format runs before Unescape. Placeholder braces are therefore read
                     // from the raw resource text, and a literal brace must be doubled there, or
                     // Format throws FormatException. Unescape then also runs over the inserted

@@ -69,10 +69,18 @@ namespace BRIVAREN.Util
         mainUnsubscribed,
 
         // Launches from a member-registration or upgrade link.
-        memberUpgrade, newMemberRegistration, newRailMemberRegistration, newBusMemberRegistration,
+        memberUpgrade,
+        newMemberRegistration,
+        newRailMemberRegistration,
+        newBusMemberRegistration,
 
         // Other spellings that the app's screens use.
-        None = unavailable, External = welcome, main = mainRegistered, mainForce = mainNoAvailableCard,
-        mainCharge = mainUnregisteredAnonymous, mainSfSubmit = mainUnregisteredPersonalized, mainReauth = mainUnsubscribed,
+        None = unavailable,
+        External = welcome,
+        main = mainRegistered,
+        mainForce = mainNoAvailableCard,
+        mainCharge = mainUnregisteredAnonymous,
+        mainSfSubmit = mainUnregisteredPersonalized,
+        mainReauth = mainUnsubscribed,
     }
 }

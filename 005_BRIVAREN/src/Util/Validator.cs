@@ -889,7 +889,6 @@ namespace BRIVAREN.Util
                 }
             }
         }
-    
 
         // Checks of the app's newer screens: card holder, auto-charge and student pass application.
 
@@ -929,7 +928,7 @@ namespace BRIVAREN.Util
             validateMobileFenranorMailAddressOnSignUp(input);
             if (string.Compare(input, confirm) != 0)
             {
-                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.requestParameterError);
+                throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.U077);
             }
         }
 
@@ -951,8 +950,21 @@ namespace BRIVAREN.Util
         /// <summary>
         /// 特記事項のバリデーション（任意の自由記述）
         /// </summary>
+        /// <param name="input">入力値</param>
         public static void validateSpecialNote(string input)
         {
+            try
+            {
+                ValidatorCore.validateSpecialNote(input);
+            }
+            catch (ValidationError err)
+            {
+                switch (err.ErrorCode)
+                {
+                    case BRIVAREN.Constants.ValidationErrorCode.shiftJisConverting:
+                        throw new ApplicationError(BRIVAREN.Constants.ApplicationErrorCode.U028);
+                }
+            }
         }
 
         /// <summary>

@@ -243,6 +243,12 @@ namespace BRIVAREN.Util
             validateCharactersCount(input, 0, 30);
         }
 
+        public static void validateSpecialNote(string input)
+        {
+            if (String.IsNullOrEmpty(input)) { return; }
+            validateShiftJisConverting(input);
+        }
+
 
         static void validateRequired(string input)
         {

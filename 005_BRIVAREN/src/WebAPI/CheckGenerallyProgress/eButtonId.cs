@@ -60,11 +60,29 @@ namespace BRIVAREN.WebAPI.CheckGenerallyProgress
         OnlyAuthTicketUpdate,
 
         // Buttons of the app's newer screens: own values, so that the name sent to the server (Enum.GetName) stays the one the screen gave.
-        PassRecovery, ExecRecovery, PersonalInformation, DeviceInformation,
-        Password, MailSettings, BrivarenNameChange, MobilSf,
-        GateBeepSetting, DeleteCard, AutoCharge, CreditCardCharge, PointChargeRecovery,
-        CardSelect, CardRegistration, CreditCardInformationChangeConfirm, RecoveryCreditCard,
-        RailwayCommuterPass, PurchaseCommuterPass, Railway,
-        BusCommuterPass, PurchaseCommuterPassBus, Bus, IdiRecoveryMefare
+        PassRecovery,
+        ExecRecovery,
+        PersonalInformation,
+        DeviceInformation,
+        Password,
+        MailSettings,
+        BrivarenNameChange,
+        MobilSf,
+        GateBeepSetting,
+        DeleteCard,
+        AutoCharge,
+        CreditCardCharge,
+        PointChargeRecovery,
+        CardSelect,
+        CardRegistration,
+        CreditCardInformationChangeConfirm,
+        RecoveryCreditCard,
+        RailwayCommuterPass,
+        PurchaseCommuterPass,
+        Railway,
+        BusCommuterPass,
+        PurchaseCommuterPassBus,
+        Bus,
+        IdiRecoveryMefare
     }
 }
