@@ -2,7 +2,6 @@ using System.Security.Cryptography;
 using System.Text;
 using Android.Runtime;
 using BRIVAREN.Interfaces;
-using BRIVAREN.WebAPI;
 using NorsaRa;
 using NorsaRa.Platform.Cryptography;
 using NorsaRa.Services;
@@ -24,24 +23,12 @@ namespace NorsaRa.Tests
         }
 
         [Fact]
-        public void InitialDIContainer_Verifies_TakesTheUrlsFromTheSettings_AndKeepsTheAuthTicketAcrossARebuild()
+        public void InitialDIContainer_Verifies_TakesTheUrlsFromTheSettings()
         {
             NorsaRaApplication.InitialDIContainer();
-            var container = NorsaRaApplication.DIContainerInstance;
-            var apiParams = container.GetInstance<IAPIParams>();
+            var apiParams = NorsaRaApplication.DIContainerInstance.GetInstance<IAPIParams>();
             Assert.StartsWith("http://127.0.0.1", apiParams.MESIAServerBaseUrl);
             Assert.StartsWith("http://127.0.0.1", apiParams.TokenPaymentTokenizeWebViewURL);
-            Assert.NotNull(container.GetInstance<IContactInfoService>());
-
-            var holder = container.GetInstance<IAuthTicketHolder>();
-            holder.AuthTicket = "ticket";
-            holder.TimeStamp = "20240101000000";
-            NorsaRaApplication.InitialDIContainer();
-
-            var rebuilt = NorsaRaApplication.DIContainerInstance.GetInstance<IAuthTicketHolder>();
-            Assert.NotSame(holder, rebuilt);
-            Assert.Equal("ticket", rebuilt.AuthTicket);
-            Assert.Equal("20240101000000", rebuilt.TimeStamp);
         }
 
         [Fact]

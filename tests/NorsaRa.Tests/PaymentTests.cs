@@ -1,8 +1,7 @@
 using AlnoTec.Exceptions;
 using AlnoTec.Logger;
-using AlnoTec.Modules;
 using AlnoTec.Services;
-using JP.Fenmevan.Sppay.Sdk.Constants;
+using NorsaRa.Services;
 using Xunit;
 
 namespace NorsaRa.Tests
@@ -11,17 +10,7 @@ namespace NorsaRa.Tests
     // binding; the SDK's Java side is stubs/PaymentSdk, a working SDK that registers itself when it loads.
     public class PaymentTests
     {
-        // The same calls in the same order as 004 NorsaRa/Services/CafisServiceFactory.cs (GetService and
-        // CafisInitializeAsync), which does not compile alone (it imports 004's BRIVAREN.Repositorys).
-        static ICafisService GetService(ICafisDelegate cafisDelegate, ICafisLogger cafisLogger) => new CafisService(cafisDelegate, cafisLogger);
-
-        static Task<InitializeResult> CafisInitializeAsync(ICafisDelegate cafisDelegate, ICafisLogger cafisLogger)
-        {
-            var context = Android.App.Application.Context;
-            var mode = CSPSdkMode.Release;
-            var param = new AndroidSdkInternalParams() { ConnectionTimeout = 30000, ReadTimeout = 60000, SleepForMillis = 0L };
-            return GetService(cafisDelegate, cafisLogger).InitializeAsync(context, mode, param.ToDictionary());
-        }
+        static ICafisService GetService(ICafisDelegate cafisDelegate, ICafisLogger cafisLogger) => new CafisServiceFactory(cafisDelegate, cafisLogger).GetService();
 
         class Logger : ICafisLogger
         {
@@ -53,7 +42,7 @@ namespace NorsaRa.Tests
         public async Task CafisInitialize_HandsTheSdkItsSettingsAndSucceeds()
         {
             var logger = new Logger();
-            var result = await CafisInitializeAsync(new Delegate(), logger);
+            var result = await new CafisServiceFactory(new Delegate(), logger).CafisInitializeAsync();
 
             Assert.True(result.Result);
             Assert.Contains(logger.Lines, l => l.Contains("Mode = RELEASE") && l.Contains("\"connectTimeout\":\"30000\"") && l.Contains("\"readTimeout\":\"60000\""));

@@ -1,8 +1,6 @@
 using Android.App;
-using Android.Runtime;
 using BRIVAREN.Constants;
 using BRIVAREN.Models;
-using Java.Interop;
 using Xunit;
 
 namespace NorsaRa.Tests
@@ -13,21 +11,15 @@ namespace NorsaRa.Tests
     public class SplashTests
     {
         // The payment SDK and the FeliCa chip answer (device stand-ins), so the terminal set-up and the chip checks
-        // pass; the app's server (127.0.0.1:8080 in AppProperties.json) is not running here, so the start-screen
-        // lookup fails with N001: the splash screen shows that error and the app is not marked initialized
-        // (MainActivity would send the user back here).
+        // pass; the app's server is not running (the settings overlay points the app at a port of this test's own that
+        // nothing listens on), so the start-screen lookup fails with N001: the splash screen shows that error and the
+        // app is not marked initialized (MainActivity would send the user back here).
         [Fact]
-        public async Task Launch_WithNoAppServer_EndsInTheCommunicationErrorDialog()
+        public void Launch_WithNoAppServer_EndsInTheCommunicationErrorDialog()
         {
-            // The runtime makes the app's Java object first, then its managed peer over that handle.
-            new NorsaRaApplication(JniHost.NewObject(JniHost.JavaClassOf(typeof(NorsaRaApplication))), JniHandleOwnership.DoNotTransfer).OnCreate();
-            AndroidHost.Reset();
+            using var run = new StartTests.Run(server => server.Dispose());
 
-            var splash = AndroidHost.Launch(typeof(SplashActivity));
-            for (var i = 0; i < 200 && AndroidHost.CurrentDialog == null && AndroidHost.CurrentActivity == splash; i++)
-                await Task.Delay(50);
-
-            Assert.Same(splash, AndroidHost.CurrentActivity);
+            Assert.IsType<SplashActivity>(AndroidHost.CurrentActivity);
             var dialog = Assert.IsType<AlertDialog>(AndroidHost.CurrentDialog, exactMatch: false);
             Assert.Equal(ApplicationErrorCode.N001.MessageString(), dialog.Message);
             Assert.False(AppState.GetInstance().IsApplicationInitialized);
