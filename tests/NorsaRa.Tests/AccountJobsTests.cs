@@ -42,6 +42,20 @@ namespace NorsaRa.Tests
 			Assert.Equal ((member.UserNumber, "通学用"), run.Server.Cards.Where (c => c.IDm == idm).Select (c => (c.UserNumber, c.Name)).Single ());
 		}
 
+		// A9: two different addresses on the mail-address screen show the form's input message under the second; no mail goes out.
+		[Fact]
+		public async Task MailAddresses_TypedDifferently_ShowTheInputMessage ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<IMemberRegistrationService> ().MemberRegistrationAnonymousAsync ());
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click ticketPurchaseButton", "click registration_button", "type editText_MailAddress1 hanako@example.org",
+				"type editText_MailAddress2 hanako@example.com", "click button_Submit" })
+				run.Host.Command (command);
+			Assert.Equal (BRIVAREN.Constants.ApplicationErrorCodeExtensions.MessageString (BRIVAREN.Constants.ApplicationErrorCode.U077), ((Android.Widget.TextView) run.Host.View ("textView_MailAddressValidation2")).Text);
+			Assert.Empty (run.Server.Mails);
+		}
+
 		// A11: a registered credit card's usage name is changed on the card settings screens (name only: the payment
 		// service is not asked); the confirm screen then goes to the usage-change complete screen, and the app's list shows the new name.
 		[Fact]
