@@ -42,6 +42,20 @@ namespace NorsaRa.Tests
 			Assert.Equal ((member.UserNumber, "通学用"), run.Server.Cards.Where (c => c.IDm == idm).Select (c => (c.UserNumber, c.Name)).Single ());
 		}
 
+		// A9: two different addresses on the mail-address screen show the form's input message under the second; no mail goes out.
+		[Fact]
+		public async Task MailAddresses_TypedDifferently_ShowTheInputMessage ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<IMemberRegistrationService> ().MemberRegistrationAnonymousAsync ());
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click ticketPurchaseButton", "click registration_button", "type editText_MailAddress1 hanako@example.org",
+				"type editText_MailAddress2 hanako@example.com", "click button_Submit" })
+				run.Host.Command (command);
+			Assert.Equal (BRIVAREN.Constants.ApplicationErrorCodeExtensions.MessageString (BRIVAREN.Constants.ApplicationErrorCode.U077), ((Android.Widget.TextView) run.Host.View ("textView_MailAddressValidation2")).Text);
+			Assert.Empty (run.Server.Mails);
+		}
+
 		// A11: a registered credit card's usage name is changed on the card settings screens (name only: the payment
 		// service is not asked); the confirm screen then goes to the usage-change complete screen, and the app's list shows the new name.
 		[Fact]
@@ -58,6 +72,25 @@ namespace NorsaRa.Tests
 
 			Assert.IsType<AccountCreditCardSettingChangeUsageCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.Equal ("休日用", Assert.Single (AppState.GetInstance ().CreditCardInfoList).AccountLabel);
+		}
+
+		// A11: a registered credit card's screens show the holder it was registered with; unregistered on them, it
+		// leaves the server and the payment service, whose list the app reads.
+		[Fact]
+		public async Task CreditCard_ShowsItsHolder_ThenUnregistered_IsGoneFromTheAppsList ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("saburo@example.org", "pass1357"));
+			run.Host.Start (run.Server.BaseUrl);
+			await JobsTests.RegisterCreditCard (run, "HANAKO YAMADA");
+
+			foreach (var command in new [] { "click accountSettingsButton", "click creditCardInfoButton", "item creditCardList 0", "click nextButton", "click credit_card_unregister_button" })
+				run.Host.Command (command);
+			Assert.Equal ("HANAKO YAMADA", ((NorsaRa.Component.TwoColumnListItem) run.Host.View ("card_holder_name_item")).SubText);
+			run.Host.Command ("click unregister_button");
+
+			Assert.IsType<AccountCreditCardUnregisterCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Empty (AppState.GetInstance ().CreditCardInfoList);
 		}
 	}
 }
