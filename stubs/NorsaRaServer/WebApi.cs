@@ -126,14 +126,12 @@ namespace NorsaRaServer
 				foreach (var rc in p.CardList ?? new ()) {
 					var card = Known (rc.Idm, rc.Cid);
 					var passes = Passes.Where (x => x.IDm == rc.Idm && !x.Refunded).ToList ();
-					var rail = passes.LastOrDefault (x => !x.Bus);
-					var bus = passes.LastOrDefault (x => x.Bus);
 					reply.CardList.Add (WithReservations (new BRIVAREN.WebAPI.getTicketInfo.CardList {
 						Idm = rc.Idm, Cid = rc.Cid, Available = true, Name = card?.Name ?? "",
 						CardFaceId = card?.UserNumber != null ? 1 : 0,
 						DisplayInformation = targets.Contains ("displayInformation") ? new BRIVAREN.WebAPI.getTicketInfo.DisplayInformation { Visible = true, Div1 = card?.Name ?? "" } : null,
-						RailwayCommuterPass = targets.Contains ("railwayCommuterPass") && rail != null ? RailPass (rail) : null,
-						BusCommuterPass = targets.Contains ("busCommuterPass") && bus != null ? BusPass (bus) : null,
+						RailwayCommuterPass = targets.Contains ("railwayCommuterPass") ? RailPass (passes.Where (x => !x.Bus).ToList ()) : null,
+						BusCommuterPass = targets.Contains ("busCommuterPass") ? BusPass (passes.Where (x => x.Bus).ToList ()) : null,
 						RailwayCommuterPassHistory = targets.Contains ("railwayCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && !x.Bus).Select (RailHistory).ToList () : null,
 						BusCommuterPassHistory = targets.Contains ("busCommuterPassHistory") ? Passes.Where (x => x.IDm == rc.Idm && x.Bus).Select (BusHistory).ToList () : null,
 						UsageHistory = targets.Contains ("usageHistory") ? UsageHistoryOf (rc.HistoryData) : new (), CardId = CardNumberOf (card?.Cid),
@@ -165,20 +163,42 @@ namespace NorsaRaServer
 
 		static bool InUse (Pass x) => x.Start <= DateTimeOffset.Now && DateTimeOffset.Now < x.End.AddDays (1);
 
-		static BRIVAREN.WebAPI.getTicketInfo.RailwayCommuterPass RailPass (Pass x) => new () {
-			Type = "1", ValidityTerm = x.ValidityTerm, TRailwaySectionName01 = x.Section, TRailwaySectionName1 = x.Section, TRailwayStartStationName1 = x.From, TRailwayArivalStationName1 = x.To,
-			TRailwayIssueCompanyName = x.Company, StartDateForUsing = x.Start, EndDate = x.End, PassNumber = x.Number, ContactFare = x.Fare, OriginalDate = x.Bought,
-			NewPurchasePossibleInfo = new () { OperationFlg = 1 }, ContinuedPurchaseInfo = new () { OperationFlg = 1 }, ChangeSectionInfo = new () { OperationFlg = 1 }, RefundInfo = new () { OperationFlg = 1 },
-			// No purchase is reserved for the card. The card's current pass is the one on its face.
-			PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = 1, UsingFlg = InUse (x) ? 1 : 0, ChangeSectionNotes = SectionChangeNotes,
-		};
+		/// <summary>A card's passes of one kind (not refunded): the one on its face (in force, else the last begun, else one to start
+		/// later; none: a card with no such pass), whether one is in force, and whether one was bought to start later (its continuation).</summary>
+		static (Pass Face, bool InForce, bool Later) Face (List<Pass> passes) => (
+			passes.LastOrDefault (InUse) ?? passes.LastOrDefault (x => x.Start <= DateTimeOffset.Now) ?? passes.LastOrDefault (),
+			passes.Any (InUse), passes.Any (x => x.Start > DateTimeOffset.Now));
 
-		static BRIVAREN.WebAPI.getTicketInfo.BusCommuterPass BusPass (Pass x) => new () {
-			Type = "1", ValidityTerm = x.ValidityTerm, TBusSectionName01 = x.Section, TBusSectionName = x.Section, TBusIssueCompanyName = x.Company,
-			StartDate = x.Start, EndDate = x.End, ContactFare = x.Fare, PassDate = x.Bought,
-			NewPurchasePossibleInfo = new () { OperationFlg = 1 }, ContinuedPurchaseInfo = new () { OperationFlg = 1 }, RefundInfo = new () { OperationFlg = 1 },
-			PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = 1, UsingFlg = InUse (x) ? 1 : 0,
-		};
+		static BRIVAREN.WebAPI.getTicketInfo.Info Possible (bool possible) => new () { OperationFlg = possible ? 1 : 0, NoOperationType = possible ? 0 : 1 };
+
+		// What the card can do next, from its passes: a new pass while none is in force or bought; a continuation, a section
+		// change while one is in force and none bought after it; a refund while one is in force or bought.
+		static BRIVAREN.WebAPI.getTicketInfo.RailwayCommuterPass RailPass (List<Pass> passes)
+		{
+			var (face, inForce, later) = Face (passes);
+			var x = face ?? new Pass ();
+			return new () {
+				Type = "1", ValidityTerm = x.ValidityTerm, TRailwaySectionName01 = x.Section, TRailwaySectionName1 = x.Section, TRailwayStartStationName1 = x.From, TRailwayArivalStationName1 = x.To,
+				TRailwayIssueCompanyName = x.Company, StartDateForUsing = x.Start, EndDate = x.End, PassNumber = x.Number, ContactFare = x.Fare, OriginalDate = x.Bought,
+				NewPurchasePossibleInfo = Possible (!inForce && !later), ContinuedPurchaseInfo = new () { OperationFlg = inForce && !later ? 1 : 0, NoOperationType = 1 },
+				ChangeSectionInfo = Possible (inForce && !later), RefundInfo = Possible (inForce || later), ContinuedPass = inForce && later,
+				// No purchase is reserved for the card (Reservations.cs sets it).
+				PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = face != null ? 1 : 0, UsingFlg = face != null && InUse (face) ? 1 : 0, ChangeSectionNotes = SectionChangeNotes,
+			};
+		}
+
+		static BRIVAREN.WebAPI.getTicketInfo.BusCommuterPass BusPass (List<Pass> passes)
+		{
+			var (face, inForce, later) = Face (passes);
+			var x = face ?? new Pass ();
+			return new () {
+				Type = "1", ValidityTerm = x.ValidityTerm, TBusSectionName01 = x.Section, TBusSectionName = x.Section, TBusIssueCompanyName = x.Company,
+				StartDate = x.Start, EndDate = x.End, ContactFare = x.Fare, PassDate = x.Bought,
+				NewPurchasePossibleInfo = Possible (!inForce && !later), ContinuedPurchaseInfo = new () { OperationFlg = inForce && !later ? 1 : 0, NoOperationType = 1 },
+				RefundInfo = Possible (inForce || later), ContinuedPass = inForce && later,
+				PurchaseReservationInfo = new () { OperationFlg = 0 }, FaceFlg = face != null ? 1 : 0, UsingFlg = face != null && InUse (face) ? 1 : 0,
+			};
+		}
 
 		static BRIVAREN.WebAPI.getTicketInfo.RailwayCommuterPassHistory RailHistory (Pass x) => new () {
 			Type = "1", ValidityTerm = x.ValidityTerm, RailwaySectionName01 = x.Section, RailwayStartStationName = x.From, RailwayArivalStationName = x.To,

@@ -56,7 +56,8 @@ namespace NorsaRa.Tests
 			}
 		}
 	
-		// A12 from the main screen, as typed: the rail-pass menu opens the operator's page in the app's WebView; the page,
+		// A12 from the main screen, as typed: the rail-pass menu's type-select screen checks that the card may buy a pass and
+		// opens the operator's page in the app's WebView; the page,
 		// filled in, hands its quote to the app's bridge; the confirm screen shows it, the member picks the registered
 		// credit card and buys; the chip gets the pass and the card list then shows it.
 		[Fact]
@@ -68,7 +69,7 @@ namespace NorsaRa.Tests
 			run.Host.Start (run.Server.BaseUrl);
 
 			foreach (var command in new [] { "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketPurchaseNewButton",
-				"web from=中央 to=港町 months=3", "click payment_button", "item creditCardList 0", "click nextButton" })
+				"click TicketPurchaseNewButton", "web from=中央 to=港町 months=3", "click payment_button", "item creditCardList 0", "click nextButton" })
 				run.Host.Command (command);
 			Assert.IsType<TicketPurchaseConfirmActivity> (AndroidHost.CurrentActivity);
 			// The confirm screen takes no second screen change within 5 s of the last (its double-tap guard).
@@ -80,6 +81,25 @@ namespace NorsaRa.Tests
 			await run.Host.OnMain (() => cards.LoadBRIVARENCardListByAPIAsync (idm));
 			var pass = Assert.Single (cards.LoadRailwayCommuterPassListByRealm (), p => p.Idm == idm);
 			Assert.Contains ("港町", pass.SectionText1);
+		}
+	
+		// A12: a card with no pass yet gets its first bus pass: the bus menu's type-select screen checks the card's bus
+		// conditions (the server sends them for a card with no bus pass too) and opens the operator's bus page; bought by credit card.
+		[Fact]
+		public async Task FirstBusPass_BoughtThroughTheTypeSelectScreen_IsTheCardsBusPass ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => RegisterMember ("shiro@example.org", "pass1470"));
+			await RegisterCreditCard (run, "SHIRO YAMADA");
+			run.Host.Start (run.Server.BaseUrl);
+
+			foreach (var command in new [] { "click ticketPurchaseButton", "click busSeasonPassButton", "click TicketPurchaseNewButton",
+				"click TicketPurchaseNewButton", "web from=駅前 to=学園前 months=1", "click payment_button", "item creditCardList 0", "click nextButton" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			run.Host.Command ("dialog positive");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains (run.Server.Passes, p => p.IDm == idm && p.Bus && p.Section == "駅前－学園前");
 		}
 	
 		// A10 + A18: the member menu's card-name page (what the account-settings screen opens) comes from the server

@@ -80,25 +80,10 @@ namespace NorsaRa
             this.BindCommand(ViewModel, vm => vm.RailwayReservationButtonClickCommand, v => v.RailwayReservationButton, nameof(IconSingleLineListItem.Click));
             this.BindCommand(ViewModel, vm => vm.BusReservationButtonClickCommand, v => v.BusReservationButton, nameof(IconSingleLineListItem.Click));
 
-            // 新規購入・区間変更は事業者の購入サイトで行う
-            ViewModel.TransitionSeasonPassMenuSelectTypeStream.Subscribe(type =>
-            {
-                ViewModel.ExecuteTransitTask(() =>
-                {
-                    var intent = new Intent(this, typeof(WebViewActivity));
-                    if (type == TransitionSeasonPassMenuSelectTypeStream_TransitionType.SectionChange)
-                    {
-                        intent.PutExtra("URL", apiParams.RailPassSectionChangeUrl);
-                        intent.PutExtra("IS_SECTION_CHANGE", true);
-                    }
-                    else
-                    {
-                        intent.PutExtra("URL", apiParams.RailPassPurchaseUrl);
-                    }
-                    StartActivity(intent);
-                    ActivityAnimationService.AnimateModal(this);
-                });
-            });
+            // 新規購入・区間変更は種別選択画面へ（購入条件を確かめてから事業者の購入サイトで行う）
+            ViewModel.TransitionSeasonPassMenuSelectTypeStream.Subscribe(type => ViewModel.ExecuteTransitTask(() =>
+                StartActivity(RailSeasonPassMenuSelectTypeActivity.GetTransitionIntent(this, GetFromIntent_ReservationStatus(Intent),
+                    type == TransitionSeasonPassMenuSelectTypeStream_TransitionType.SectionChange))));
 
             // 学生定期予約画面に遷移
             ViewModel.TransitionReservationStudentPassStream.Subscribe(_ =>
