@@ -42,7 +42,7 @@ namespace NorsaRa
             {
                 ViewModel.ExecuteTransitTask(() =>
                 {
-                    StartActivity(TicketPurchaseHistoryDateSelectActivity.GetTransitionIntent(this, ticketContinueContext));
+                    StartActivity(TicketContinueDateSelectActivity.GetTransitionIntent(this, ticketContinueContext));
                 });
             });
 
