@@ -18,8 +18,7 @@ using ReactiveUI;
 namespace NorsaRa
 {
     /// <summary>
-    /// クレジットカード登録の確認画面。登録ボタンでカードを登録し、終わればメイン画面へ戻る
-    /// （会員登録の流れからは、それまでの画面を閉じてメイン画面を開き直す）。
+    /// クレジットカード登録の確認画面。登録ボタンでカードを登録し、終われば登録完了画面へ進む。
     /// </summary>
     [Activity(Label = "CreditCardRegisterConfirmActivity", ScreenOrientation = ScreenOrientation.Portrait)]
     public class CreditCardRegisterConfirmActivity : BrivarenReactiveActivityBase<CreditCardRegisterConfirmViewModel>
@@ -59,19 +58,7 @@ namespace NorsaRa
             this.BindCommand(ViewModel, vm => vm.RegistrationButtonClickCommand, v => v.RegistrationButton);
 
             ViewModel.TransitionCreditCardRegisterCompleteStream.Subscribe(context =>
-            {
-                ViewModel.ExecuteTransitTask(() =>
-                {
-                    var intent = new Intent(this, typeof(MainActivity));
-                    if (context.IsMemberRegistration)
-                        intent.SetFlags(ActivityFlags.ClearTask | ActivityFlags.NewTask);
-                    else
-                        intent.AddFlags(ActivityFlags.ClearTop);
-                    intent.PutExtra("isNeedReload", true);
-                    StartActivity(intent);
-                    ActivityAnimationService.AnimateGoTop(this);
-                });
-            });
+                ViewModel.ExecuteTransitTask(() => StartActivity(CreditCardRegisterCompleteActivity.GetTransitionIntent(this, context))));
         }
 
         private void AccountCreditDelegate(DelegateType delegateType, Intent intent)
