@@ -175,7 +175,11 @@ namespace Start
 				((Xamarin.Forms.IButtonController) pageButton).SendClicked ();
 				break;
 			case "click":
-				View (arg).PerformClick ();
+				// A finger reaches only what the screen shows.
+				var tapped = View (arg);
+				if (!Shown (tapped))
+					throw new InvalidOperationException ($"'{arg}' is not shown on this screen");
+				tapped.PerformClick ();
 				break;
 			case "type" when PageElement (arg) is Xamarin.Forms.InputView pageField:
 				pageField.Text = line.Substring (line.IndexOf (arg, StringComparison.Ordinal) + arg.Length).TrimStart ();
