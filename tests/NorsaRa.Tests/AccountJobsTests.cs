@@ -59,5 +59,28 @@ namespace NorsaRa.Tests
 			Assert.IsType<AccountCreditCardSettingChangeUsageCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.Equal ("休日用", Assert.Single (AppState.GetInstance ().CreditCardInfoList).AccountLabel);
 		}
+
+		// A11: a credit card registered on its screens (the fields, the month and year pickers, the confirm screen) reaches the
+		// registration's complete screen, whose top button goes back to the main screen; the server keeps the card.
+		[Fact]
+		public async Task CreditCard_RegisteredOnItsScreens_ReachesTheCompleteScreen ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("goro@example.org", "pass3690"));
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click accountSettingsButton", "click creditCardInfoButton", "click creditCardRegisterButton",
+				"type CardNumberEdit 4111111111111111", "type CardHolderNameEdit GORO YAMADA", "click CardMonthEdit", "item InvestigationItems 11" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			foreach (var command in new [] { "click CardYearEdit", "item InvestigationItems 3", "type CardSecurityCodeEdit 123", "type UsageEdit 通勤用" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			run.Host.Command ("click NextButton");
+			run.Host.Command ("click registrationButton");
+			Assert.IsType<CreditCardRegisterCompleteActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("click topButton");
+			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+			Assert.Equal ("1111", Assert.Single (run.Server.CreditCards [AppState.GetInstance ().UserNumber.ToString ()]).MaskedNumber);
+		}
 	}
 }

@@ -59,19 +59,46 @@ namespace NorsaRa.Tests
 			Assert.Equal ((old.Section, 30000L, DateTimeOffset.Now.Date), (pass.Section, pass.Fare, pass.Start.Date));
 		}
 
+		// A13: the card's rail pass in force is continued for the term chosen on the continuation's date screen (from the
+		// day after it ends), paid by credit card; the card list then still shows the pass in force, marked continued.
+		[Fact]
+		public async Task RailPassInForce_Continued_StartsTheDayAfterIt ()
+		{
+			using var run = new StartTests.Run ();
+			var (idm, old) = await MemberWithPass (run, "jiro@example.org", 1);
+			run.Host.Command ("click TicketPurchaseContinueButton");
+			run.Host.Command ("click next_button");
+			Assert.IsType<TicketContinueDateSelectActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("item period_radio_group 2");
+			Paced ();
+			run.Host.Command ("click next_button");
+			PayByCard (run, "payment_button");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm && p != old);
+			Assert.Equal ((old.End.AddDays (1), old.End.AddDays (1).AddMonths (6).AddDays (-1)), (pass.Start, pass.End));
+
+			var cards = BRIVAREN.Dependency.BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.IPASMOCardListService> ();
+			await run.Host.OnMain (() => cards.LoadBRIVARENCardListByAPIAsync (idm));
+			var shown = cards.LoadRailwayCommuterPass (idm);
+			Assert.Equal ((old.Number, true), (shown.PassNumber, shown.IsContinued));
+		}
+
 		// A14: the card's rail pass in use gets a new section on the operator's section-change page (the menu's "change
-		// section" opens it in the app's web view); the confirm screen shows the old pass's refund and the new fare, paid
-		// by credit card; the new pass replaces the old one for the rest of its term.
+		// section" opens the type-select screen, whose check lets it open the page in the app's web view); the confirm screen
+		// shows the old pass's refund and the new fare, paid by credit card only once both boxes are ticked; the new pass
+		// replaces the old one for the rest of its term.
 		[Fact]
 		public async Task RailPassInUse_SectionChanged_ReplacesTheOldPass ()
 		{
 			using var run = new StartTests.Run ();
 			var (idm, old) = await MemberWithPass (run, "ichiro@example.org", 1);
 			run.Host.Command ("click EditButton");
+			run.Host.Command ("click TicketPurchaseNewButton");
 			Assert.IsType<WebViewActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("web from=港町 to=山手");
 			Assert.Contains ("9,780", run.Host.Screen ());
 			run.Host.Command ("check Confirmation1Check");
+			Assert.Throws<InvalidOperationException> (() => run.Host.Command ("click PaymentButton"));
 			run.Host.Command ("check Confirmation2Check");
 			PayByCard (run, "PaymentButton");
 			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
