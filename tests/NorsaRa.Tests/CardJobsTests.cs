@@ -119,7 +119,7 @@ namespace NorsaRa.Tests
 			});
 			try {
 				foreach (var command in new [] { "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketPurchaseNewButton",
-					"web from=中央 to=港町 months=1", "click payment_button", "item creditCardList 0", "click nextButton" })
+					"click TicketPurchaseNewButton", "web from=中央 to=港町 months=1", "click payment_button", "item creditCardList 0", "click nextButton" })
 					run.Host.Command (command);
 				Thread.Sleep (5000);
 				run.Host.Command ("dialog positive");
