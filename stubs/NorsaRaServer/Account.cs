@@ -1,5 +1,6 @@
 // Stand-in for the app's own server: the member's account. A mail address typed in the app gets a mail with a
-// one-time key (the mail is kept in Mails and logged: there is no mail delivery here); with that key the holder of an
+// one-time key and the link that opens the app with it (Launch.cs; the mail is kept in Mails and logged: there is no
+// mail delivery here); with that key the holder of an
 // anonymous card upgrades it to a member's card (the upgrade form shows, takes the member's data, is confirmed, and the
 // chip's step with the linkage data makes the card the member's); a change of the member's personal data on the
 // member menu ends on the app's basic-info-change complete screen.
@@ -35,8 +36,9 @@ namespace NorsaRaServer
 					return Message ("ES0102", "このメールアドレスは登録済みです。");
 				var key = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (4));
 				oneTimeKeys [key] = mail;
-				Mails.Add ((mail, $"会員登録のワンタイムキー: {key}"));
-				Log ($"mail to {mail}: one-time key {key}");
+				// The mail's link opens the app with this launch parameter (Launch.cs).
+				Mails.Add ((mail, $"会員登録のリンク: TYPE={MailLinkType}&PARAM={key} ワンタイムキー: {key}"));
+				Log ($"mail to {mail}: one-time key {key}, link TYPE={MailLinkType}&PARAM={key}");
 				return Contents (("CM_ScreenID", Field (form, "EN_RequestType") == "1" ? "ADSC-031" : "ADSC-021"));
 			};
 
@@ -65,6 +67,7 @@ namespace NorsaRaServer
 					NameKana = $"{Field (form, "EN_LastNameKana")} {Field (form, "EN_FirstNameKana")}".Trim (),
 					Birthday = $"{Field (form, "EN_Birthday_Year")}-{Field (form, "EN_Birthday_Month")}-{Field (form, "EN_Birthday_Day")}",
 					Sex = Field (form, "EN_Sex"), Phone = Field (form, "EN_PhoneNumber3"), PostalCode = Field (form, "EN_ZipCode"),
+					SecretQuestion = Field (form, "EN_ReminderQuestion"), SecretAnswer = Field (form, "EN_ReminderAnswer"), MailDelivery = Field (form, "EN_MailDeliveryServiceFlg") == "1",
 				};
 				return Contents (("CM_ScreenID", "ADSC-032"));
 			};

@@ -44,6 +44,7 @@ namespace NorsaRaServer
 					NameKana = $"{Field (form, "EN_LastNameKana")} {Field (form, "EN_FirstNameKana")}".Trim (),
 					Birthday = $"{Field (form, "EN_Birthday_Year")}-{Field (form, "EN_Birthday_Month")}-{Field (form, "EN_Birthday_Day")}",
 					Sex = Field (form, "EN_Sex"), Phone = Field (form, "EN_PhoneNumber3"), PostalCode = Field (form, "EN_ZipCode"),
+					SecretQuestion = Field (form, "EN_ReminderQuestion"), SecretAnswer = Field (form, "EN_ReminderAnswer"), MailDelivery = Field (form, "EN_MailDeliveryServiceFlg") == "1",
 				};
 				Members.Add (member);
 				if (Field (query, "Session") is string session)

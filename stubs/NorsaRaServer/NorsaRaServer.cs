@@ -46,14 +46,18 @@ namespace NorsaRaServer
 			RegisterTickets ();
 			RegisterReservations ();
 			RegisterAccount ();
+			RegisterLaunch ();
+			RegisterMyPage ();
 		}
 
-		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs).
+		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs, Launch.cs, MyPage.cs).
 		partial void RegisterCards ();
 		partial void RegisterCharges ();
 		partial void RegisterTickets ();
 		partial void RegisterReservations ();
 		partial void RegisterAccount ();
+		partial void RegisterLaunch ();
+		partial void RegisterMyPage ();
 
 		public int Port { get; }
 		public string BaseUrl => $"http://127.0.0.1:{Port}";

@@ -14,6 +14,10 @@ namespace NorsaRaServer
 			public string Sex;
 			public string Phone;
 			public string PostalCode;
+			public string SecretQuestion;
+			public string SecretAnswer;
+			/// <summary>Whether the member takes the operator's mails.</summary>
+			public bool MailDelivery;
 		}
 
 		public class Card

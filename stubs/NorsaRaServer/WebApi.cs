@@ -42,11 +42,11 @@ namespace NorsaRaServer
 				};
 			});
 
-			// Start-up: which screen the app opens, from the cards the phone holds.
+			// Start-up: which screen the app opens, from the cards the phone holds and the launch (Launch.cs).
 			On<BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.RequestPayload, BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.ResponsePayload> ("/va/sp/brivarenRegistInfoCheck", (h, p) => {
 				var known = p.CardList.Select (c => Known (c.IDm, c.Cid)).Where (c => c != null).ToList ();
 				var owner = known.Select (c => c.UserNumber).FirstOrDefault (n => n != null);
-				return new BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.ResponsePayload {
+				return Launch (p, new BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.ResponsePayload {
 					InitialScreen = "main",
 					NotAvailableFlg = BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.eNotAvailableFlg.available,
 					AppUpDecisionCode = BRIVAREN.WebAPI.BRIVARENRegistInfoCheck.eAppUpDecisionCode.available,
@@ -57,7 +57,7 @@ namespace NorsaRaServer
 					_CreditHaveFlg = owner != null && CreditCards.TryGetValue (owner, out var cc) && cc.Count > 0 ? "1" : "0",
 					MaxCardNumber = 5,
 					NowCardNumber = known.Count,
-				};
+				});
 			});
 
 			// Credit cards (the card data itself stays with the payment service; the server keeps what the app reports).

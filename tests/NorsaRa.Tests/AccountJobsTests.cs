@@ -42,6 +42,71 @@ namespace NorsaRa.Tests
 			Assert.Equal ((member.UserNumber, "通学用"), run.Server.Cards.Where (c => c.IDm == idm).Select (c => (c.UserNumber, c.Name)).Single ());
 		}
 
+		// A1 + A9: a new user asks for the mail on the mail-address screen; its link (the launch parameter the splash passes
+		// on) opens the server's start page, while a key the server never sent is refused; the registration screen then
+		// takes the member with the mailed key, the card is issued, and the key is used up.
+		[Fact]
+		public void MailLink_OpensTheStartPage_ThenItsKeyRegistersTheMember ()
+		{
+			using var run = new StartTests.Run ();
+			foreach (var command in new [] { "click ticketPurchaseButton", "click registration_button", "type editText_MailAddress1 shiro@example.org",
+				"type editText_MailAddress2 shiro@example.org", "click button_Submit", "start SplashActivity LaunchParameter=TYPE=mail&PARAM=0BADC0DE" })
+				run.Host.Command (command);
+			Assert.Contains (AndroidHost.Dialogs.OfType<AlertDialog> (), d => d.Message.Contains ("このリンクは無効です"));
+			run.Host.Command ("dialog positive");
+			var key = run.Server.Mails.Single (m => m.To == "shiro@example.org").Text.Split (' ').Last ();
+			run.Host.Command ($"start SplashActivity LaunchParameter=TYPE=mail&PARAM={key}");
+			Assert.Contains ("メールアドレス（shiro@example.org）を確認しました", Shown (run));
+
+			run.Host.Command ($"start MemberRegistrationActivity MemberRegistrationContext={{\"MailAddress\":\"shiro@example.org\",\"OneTimeKey\":\"{key}\"}}");
+			var info = ((MemberRegistrationActivity) AndroidHost.CurrentActivity).ViewModel.MemberRegistrationInfo;
+			run.Host.OnMain (() => {
+				info.Password1 = info.Password2 = "pass4444";
+				(info.BrivarenName, info.FamillyName, info.GivenName, info.FamillyNameKana, info.GivenNameKana) = ("通勤用", "山田", "四郎", "ヤマダ", "シロウ");
+				(info.BirthDayString, info.Gender, info.PostalCode, info.PhoneNumber) = ("19920202", "男性", "1000001", "09011112222");
+				(info.SecretQuestion, info.SecretQuestionAnswer) = ("好きな電車は?", "やまのて");
+			});
+			foreach (var command in new [] { "check registrationCreditCardNotRegistrationRadioButton", "click nextButton", "click PublishBrivarenButton", "click reloadButton" })
+				run.Host.Command (command);
+			var member = run.Server.Members.Single (m => m.MailAddress == "shiro@example.org");
+			Assert.Contains (run.Server.Cards, c => c.UserNumber == member.UserNumber);
+			run.Host.Command ($"start SplashActivity LaunchParameter=TYPE=mail&PARAM={key}");
+			Assert.Contains (AndroidHost.Dialogs.OfType<AlertDialog> (), d => d.Message.Contains ("このリンクは無効です"));
+			run.Host.Command ("dialog positive");
+		}
+
+		// A9 (password re-entry): on the app's next start the member menu asks for the log-in; the log-in screen's
+		// forgotten-password button opens the server's pages, which identify the member, take the registered secret
+		// answer and the new password; the old password is then refused and the new one logs in.
+		[Fact]
+		public async Task PasswordReEntry_OnTheServersPages_ThenTheNewPasswordLogsIn ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("goro@example.org", "pass1111"));
+			// The app's next start: no one is logged in yet.
+			AppState.GetInstance ().IsLogin = false;
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click accountSettingsButton", "click personalInformationButton", "click forgetPasswordButton",
+				"type field#0 goro@example.org", "type field#1 19900401", "click button#0", "type field#0 やまのて", "type field#1 pass2222",
+				"type field#2 pass2222", "click button#0" })
+				run.Host.Command (command);
+			Assert.Contains ("新しいパスワードでログインしてください", Shown (run));
+
+			while (AndroidHost.CurrentActivity is not LoginActivity)
+				run.Host.Command ("back");
+			foreach (var command in new [] { "type passwordEdit pass1111", "click signInButton", "dialog positive", "type passwordEdit pass2222", "click signInButton" })
+				run.Host.Command (command);
+			Assert.Contains ("お名前: 山田 太郎", Shown (run));
+		}
+
+		/// <summary>The screen as examples/Start prints it.</summary>
+		static string Shown (StartTests.Run run)
+		{
+			string screen = null;
+			run.Host.OnMain (() => screen = run.Host.Screen ());
+			return screen;
+		}
+
 		// A11: a registered credit card's usage name is changed on the card settings screens (name only: the payment
 		// service is not asked); the confirm screen then goes to the usage-change complete screen, and the app's list shows the new name.
 		[Fact]

@@ -26,6 +26,7 @@ namespace NorsaRa.Tests
 			info.BirthDay = new DateTime (1990, 4, 1);
 			info.PostalCode = "1000001";
 			info.PhoneNumber = "09012345678";
+			(info.SecretQuestion, info.SecretQuestionAnswer) = ("好きな電車は?", "やまのて");
 			await service.MemberRegistrationAsync (info);
 			return AppState.GetInstance ().CurrentBRIVARENCardIdm;
 		}
@@ -103,6 +104,44 @@ namespace NorsaRa.Tests
 			Assert.Equal ("休日用", cards.LoadBrivarenInfoByRealm (idm).Name);
 		}
 	
+		// A10: the member's own pages on the account-settings screen: a password changed there is the one the member then
+		// logs in with; a mail setting changed is shown again; after sign-out the member menu asks for the password first.
+		[Fact]
+		public async Task MyPage_PasswordMailSettingAndSignOut_ChangeTheMembersRecord ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => RegisterMember ("rokuro@example.org", "pass5555"));
+			run.Host.Start (run.Server.BaseUrl);
+			void Entry (string button, params string [] commands)
+			{
+				while (AndroidHost.CurrentActivity is not AccountSettingsActivity)
+					run.Host.Command (AndroidHost.CurrentActivity is MainActivity ? "click accountSettingsButton" : "back");
+				// The screen takes no second screen change within 5 s of the last (its double-tap guard).
+				Thread.Sleep (5000);
+				foreach (var command in commands.Prepend ("click " + button))
+					run.Host.Command (command);
+			}
+			Entry ("brivarenPasswordButton", "type field#0 pass5555", "type field#1 pass6666", "type field#2 pass6666", "click button#0");
+			var login = BRIVARENStandardDIContainer.Container.GetInstance<ILoginService> ();
+			await Assert.ThrowsAsync<BRIVAREN.Exception.ServerIFOnMessageException> (() => login.SignInAsync (idm, "pass5555"));
+			await login.SignInAsync (idm, "pass6666");
+
+			Entry ("mailSettingsButton", "item choice#0 1", "click button#0");
+			Entry ("mailSettingsButton");
+			string screen = null;
+			run.Host.OnMain (() => screen = run.Host.Screen ());
+			Assert.Contains ("お知らせメール: 受け取らない", screen);
+
+			Entry ("signOutButton", "click button#0");
+			Entry ("personalInformationButton");
+			run.Host.OnMain (() => screen = run.Host.Screen ());
+			Assert.Contains ("パスワードを入力してください", screen);
+			run.Host.Command ("type field#0 pass6666");
+			run.Host.Command ("click button#0");
+			run.Host.OnMain (() => screen = run.Host.Screen ());
+			Assert.Contains ("お名前: 山田 太郎", screen);
+		}
+
 		// A17: the operator's notice is listed on the notices screen (from the server's card-list call) and its row opens the detail.
 		[Fact]
 		public void Notice_PostedByTheOperator_IsListedAndOpensItsDetail ()

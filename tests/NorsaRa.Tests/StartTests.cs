@@ -84,5 +84,26 @@ namespace NorsaRa.Tests
 			Assert.Equal ("GET /frna/reload.json", reload.First ());
 			Assert.Contains ("POST /frna/ai/dc/getTickenInfo", reload);
 		}
+
+		// A1, as the server's operator causes it: while the service is stopped the splash says the app can't be used;
+		// a forced version-up offers only the store page, which opens outside the app; an optional one can be put off.
+		[Fact]
+		public void Start_WhileTheOperatorStopsTheServiceOrAsksForAVersionUp_FollowsTheServer ()
+		{
+			using var run = new Run (server => server.StopService (true));
+			Assert.IsType<SplashActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains (AndroidHost.Dialogs.OfType<AlertDialog> (), d => d.Message == Application.Context.GetString (NorsaRa.Resource.String.text_5012h));
+
+			run.Server.StopService (false);
+			run.Server.AskVersionUp ("https://store.example.org/norsara", force: true);
+			run.Host.Start (run.Server.BaseUrl);
+			run.Host.Command ("dialog positive");
+			Assert.Equal ("https://store.example.org/norsara", AndroidHost.StartedElsewhere.Single ().Data.ToString ());
+
+			run.Server.AskVersionUp ("https://store.example.org/norsara");
+			run.Host.Start (run.Server.BaseUrl);
+			run.Host.Command ("dialog negative");
+			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+		}
 	}
 }
