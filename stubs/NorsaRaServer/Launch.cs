@@ -39,7 +39,8 @@ namespace NorsaRaServer
 			}
 			if (versionUp is (bool force, string url))
 				(reply.AppUpDecisionCode, reply.AppUpURL, reply.ScreenWhenUpdateCancelled) = (force ? eAppUpDecisionCode.versionUpForce : eAppUpDecisionCode.versionUpOptional, url, reply.InitialScreen);
-			reply.NotAvailableFlg = serviceStopped ? eNotAvailableFlg.notAvailable : eNotAvailableFlg.available;
+			if (serviceStopped)
+				reply.NotAvailableFlg = eNotAvailableFlg.notAvailable;
 			return reply;
 		}
 
