@@ -15,7 +15,8 @@
 //   dialog positive|negative|neutral   press a button of the open dialog
 //   back                       press back
 //   start ACTIVITY [KEY=VALUE...]   start an activity by its class name with string extras, as a launcher or a link can
-//   web [FIELD=VALUE...]       fill in and load the web page the app's WebView shows (as its system WebView would)
+//   web [FIELD=VALUE...]       fill in and load the web page the app's WebView shows (as its system WebView would; with
+//                              no WebView on the screen, the page of the app's hidden one, e.g. the payment tokenizer's)
 //   quit
 //
 // START_TRACE=1 prints the first-chance exceptions to stderr.
@@ -248,15 +249,18 @@ namespace Start
 		}
 
 		/// <summary>
-		/// The system WebView's part, which the Android stand-in leaves out: loads the page the app's WebView shows
+		/// The system WebView's part, which the Android stand-in leaves out: loads the page the app's WebView shows (when the
+		/// screen shows none, the page that waits in a WebView the app keeps out of sight, e.g. the payment tokenizer's)
 		/// (with the form fields given, as the user fills the page's form in), prints its text, and runs the calls its
 		/// scripts make on the app's JavaScript bridges (Name.method("arg"), the objects the app added with AddJavascriptInterface).
 		/// </summary>
-		void Web (IEnumerable<string> fields)
+		void Web (IEnumerable<string> fields, Android.Webkit.WebView page = null)
 		{
 			var activity = AndroidHost.CurrentActivity ?? throw new InvalidOperationException ("no activity");
-			var web = activity.Window.DecorView.Descendants ().OfType<Android.Webkit.WebView> ().FirstOrDefault (w => w.Url != null)
+			var web = page ?? activity.Window.DecorView.Descendants ().OfType<Android.Webkit.WebView> ().FirstOrDefault (w => w.Url != null)
+				?? HiddenPage ()
 				?? throw new InvalidOperationException ("no web page on this screen");
+			played = web;
 			var address = new UriBuilder (web.Url);
 			if (address.Host == EmulatorHost)
 				address.Host = "127.0.0.1";
@@ -280,7 +284,18 @@ namespace Start
 				var args = Regex.Matches (call.Groups [3].Value, @"""([^""]*)""").Select (a => (object) a.Groups [1].Value).ToArray ();
 				method.Invoke (bridge, args);
 			}
+			// A form the script fills in from the app's bridges (FIELD.value = Name.getter()) and submits is sent with those values, and its reply plays in turn.
+			var filled = Regex.Matches (html, @"(\w+)\.value\s*=\s*(\w+)\.(\w+)\(\)").Where (m => web.JavascriptInterfaces.ContainsKey (m.Groups [2].Value)).ToList ();
+			if (filled.Count > 0 && html.Contains (".submit()"))
+				Web (filled.Select (m => m.Groups [1].Value + "=" + web.JavascriptInterfaces [m.Groups [2].Value].GetType ().GetMethods ()
+					.First (x => x.GetCustomAttribute<Java.Interop.ExportAttribute> ()?.Name == m.Groups [3].Value).Invoke (web.JavascriptInterfaces [m.Groups [2].Value], null)), web);
 		}
+
+		Android.Webkit.WebView played;
+
+		/// <summary>A page with the app's bridges that waits for "web" in a WebView this app keeps out of any screen (the payment tokenizer's).</summary>
+		Android.Webkit.WebView HiddenPage () => Android.Webkit.WebView.LastLoaded is { Parent: null, IsDestroyed: false, JavascriptInterfaces.Count: > 0 } hidden &&
+			hidden.Context == Application.Context && hidden != played ? hidden : null;
 
 		static void Dialog (string which)
 		{
@@ -312,7 +327,7 @@ namespace Start
 				current.StartActivity (intent);
 		}
 
-		/// <summary>Lets the app's work finish: until the screen, looked at on the main thread, stops changing and no progress dialog is on top (at most 20 s).</summary>
+		/// <summary>Lets the app's work finish: until the screen, looked at on the main thread, stops changing and no progress dialog is on top unless a hidden page waits for "web" (at most 20 s).</summary>
 		public void Settle (int quietMillis = 400, int maxMillis = 20000)
 		{
 			var last = Snapshot ();
@@ -320,7 +335,7 @@ namespace Start
 			for (var waited = 0; waited < maxMillis && quiet < quietMillis; waited += 50) {
 				Thread.Sleep (50);
 				var now = Snapshot ();
-				quiet = now == last && AndroidHost.CurrentDialog is not ProgressDialog ? quiet + 50 : 0;
+				quiet = now == last && (AndroidHost.CurrentDialog is not ProgressDialog || HiddenPage () != null) ? quiet + 50 : 0;
 				last = now;
 			}
 		}

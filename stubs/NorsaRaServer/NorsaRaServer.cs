@@ -46,6 +46,7 @@ namespace NorsaRaServer
 			RegisterTickets ();
 			RegisterReservations ();
 			RegisterAccount ();
+			RegisterTokenPayment ();
 		}
 
 		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs).
@@ -54,6 +55,7 @@ namespace NorsaRaServer
 		partial void RegisterTickets ();
 		partial void RegisterReservations ();
 		partial void RegisterAccount ();
+		partial void RegisterTokenPayment ();
 
 		public int Port { get; }
 		public string BaseUrl => $"http://127.0.0.1:{Port}";

@@ -78,5 +78,35 @@ namespace NorsaRa.Tests
 			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm && !p.Refunded);
 			Assert.Equal (("港町－山手", old.End, 20000L), (pass.Section, pass.End, pass.Fare));
 		}
+
+		// A11 + A12: a student's bus pass, reserved and approved, paid on the confirm screen by token payment with a card typed
+		// in for it: the tokenizer page in the app's hidden web view turns the card into a token, the server asks 3-D Secure
+		// for a 6-month pass (the member's password on its page), the chip gets the pass and the server records it as paid
+		// with that card.
+		[Fact]
+		public async Task StudentPass_PaidByTokenPayment_AfterThreeDSecure_IsOnTheCard ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("kenta@example.org", "pass1234"));
+			run.Host.Start (run.Server.BaseUrl);
+			run.Server.Reservations [idm] = new () { new NorsaRaServer.NorsaRaServer.Reservation { SchoolName = "港町高校", GraduationYM = "209903",
+				Pass = new Pass { IDm = idm, Bus = true, Section = "駅前－学園前", Company = "NorsaRaバス", ValidityTerm = "6ヶ月" } } };
+			run.Server.Approve (idm, true);
+			foreach (var command in new [] { "click reloadButton", "click ticketPurchaseButton", "click busSeasonPassButton", "click BusReservationButton",
+				"click next_button", "item period_selector 2", "click start_date_selector", "dialog positive" })
+				run.Host.Command (command);
+			Paced ();
+			foreach (var command in new [] { "click next_button", "click token_payment_button", "type CardNumberEdit 4111111111111111", "type CardMonthEdit 05",
+				"type CardYearEdit 30", "type CardSecurityCodeEdit 123", "type CardHolderNameEdit KENTA SATO", "type CreditCardPhoneNumberEdit 09012345678" })
+				run.Host.Command (command);
+			foreach (var command in new [] { "click NextButton", "click purchaseButton", "dialog positive", "web" })
+				run.Host.Command (command);
+			Assert.IsType<TokenPaymentThreeDSecureWebViewActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("web password=pass1234");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm);
+			Assert.Equal (("駅前－学園前", 48000L), (pass.Section, pass.Fare));
+			Assert.Empty (run.Server.Reservations [idm]);
+		}
 	}
 }

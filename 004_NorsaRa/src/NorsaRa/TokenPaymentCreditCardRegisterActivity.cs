@@ -19,7 +19,7 @@ using static NorsaRa.ViewModels.TokenPaymentCreditCardsRegisterViewModel;
 namespace NorsaRa
 {
     /// <summary>
-    /// トークン決済で支払うクレジットカードの入力。入力はビューモデルに結び、次へで入力チェックを行う。
+    /// トークン決済で支払うクレジットカードの入力。入力はビューモデルに結び、次へで入力チェックを行って確認画面へ進む。
     /// 有効期限の月・年は選択画面で選ぶ。
     /// </summary>
     [Activity(Label = "TokenPaymentCreditCardRegisterActivity", ScreenOrientation = ScreenOrientation.Portrait)]
@@ -95,6 +95,8 @@ namespace NorsaRa
             });
             ViewModel.ScrollValidationErrorItemStream.Subscribe(itemType => ValidationTexts_[itemType].RequestFocus());
             ViewModel.ClearValidationTextStream.Subscribe(_ => ClearValidationText_());
+            ViewModel.TransitionCreditCardRegisterConfirmStream.Subscribe(context => ViewModel.ExecuteTransitTask(() =>
+                StartActivity(TokenPaymentCreditCardRegisterConfirmActivity.GetTransitionIntent(this, context))));
 
             ClearValidationText_();
         }

@@ -25,6 +25,8 @@ namespace Android.Webkit
 		public WebChromeClient WebChromeClient { get; private set; }
 		public IDictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object> ();
 		public bool IsDestroyed { get; private set; }
+		/// <summary>The WebView that loaded a page last (one the app keeps out of any screen is found only here).</summary>
+		public static WebView LastLoaded { get; private set; }
 
 		public void SetWebViewClient (WebViewClient client) => this.client = client ?? new WebViewClient ();
 		public void SetWebChromeClient (WebChromeClient client) => WebChromeClient = client;
@@ -34,6 +36,7 @@ namespace Android.Webkit
 		{
 			Url = url;
 			PostData = postData;
+			LastLoaded = this;
 			client.OnPageStarted (this, url, null);
 			client.OnPageFinished (this, url);
 		}

@@ -16,7 +16,7 @@ namespace NorsaRa.ViewBase
     /// アプリの画面の基底クラス（AppCompat上のReactiveUIの画面）。
     /// MesiaActivityExと同じく、表示中（作成・再開・画面結果の受け取りから一時停止まで）だけ
     /// バックグラウンドタスクとMFIデリゲートのイベントを受け取る。
-    /// 表示中は、ViewModel（BRIVARENViewModelBase）の対話（ダイアログ、ログイン、Google Pay、3-D Secure）にこの画面が応える。
+    /// 表示中は、ViewModel（BRIVARENViewModelBase）の対話（ダイアログ、ログイン、Google Pay、3-D Secure（クレジットカード決済・トークン決済））にこの画面が応える。
     /// </summary>
     public class BrivarenReactiveActivityBase<TVM> : ReactiveAppCompatActivity<TVM> where TVM : class
     {
@@ -115,14 +115,22 @@ namespace NorsaRa.ViewBase
                 context.SetOutput(await PaymentsUtil.ShowPaymentSheetAsync(this, context.Input)))
                 .DisposeWith(disposables);
             viewModel.CreditCardPaymentThreeDSecureInteraction.RegisterHandler(async context =>
-            {
-                var intent = CreditCardPaymentThreeDSecureWebViewActivity.GetTransitionIntent(this, context.Input);
-                var result = await startActivityForResultAsync(intent, ActivityRequestCode.CreditCardPaymentThreeDSecureWebViewActivity);
-                var json = result.Data?.GetStringExtra(nameof(CreditCardPaymentThreeDSecureWebViewResult));
-                context.SetOutput(json == null
-                    ? new CreditCardPaymentThreeDSecureWebViewResult { ResultType = CreditCardPaymentThreeDSecureWebViewResult.eResultType.Cancel }
-                    : JsonConvert.DeserializeObject<CreditCardPaymentThreeDSecureWebViewResult>(json));
-            }).DisposeWith(disposables);
+                context.SetOutput(await threeDSecureAsync(CreditCardPaymentThreeDSecureWebViewActivity.GetTransitionIntent(this, context.Input), ActivityRequestCode.CreditCardPaymentThreeDSecureWebViewActivity)))
+                .DisposeWith(disposables);
+            viewModel.TokenPaymentThreeDSecureInteraction.RegisterHandler(async context =>
+                context.SetOutput(await threeDSecureAsync(TokenPaymentThreeDSecureWebViewActivity.GetTransitionIntent(this, context.Input), ActivityRequestCode.TokenPaymentThreeDSecureWebViewActivity)))
+                .DisposeWith(disposables);
+        }
+
+        /// <summary>
+        /// 3-D Secure画面（クレジットカード決済・トークン決済）を開き、その結果を返す（結果なしで閉じたらキャンセル）
+        /// </summary>
+        private async Task<CreditCardPaymentThreeDSecureWebViewResult> threeDSecureAsync(Intent intent, ActivityRequestCode requestCode)
+        {
+            var json = (await startActivityForResultAsync(intent, requestCode)).Data?.GetStringExtra(nameof(CreditCardPaymentThreeDSecureWebViewResult));
+            return json == null
+                ? new CreditCardPaymentThreeDSecureWebViewResult { ResultType = CreditCardPaymentThreeDSecureWebViewResult.eResultType.Cancel }
+                : JsonConvert.DeserializeObject<CreditCardPaymentThreeDSecureWebViewResult>(json);
         }
 
         /// <summary>

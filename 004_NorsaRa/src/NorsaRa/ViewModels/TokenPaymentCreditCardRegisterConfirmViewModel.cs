@@ -11,6 +11,7 @@ using System;
 using System.Reactive;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
+using TokenPaymentThreeDSecureWebViewResult = NorsaRa.CreditCardPaymentThreeDSecureWebViewResult;
 
 namespace NorsaRa.ViewModels
 {

@@ -15,6 +15,7 @@ using NorsaRa;
 using NorsaRa.Platform.GooglePay;
 using NorsaRa.Services;
 using ReactiveUI;
+using TokenPaymentThreeDSecureWebViewResult = NorsaRa.CreditCardPaymentThreeDSecureWebViewResult;
 
 namespace BRIVAREN.ViewModels.Base
 {
