@@ -48,9 +48,10 @@ namespace NorsaRaServer
 			RegisterAccount ();
 			RegisterLaunch ();
 			RegisterMyPage ();
+			RegisterTokenPayment ();
 		}
 
-		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs, Launch.cs, MyPage.cs).
+		// Each area of the server in its own file (Cards.cs, Charges.cs, Tickets.cs, Reservations.cs, Account.cs, Launch.cs, MyPage.cs, TokenPayment.cs).
 		partial void RegisterCards ();
 		partial void RegisterCharges ();
 		partial void RegisterTickets ();
@@ -58,6 +59,7 @@ namespace NorsaRaServer
 		partial void RegisterAccount ();
 		partial void RegisterLaunch ();
 		partial void RegisterMyPage ();
+		partial void RegisterTokenPayment ();
 
 		public int Port { get; }
 		public string BaseUrl => $"http://127.0.0.1:{Port}";
