@@ -102,13 +102,15 @@ namespace NorsaRaServer
 					commonInfo = new () { ProcessingType = p.ProcessingType, _StartDateForUsingPassage = "2", SchoolPassReservationInduction = "" },
 				};
 				var (from, to) = (x.Start.ToString ("yyyyMMdd"), x.End.ToString ("yyyyMMdd"));
+				// A reserved pass is a student pass (Reservations.cs).
+				var (ticketType, school) = reservedQuotes.ContainsKey (quote.Token) ? ("通学", "2") : ("通勤", "");
 				if (x.Bus)
-					reply.busPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
-						TermOfValidity = x.ValidityTerm, StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "" };
+					reply.busPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = ticketType, BusSectionName = x.Section, PassType = "1",
+						TermOfValidity = x.ValidityTerm, StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", SchoolPassType = school };
 				else
-					reply.railwayPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section,
+					reply.railwayPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = ticketType, SectionName1 = x.Section,
 						DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm,
-						StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", RoutedStationSummaryDisplay = "" };
+						StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", RoutedStationSummaryDisplay = "", SchoolPassType = school };
 				return reply;
 			});
 

@@ -73,6 +73,9 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         [JsonProperty("omittedTerm")]
         public string OmittedTerm;
 
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType;
+
         [JsonProperty("routedStationSummaryDisplay")]
         public string RoutedStationSummaryDisplay;
     }
@@ -120,6 +123,9 @@ namespace BRIVAREN.WebAPI.GetPassFareInfo
         /// </summary>
         [JsonProperty("omittedTerm")]
         public string OmittedTerm;
+
+        [JsonProperty("schoolPassType")]
+        public string SchoolPassType;
     }
 
     /// <summary>
