@@ -119,7 +119,7 @@ namespace NorsaRa
             ViewModel.TransitionTicketContinuePreConfirmStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketContinuePreConfirmActivity.GetTransitionIntent(this, context))));
             ViewModel.TransitionTicketPurchaseHistoryPreConfirmStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketPurchaseHistoryPreConfirmActivity.GetTransitionIntent(this, context))));
             ViewModel.TransitionTicketPurchaseReservedStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketPurchaseReservedActivity.GetTransitionIntent(this, context))));
-            ViewModel.TransitionTicketReissueStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketReissueActivity.GetTransitionIntent(this, context))));
+            ViewModel.TransitionTicketReissueStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketReissueConfirmActivity.GetTransitionIntent(this, context))));
 
             // 登録完了画面から来た場合は新規購入だけ有効にする
             if (GetFromIntent_IsRegistration(Intent))

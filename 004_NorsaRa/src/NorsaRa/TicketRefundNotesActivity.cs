@@ -13,7 +13,8 @@ using ReactiveUI;
 namespace NorsaRa
 {
     /// <summary>
-    /// 定期券の払いもどしの注意事項。次へはビューモデルのコマンドに結ぶ（払いもどし方法で次の画面が決まる）。
+    /// 定期券の払いもどしの注意事項。次へはビューモデルのコマンドに結ぶ（払いもどし方法で次の画面が決まる：
+    /// クレジットカード・Google Payは払いもどしの確認へ、口座振込は払いもどし先の口座の入力へ）。
     /// </summary>
     [Activity(Label = "TicketRefundNotesActivity", ScreenOrientation = ScreenOrientation.Portrait)]
     public class TicketRefundNotesActivity : BrivarenReactiveActivityBase<TicketRefundNotesViewModel>
@@ -36,6 +37,8 @@ namespace NorsaRa
             Toolbar.SetTitleTextColor(Color.White);
 
             this.BindCommand(ViewModel, vm => vm.NextButtonClickCommand, v => v.NextButton);
+            ViewModel.TransitionTicketRefundConfirmStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketRefundConfirmActivity.GetTransitionIntent(this, context))));
+            ViewModel.TransitionTicketRefundBankSelectStream.Subscribe(context => ViewModel.ExecuteTransitTask(() => StartActivity(TicketRefundBankSelectActivity.GetTransitionIntent(this, context))));
         }
 
         public static Intent GetTransitionIntent(Activity activity, TicketRefundContext ticketRefundContext)

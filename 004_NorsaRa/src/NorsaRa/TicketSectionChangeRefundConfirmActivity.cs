@@ -16,7 +16,7 @@ namespace NorsaRa
 {
     /// <summary>
     /// 区間変更で払いもどす定期券と金額（購入額・使用分・手数料・払いもどし額）の確認。
-    /// 次へで区間変更の確認画面へ進む。
+    /// 口座振込で払いもどすので、次へで払いもどし先の口座の入力へ進む（その次が区間変更の確認画面）。
     /// </summary>
     [Activity(Label = "TicketSectionChangeRefundConfirmActivity", ScreenOrientation = ScreenOrientation.Portrait)]
     public class TicketSectionChangeRefundConfirmActivity : BrivarenReactiveActivityBase<TicketSectionChangeRefundConfirmViewModel>
@@ -59,7 +59,7 @@ namespace NorsaRa
 
             NextButton.Click += (s, e) => ViewModel.ExecuteTransitTask(() =>
             {
-                StartActivity(TicketSectionChangeConfirmActivity.GetTransitionIntent(this, GetFromIntent_TicketSectionChangeContext(Intent), true));
+                StartActivity(TicketRefundBankSelectActivity.GetTransitionIntent(this, GetFromIntent_TicketSectionChangeContext(Intent)));
                 ActivityAnimationService.AnimateModal(this);
             });
         }
