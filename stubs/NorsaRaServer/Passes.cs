@@ -29,8 +29,6 @@ namespace NorsaRaServer
 		}
 
 		readonly Dictionary<string, Quote> quotes = new ();
-		/// <summary>The credit card (last digits) each pass sold was paid with.</summary>
-		readonly Dictionary<Pass, string> paidWith = new ();
 		/// <summary>Quotes for a getPassInfo without a token, by what it asks for (Tickets.cs, Reservations.cs): the first that answers.</summary>
 		readonly List<Func<WebAPIRequestHeader, RequestPayload, Quote>> passInfoQuotes = new ();
 		/// <summary>Further parts of a getPassInfo reply (e.g. refund information), added after the quote's.</summary>
@@ -126,8 +124,7 @@ namespace NorsaRaServer
 				quote.Pass.Bought = DateTimeOffset.Now;
 				if (quote.Replaces != null)
 					quote.Replaces.Refunded = true;
-				if (quote.PaidWith != null)
-					paidWith [quote.Pass] = quote.PaidWith;
+				quote.Pass.PaidWith = quote.PaidWith;
 				Passes.Add (quote.Pass);
 				return new ();
 			});
@@ -162,7 +159,8 @@ namespace NorsaRaServer
 			return reply;
 		}
 
-		/// <summary>The refund of a pass today, into a reply: the fare less the months begun at the monthly rate and a fee, back to the card that paid.</summary>
+		/// <summary>The refund of a pass today, into a reply: the fare less the months begun at the monthly rate and a fee, back to the card that paid,
+		/// or by bank transfer for a pass not paid by the member's card.</summary>
 		void RefundInfo (Pass x, ResponsePayload reply)
 		{
 			var today = DateTimeOffset.Now.Date;
@@ -170,19 +168,19 @@ namespace NorsaRaServer
 			var usedFare = (int) Math.Min (x.Fare, MonthlyFare (x.Bus) * used);
 			const int fee = 220;
 			var amount = (int) Math.Max (0, x.Fare - usedFare - fee);
-			var card = paidWith.TryGetValue (x, out var digits) ? digits : "";
+			var (card, transfer) = (x.PaidWith ?? "", x.PaidWith == null ? "1" : "0");
 			if (x.Bus)
 				reply.busRefundInfo = new BusRefundInfo {
 					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
 					TermOfValidity = x.ValidityTerm, StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare,
-					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = "0", CardMode = eCardMode.credit, CardNumber = card,
+					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = transfer, CardMode = eCardMode.credit, CardNumber = card,
 				};
 			else
 				reply.railwayRefundInfo = new RailwayRefundInfo {
 					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section,
 					DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm,
 					StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare, RoutedStationSummaryDisplay = "",
-					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = "0", CardMode = eCardMode.credit, CardNumber = card,
+					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = transfer, CardMode = eCardMode.credit, CardNumber = card,
 				};
 		}
 	}

@@ -2,6 +2,9 @@
 // - getBankInformation / getBranchInformation: the banks and branches a refund can be paid into (the small list below),
 //   found by the (katakana) name the app sends;
 // - getPassInfo for a refund (the history search the refund menu sends): the refund of the card's current pass;
+// - passRefund: the card's pass in force refunded, to the credit card that paid for it or, for a pass not paid by the
+//   member's card, by transfer to the bank account sent (a bank and branch of the list below); linkage data for the chip;
+//   checkUpLoadResult: the chip has taken it, the pass is gone from the card (RefundsPaid: where the money went);
 // - the operator's student-pass pages (reservation/student/railway|bus on the commuter-pass site): a student pass quoted for the
 //   section and term entered, its token handed to the page's script bridge; getPassInfo with it answers a student reservation;
 // - schoolPassReserve: the student's application for the card's quoted pass, unapproved until the operator approves it;
@@ -36,6 +39,11 @@ namespace NorsaRaServer
 		public Dictionary<string, List<Reservation>> Reservations { get; } = new ();
 		/// <summary>The reservation each quote offered for purchase sells.</summary>
 		readonly Dictionary<string, Reservation> reservedQuotes = new ();
+
+		/// <summary>Where the refund of each pass refunded at the member's request was paid: the credit card's last digits, or the bank account.</summary>
+		public Dictionary<Pass, string> RefundsPaid { get; } = new ();
+		/// <summary>Refunds waiting for the chip, by operation id: the pass, the sale id, where the money goes.</summary>
+		readonly Dictionary<string, (Pass Pass, string Sale, string To)> refunds = new ();
 
 		/// <summary>The operator approves the card's reservation of that kind; the app can then buy it.</summary>
 		public void Approve (string idm, bool bus)
@@ -82,6 +90,32 @@ namespace NorsaRaServer
 			passInfoParts.Add ((h, p, reply) => {
 				if (p.ProcessingType == eProcessingType.HistorySearch && InForce (h.IDm, p.TicketDistinguish == eTicketDistinguish.Bus) is Pass pass)
 					RefundInfo (pass, reply);
+			});
+
+			// The refund: back to the card that paid, else by transfer to an account at a bank and branch the server knows.
+			On<BRIVAREN.WebAPI.PassRefund.RequestPayload, BRIVAREN.WebAPI.PassRefund.ResponsePayload> ("/kh/tk/passRefund", (h, p) => {
+				var pass = InForce (h.IDm, p.PassType == BRIVAREN.WebAPI.PassRefund.ePassType.Bus) ?? throw new ResultError ("5501", "払いもどしできる定期券がありません。");
+				if ((p.RefundType == BRIVAREN.WebAPI.PassRefund.eRefundType.CreditCard) != (pass.PaidWith != null))
+					throw new ResultError ("5502", "この定期券はこの方法では払いもどしできません。");
+				var a = p.BankAccountInformation ?? new ();
+				var bank = Banks.FirstOrDefault (b => b.Code == a.BankCode);
+				var branch = bank.Branches?.FirstOrDefault (x => x.Code == a.BranchCode);
+				if (pass.PaidWith == null && (branch?.Name == null || string.IsNullOrEmpty (a.AccountNumber) || string.IsNullOrEmpty (a.AccountName)))
+					throw new ResultError ("5503", "払いもどし先の口座が正しくありません。");
+				var operation = Guid.NewGuid ().ToString ("N");
+				refunds [operation] = (pass, Guid.NewGuid ().ToString ("N"), pass.PaidWith ?? $"{bank.Name} {branch?.Name} {a.AccountNumber} {a.AccountName}");
+				return new () {
+					ValueType = "1", OperationBusinessId = operation, ProcessInfoId = refunds [operation].Sale,
+					LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),
+				};
+			});
+			On<BRIVAREN.WebAPI.CheckUpLoadResult.RequestPayload, BRIVAREN.WebAPI.CheckUpLoadResult.ResponsePayload> ("/kh/cm/checkUpLoadResult", (h, p) => {
+				if (p.OperationBusinessId == null || !refunds.TryGetValue (p.OperationBusinessId, out var r) || r.Sale != p.ProcessInfoId)
+					throw new ResultError ("5501", "払いもどし処理が見つかりません。");
+				refunds.Remove (p.OperationBusinessId);
+				r.Pass.Refunded = true;
+				RefundsPaid [r.Pass] = r.To;
+				return new ();
 			});
 
 			pages ["/reservation/student/railway"] = query => PurchasePage (false, query, student: true);

@@ -48,6 +48,9 @@ namespace NorsaRaServer
 			public long Fare;
 			public DateTimeOffset Bought;
 			public bool Refunded;
+			/// <summary>The last digits of the member's credit card that paid for it; null for a pass not paid by the member's card
+			/// (e.g. sold at the operator's counter), which is refunded by bank transfer.</summary>
+			public string PaidWith;
 		}
 
 		public class Notice
