@@ -3,7 +3,7 @@ using Xunit;
 
 namespace NorsaRa.Tests
 {
-	// A pass's refund (its bank account searches) and student-pass reservations, from the start (StartTests.Run), typed as a user would.
+	// A pass's refund (by credit card or bank transfer) and student-pass reservations, from the start (StartTests.Run), typed as a user would.
 	[Collection ("FeliCa device")]
 	public class ReservationJobsTests
 	{
@@ -20,37 +20,82 @@ namespace NorsaRa.Tests
 			return screen;
 		}
 
-		// A15: the rail-pass menu's refund asks the server for the refund of the card's pass and opens the refund notes;
-		// the refund's bank search lists the banks the server finds for the name typed in hiragana (the app sends
-		// it in katakana), and the branch search the chosen bank's branches; a row picked closes the search.
-		[Fact]
-		public async Task Refund_OpensTheNotes_ThenTheBankAndBranchSearchListTheServers ()
+		/// <summary>A member with a named card holding a rail pass the server sold a month ago (paid with the member's credit card
+		/// ending in those digits; null: sold at the operator's counter); then the refund from the card's rail-pass menu, past its notes.</summary>
+		static async Task<NorsaRaServer.NorsaRaServer.Pass> RefundOfRailPass (StartTests.Run run, string mail, string paidWith)
 		{
-			using var run = new StartTests.Run ();
-			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("hanako@example.org", "pass1234"));
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember (mail, "pass1234"));
 			run.Host.Start (run.Server.BaseUrl);
 			var start = DateTimeOffset.Now.Date.AddMonths (-1);
-			run.Server.Passes.Add (new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Number = "P000000002", Section = "中央－港町", From = "中央", To = "港町",
-				Company = "NorsaRa鉄道", ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start });
-			run.Host.Command ("click reloadButton");
-			run.Host.Command ("click ticketPurchaseButton");
-			run.Host.Command ("click railSeasonPassButton");
-			run.Host.Command ("click TicketRefundButton");
-			Assert.IsType<TicketRefundNotesActivity> (AndroidHost.CurrentActivity);
+			var pass = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Number = "P000000002", Section = "中央－港町", From = "中央", To = "港町",
+				Company = "NorsaRa鉄道", ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start, PaidWith = paidWith };
+			run.Server.Passes.Add (pass);
+			foreach (var command in new [] { "click reloadButton", "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketRefundButton", "click next_button" })
+				run.Host.Command (command);
+			return pass;
+		}
 
-			run.Host.Command ("start TicketRefundBankSearchActivity");
+		/// <summary>Refunds on the confirm and final confirm screens; the app then reloads the card list on the main screen.</summary>
+		static async Task Refund (StartTests.Run run, NorsaRaServer.NorsaRaServer.Pass pass)
+		{
+			foreach (var command in new [] { "click next_button", "click refund_button", "dialog positive" })
+				run.Host.Command (command);
+			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+			Assert.True (pass.Refunded);
+			var cards = BRIVAREN.Dependency.BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.IPASMOCardListService> ();
+			await run.Host.OnMain (() => cards.LoadBRIVARENCardListByAPIAsync (pass.IDm));
+			Assert.DoesNotContain (cards.LoadRailwayCommuterPassListByRealm (), p => p.Idm == pass.IDm);
+		}
+
+		/// <summary>On the account screen: the bank searched by its name in hiragana (the app sends it in katakana) and picked, its
+		/// branch searched and picked, an ordinary account's number and holder typed; then next.</summary>
+		internal static void EnterBankAccount (StartTests.Run run)
+		{
+			run.Host.Command ("click bank_select_text");
 			run.Host.Command ("type editTxtRfdBkSearchInput みなと");
 			run.Host.Command ("click btnRfdBkSearch");
-			var screen = Shows (run, "ミナトシンヨウキンコ");
-			Assert.Contains ("ミナトギンコウ", screen);
-			Assert.DoesNotContain ("チュウオウギンコウ", screen);
-
-			run.Host.Command ("start TicketRefundBankBranchSearchActivity BANK_INFO={\"BankCode\":\"0901\",\"BankName\":\"ミナトギンコウ\"}");
+			var banks = Shows (run, "ミナトシンヨウキンコ");
+			Assert.Contains ("ミナトギンコウ", banks);
+			Assert.DoesNotContain ("チュウオウギンコウ", banks);
+			run.Host.Command ("item resultList 0");
+			// A person's pace: the screen takes no second screen change within 5 s of one (its double-tap guard).
+			Thread.Sleep (5000);
+			run.Host.Command ("click bank_branch_select_text");
 			run.Host.Command ("type editTxtRfdBkSearchInput えき");
 			run.Host.Command ("click btnRfdBkSearch");
 			Assert.DoesNotContain ("ホンテン", Shows (run, "エキマエ"));
-			run.Host.Command ("item resultList 0");
-			Assert.IsType<TicketRefundBankSearchActivity> (AndroidHost.CurrentActivity);
+			foreach (var command in new [] { "item resultList 0", "click bank_account_type_select_text", "dialog positive", "type bank_account_number_edit 1234567",
+				"type bank_account_name_sei_edit やまだ", "type bank_account_name_mei_edit はなこ" })
+				run.Host.Command (command);
+			Thread.Sleep (5000);
+			run.Host.Command ("click next_button");
+		}
+
+		// A15: a rail pass paid by the member's credit card is refunded to that card: the notes, the confirm screen (amounts, the
+		// card the refund goes back to), the final confirm; the chip takes the server's linkage data, and the pass is gone from the card.
+		[Fact]
+		public async Task Refund_OfAPassPaidByCreditCard_GoesBackToTheCard ()
+		{
+			using var run = new StartTests.Run ();
+			var pass = await RefundOfRailPass (run, "kenta@example.org", "1111");
+			Assert.IsType<TicketRefundConfirmActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("************1111", run.Host.Screen ());
+			await Refund (run, pass);
+			Assert.Equal ("1111", run.Server.RefundsPaid [pass]);
+		}
+
+		// A15, by transfer: a rail pass sold at the operator's counter is refunded into a bank account entered after the notes
+		// (bank and branch found by the server's searches); the confirm screen shows the account, and the server pays into it.
+		[Fact]
+		public async Task Refund_OfAPassSoldAtTheCounter_IsPaidIntoTheBankAccountEntered ()
+		{
+			using var run = new StartTests.Run ();
+			var pass = await RefundOfRailPass (run, "hanako@example.org", null);
+			Assert.IsType<TicketRefundBankSelectActivity> (AndroidHost.CurrentActivity);
+			EnterBankAccount (run);
+			Assert.Contains ("ヤマダ　ハナコ", run.Host.Screen ());
+			await Refund (run, pass);
+			Assert.Equal ("ミナトギンコウ エキマエ 1234567 ヤマダ　ハナコ", run.Server.RefundsPaid [pass]);
 		}
 	
 		// A16: a student bus pass reserved for the card: the bus-pass menu's reservation opens the operator's student page in
@@ -117,7 +162,7 @@ namespace NorsaRa.Tests
 			run.Host.Start (run.Server.BaseUrl);
 			var today = DateTimeOffset.Now.Date;
 			var old = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Number = "P000000004", Section = "駅前－学園前",
-				Company = "NorsaRaバス", ValidityTerm = "3ヶ月", Start = today.AddMonths (-1), End = today.AddMonths (2).AddDays (-1), Fare = 24000, Bought = today.AddMonths (-1) };
+				Company = "NorsaRaバス", ValidityTerm = "3ヶ月", Start = today.AddMonths (-1), End = today.AddMonths (2).AddDays (-1), Fare = 24000, Bought = today.AddMonths (-1), PaidWith = "1111" };
 			run.Server.Passes.Add (old);
 			run.Server.Reservations [idm] = new () { new NorsaRaServer.NorsaRaServer.Reservation { SchoolName = "港町高校", GraduationYM = "209903",
 				Pass = new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Bus = true, Section = "駅前－高校前", Company = "NorsaRaバス", ValidityTerm = "6ヶ月" } } };

@@ -10,7 +10,7 @@ namespace NorsaRa.Tests
 	public class TicketJobsTests
 	{
 		/// <summary>A member with a named card and a registered credit card, and a 3-month rail pass the server sold to the card
-		/// earlier; then the card's rail-pass menu.</summary>
+		/// earlier, paid with that credit card; then the card's rail-pass menu.</summary>
 		static async Task<(string Idm, Pass Pass)> MemberWithPass (StartTests.Run run, string mail, int startedMonthsAgo)
 		{
 			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember (mail, "pass1234"));
@@ -18,7 +18,7 @@ namespace NorsaRa.Tests
 			await JobsTests.RegisterCreditCard (run, "TARO YAMADA");
 			var start = DateTimeOffset.Now.Date.AddMonths (-startedMonthsAgo);
 			var pass = new Pass { IDm = idm, Number = "P000000001", Section = "中央－港町", From = "中央", To = "港町", Company = "NorsaRa鉄道",
-				ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start };
+				ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start, PaidWith = "1111" };
 			run.Server.Passes.Add (pass);
 			run.Host.Command ("click reloadButton");
 			run.Host.Command ("start BrivarenManagementActivity");
@@ -77,6 +77,52 @@ namespace NorsaRa.Tests
 			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
 			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm && !p.Refunded);
 			Assert.Equal (("港町－山手", old.End, 20000L), (pass.Section, pass.End, pass.Fare));
+		}
+
+		// A14, by transfer: the same section change of a rail pass sold at the operator's counter: its refund goes into a bank
+		// account, entered after the refund's screen; the section change's confirm screen shows the account.
+		[Fact]
+		public async Task CounterRailPass_SectionChanged_RefundsTheOldPassIntoABankAccount ()
+		{
+			using var run = new StartTests.Run ();
+			var (_, old) = await MemberWithPass (run, "shiro@example.org", 1);
+			old.PaidWith = null;
+			run.Host.Command ("click EditButton");
+			run.Host.Command ("web from=港町 to=山手");
+			Assert.IsType<TicketSectionChangeRefundConfirmActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("click next_button");
+			ReservationJobsTests.EnterBankAccount (run);
+			Assert.IsType<TicketSectionChangeConfirmActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("ミナトギンコウ", run.Host.Screen ());
+			run.Host.Command ("check Confirmation1Check");
+			run.Host.Command ("check Confirmation2Check");
+			PayByCard (run, "PaymentButton");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.True (old.Refunded);
+		}
+
+		// A13: a pass the operator reissues onto the card (e.g. from a card that was lost) waits as the card's reservation; the
+		// rail-pass menu's reservation opens the reissue's confirm screen, where it is reissued: the chip gets it, the server
+		// records it for the card, and the complete screen shows it.
+		[Fact]
+		public async Task ReissueQueuedByTheOperator_IsWrittenToTheCard ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("goro@example.org", "pass1234"));
+			run.Host.Start (run.Server.BaseUrl);
+			var start = DateTimeOffset.Now.Date.AddMonths (-1);
+			var lost = new Pass { IDm = "0000000000000000", Number = "P000000005", Section = "中央－山手", From = "中央", To = "山手", Company = "NorsaRa鉄道",
+				ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start };
+			run.Server.Reissue (lost, idm);
+			foreach (var command in new [] { "click reloadButton", "click ticketPurchaseButton", "click railSeasonPassButton", "click RailwayReservationButton" })
+				run.Host.Command (command);
+			Assert.IsType<TicketReissueConfirmActivity> (AndroidHost.CurrentActivity);
+			run.Host.Command ("click payment_button");
+			run.Host.Command ("dialog positive");
+			Assert.IsType<TicketReissueCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("中央－山手", run.Host.Screen ());
+			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm);
+			Assert.Equal ((lost.Section, lost.End, true), (pass.Section, pass.End, lost.Refunded));
 		}
 	}
 }
