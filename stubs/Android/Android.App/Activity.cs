@@ -359,7 +359,7 @@ namespace Android.App
 
 		public View FindViewById (int id) => Window.Content.FindViewById (id);
 		public T FindViewById<T> (int id) where T : View => Window.Content.FindViewById<T> (id);
-		/// <summary>The view of that id, made as that type if there is none yet.</summary>
+		/// <summary>The view of that id, if there is one (WireUpControls); one of another type fails the cast.</summary>
 		public View FindViewById (int id, Type type) => Window.Content.Find (id, type);
 
 		public void RunOnUiThread (Action action)

@@ -96,18 +96,19 @@ namespace Android.Content.Res
 			return null;
 		}
 
-		internal (ResourceTable table, string type, string name)? Lookup (int id)
+		/// <summary>The resource of that id (of that type, when one is given: each assembly numbers its own).</summary>
+		internal (ResourceTable table, string type, string name)? Lookup (int id, string type = null)
 		{
 			foreach (var t in Tables)
-				if (t.Name (id) is { } n)
+				if (t.Name (id) is { } n && (type == null || n.type == type))
 					return (t, n.type, n.name);
 			return null;
 		}
 
 		internal Stream Asset (string name) => Tables.Select (t => t.Asset (name)).FirstOrDefault (s => s != null);
 
-		/// <summary>The id of "@+id/x", "@string/y", or a plain name for the given type.</summary>
-		internal int Resolve (string reference, string type = "id")
+		/// <summary>The id of "@+id/x", "@string/y", or a plain name for the given type (looked up in that table first).</summary>
+		internal int Resolve (string reference, string type = "id", ResourceTable first = null)
 		{
 			if (reference.StartsWith ("@")) {
 				var r = reference.TrimStart ('@', '+');
@@ -119,7 +120,7 @@ namespace Android.Content.Res
 			}
 			if (type.Contains (':'))
 				type = type.Substring (type.IndexOf (':') + 1);
-			foreach (var t in Tables)
+			foreach (var t in first == null ? Tables : Tables.Prepend (first))
 				if (t.Id (type, reference) is int id && id != 0)
 					return id;
 			return -1;

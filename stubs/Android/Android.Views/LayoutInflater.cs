@@ -1,9 +1,10 @@
 // Stand-in for the Android host: layout inflation. A layout is read from the XML the resource step embedded;
 // each element becomes a view of the class it names (framework widgets, AndroidX classes, the app's own views),
 // made with its (Context, IAttributeSet) constructor, with its id, text, visibility and other attributes.
-// A layout that is not there gives an empty frame (views are then made when looked up by id).
+// A layout that is not there gives an empty frame. A library's layout names its ids as the library numbers them.
 using System.Xml.Linq;
 using Android.Content;
+using Android.Content.Res;
 using Android.Runtime;
 using Android.Util;
 
@@ -22,7 +23,8 @@ namespace Android.Views
 
 		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
 		{
-			var xml = context.Resources.Lookup (resource) is { } n && n.type == "layout" ? n.table.File ("layout", n.name) : null;
+			var layout = context.Resources.Lookup (resource, "layout");
+			var xml = layout?.table.File ("layout", layout.Value.name);
 			if (xml?.Root == null) {
 				var empty = new Android.Widget.FrameLayout (context);
 				if (attachToRoot && root != null)
@@ -32,21 +34,21 @@ namespace Android.Views
 			if (xml.Root.Name.LocalName == "merge") {
 				var target = root ?? new Android.Widget.FrameLayout (context);
 				foreach (var e in xml.Root.Elements ())
-					Build (e, target);
+					Build (e, target, layout.Value.table);
 				return target;
 			}
-			var view = Build (xml.Root, attachToRoot ? root : null);
+			var view = Build (xml.Root, attachToRoot ? root : null, layout.Value.table);
 			return attachToRoot && root != null ? root : view;
 		}
 
-		View Build (XElement e, ViewGroup parent)
+		View Build (XElement e, ViewGroup parent, ResourceTable table)
 		{
 			var name = e.Name.LocalName;
 			if (name == "include") {
-				var layout = context.Resources.Resolve (Attr (e, "layout") ?? "", "layout");
+				var layout = context.Resources.Resolve (Attr (e, "layout") ?? "", "layout", table);
 				var v = Inflate (layout, parent, parent != null);
-				if (Attr (e, "id") is string id && parent != null && parent.GetChildAt (parent.ChildCount - 1) is View last)
-					last.Id = context.Resources.Resolve (id);
+				if (Attr (e, "id") is string includeId && parent != null && parent.GetChildAt (parent.ChildCount - 1) is View last)
+					last.Id = context.Resources.Resolve (includeId, "id", table);
 				return v;
 			}
 			if (name == "view")
@@ -59,16 +61,15 @@ namespace Android.Views
 			var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
 			if (type.GetConstructor (flags, null, new [] { typeof (Context), typeof (IAttributeSet) }, null) is { } c2)
 				view = (View) c2.Invoke (new object [] { context, attrs });
-			else {
+			else
 				view = View.Make (type, context);
-				if (Attr (e, "id") is string id)
-					view.Id = context.Resources.Resolve (id);
-			}
+			if (Attr (e, "id") is string id)
+				view.Id = context.Resources.Resolve (id, "id", table);
 			view.LayoutParameters ??= new ViewGroup.LayoutParams (Size (Attr (e, "layout_width")), Size (Attr (e, "layout_height")));
 			parent?.AddView (view);
 			if (view is ViewGroup g)
 				foreach (var c in e.Elements ())
-					Build (c, g);
+					Build (c, g, table);
 			view.FinishInflate ();
 			return view;
 		}

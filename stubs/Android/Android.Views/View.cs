@@ -1,6 +1,6 @@
 // Stand-in for the Android host: android.view.View and ViewGroup. A view keeps its id, visibility, enabled state,
 // tag, layout values and click/touch handlers; PerformClick raises Click. FindViewById looks through the view and
-// its children and, when no view has that id yet, makes one of the asked type and keeps it, so one id gives one view.
+// its children and answers as Android does: null when none has that id, and the view as the layout declared it.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -22,9 +22,6 @@ namespace Android.Views
 		public View (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
 		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		/// <summary>Views made for ids with no view yet (a plain View has no children of its own).</summary>
-		internal readonly List<View> found = new List<View> ();
 
 		public Context Context { get; private set; }
 		public Android.Content.Res.Resources Resources => Context?.Resources;
@@ -132,8 +129,8 @@ namespace Android.Views
 				v.LayOut ();
 		}
 
-		/// <summary>The views under this one: a group's children, else the views made for its ids.</summary>
-		internal virtual IEnumerable<View> Children => found;
+		/// <summary>The views under this one: a group's children (a plain View has none).</summary>
+		internal virtual IEnumerable<View> Children => Enumerable.Empty<View> ();
 
 		// Clicks, long clicks and touches.
 		public event EventHandler Click;
@@ -202,41 +199,12 @@ namespace Android.Views
 					yield return d;
 		}
 
+		/// <summary>The view of that id, this one or one under it, or null as on Android; a view that is not of the
+		/// asked type fails the cast, as a cast of the found view does on Android.</summary>
 		internal View Find (int id, Type type)
 		{
-			if (id == -1 || id == 0)
-				return null;
-			var v = Descendants ().FirstOrDefault (x => x.Id == id);
-			if (v != null && type.IsInstanceOfType (v))
-				return v;
-			var made = Make (type, Context);
-			made.Id = id;
-			if (v == null) {
-				Adopt (made);
-				return made;
-			}
-			// Asked again as a more derived type: the new view takes the old one's place and state.
-			made.Visibility = v.Visibility;
-			made.Enabled = v.Enabled;
-			made.Tag = v.Tag;
-			if (v.Parent is ViewGroup g && g.IndexOfChild (v) is int i && i >= 0) {
-				g.RemoveView (v);
-				g.AddView (made, i);
-			} else {
-				var owner = Descendants ().FirstOrDefault (x => x.found.Contains (v)) ?? this;
-				owner.found.Remove (v);
-				owner.Adopt (made);
-			}
-			return made;
-		}
-
-		/// <summary>Takes a view made for an id in.</summary>
-		internal virtual void Adopt (View child)
-		{
-			child.Parent = this as IViewParent;
-			found.Add (child);
-			if (IsAttachedToWindow)
-				child.Attach ();
+			var v = id == -1 || id == 0 ? null : Descendants ().FirstOrDefault (x => x.Id == id);
+			return v == null || type.IsInstanceOfType (v) ? v : throw new InvalidCastException ($"the view {v.GetType ().FullName} of id {id} is no {type.FullName}");
 		}
 
 		/// <summary>Makes a view of that type with its (Context) or (Context, IAttributeSet) constructor.</summary>
@@ -336,7 +304,7 @@ namespace Android.Views
 
 		readonly List<View> children = new List<View> ();
 
-		internal override IEnumerable<View> Children => children.Concat (found);
+		internal override IEnumerable<View> Children => children;
 		public int ChildCount => children.Count;
 		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
 		public int IndexOfChild (View child) => children.IndexOf (child);
@@ -369,20 +337,11 @@ namespace Android.Views
 			AddView (child, index);
 		}
 
-		internal override void Adopt (View child)
-		{
-			child.Parent = this;
-			found.Add (child);
-			if (IsAttachedToWindow)
-				child.Attach ();
-			OnChildAdded (child);
-		}
-
 		internal virtual void OnChildAdded (View child) { }
 
 		public virtual void RemoveView (View view)
 		{
-			if (children.Remove (view) || found.Remove (view))
+			if (children.Remove (view))
 				view.Parent = null;
 		}
 
