@@ -1,8 +1,8 @@
 // Stand-in for the Android host: activities and the task they live in. AndroidHost keeps the activity stack;
 // StartActivity creates the target activity and runs OnCreate/OnStart/OnResume (pausing and stopping the one
 // below), Finish runs OnPause/OnStop/OnDestroy, resumes the one below and hands it the result (OnActivityResult).
-// The intent flags ClearTop, SingleTop, ClearTask, ReorderToFront and NoHistory act as on Android. All of it runs
-// on the calling thread, which is the UI thread of this host.
+// The intent flags ClearTop, SingleTop, ClearTask, ReorderToFront and NoHistory act as on Android. As on a phone,
+// StartActivity posts the start on the main looper: it runs after the caller's handler returns.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -36,7 +36,7 @@ namespace Android.App
 		{
 			intent ??= new Intent ();
 			intent.SetClass (Application.Context, activityType);
-			Start (Application.Context, intent, -1);
+			Create (Application.Context, intent, -1, activityType);
 			return stack.LastOrDefault (a => a.GetType () == activityType);
 		}
 
@@ -102,6 +102,11 @@ namespace Android.App
 				elsewhere.Add (intent);
 				return;
 			}
+			Android.OS.Looper.MainLooper.Enqueue (() => Create (from, intent, requestCode, type));
+		}
+
+		static void Create (Context from, Intent intent, int requestCode, Type type)
+		{
 			var flags = intent.Flags;
 			var current = CurrentActivity;
 			var below = flags.HasFlag (ActivityFlags.ClearTask) && flags.HasFlag (ActivityFlags.NewTask) ? stack.ToList () : new List<Activity> ();
