@@ -404,19 +404,23 @@ namespace Android.Widget
 		public DatePicker (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected DatePicker (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		/// <summary>Milliseconds since the epoch, as in Java.</summary>
-		public long MinDate { get; set; }
-		public long MaxDate { get; set; }
+		/// <summary>Milliseconds since the epoch, as in Java; a new bound pulls the shown date into range, as on Android.</summary>
+		public long MinDate { get => minDate; set { minDate = value; UpdateDate (Year, Month, DayOfMonth); } }
+		public long MaxDate { get => maxDate; set { maxDate = value; UpdateDate (Year, Month, DayOfMonth); } }
+		long minDate = new DateTimeOffset (new DateTime (1900, 1, 1)).ToUnixTimeMilliseconds (), maxDate = new DateTimeOffset (new DateTime (2100, 12, 31)).ToUnixTimeMilliseconds ();
 		public int Year { get; private set; } = DateTime.Today.Year;
 		public int Month { get; private set; } = DateTime.Today.Month - 1;
 		public int DayOfMonth { get; private set; } = DateTime.Today.Day;
 		public DateTime DateTime => new DateTime (Year, Month + 1, DayOfMonth);
 
+		/// <summary>Shows the date (month from 0), kept within MinDate and MaxDate.</summary>
 		public void UpdateDate (int year, int month, int dayOfMonth)
 		{
-			Year = year;
-			Month = month;
-			DayOfMonth = dayOfMonth;
+			var date = new DateTime (year, month + 1, dayOfMonth);
+			var min = DateTimeOffset.FromUnixTimeMilliseconds (minDate).LocalDateTime.Date;
+			var max = DateTimeOffset.FromUnixTimeMilliseconds (maxDate).LocalDateTime.Date;
+			date = date < min ? min : date > max ? max : date;
+			(Year, Month, DayOfMonth) = (date.Year, date.Month - 1, date.Day);
 		}
 	}
 
