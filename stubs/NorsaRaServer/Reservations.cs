@@ -4,7 +4,8 @@
 // - getPassInfo for a refund (the history search the refund menu sends): the refund of the card's current pass;
 // - the operator's student-pass pages (reservation/student/railway|bus on the commuter-pass site): a student pass quoted for the
 //   section and term entered, its token handed to the page's script bridge; getPassInfo with it answers a student reservation;
-// - schoolPassReserve: the student's application for the card's quoted pass, unapproved until the operator approves it;
+// - schoolPassReserve: the student's application for the card's quoted pass, with the photos sent, unapproved until the
+//   operator approves it;
 // - getTickenInfo: the card's reservations and whether they wait for approval;
 // - getPassInfo for a reservation: the card's reserved pass to buy, or to change its pass in force to (fare and sale:
 //   Tickets.cs, Passes.cs); the sale ends it;
@@ -29,6 +30,8 @@ namespace NorsaRaServer
 			public Pass Pass;
 			public string SchoolName;
 			public string GraduationYM;
+			/// <summary>The photos the student sent (student card, certificate; front and back), as JPEG bytes.</summary>
+			public List<byte []> Photos;
 			public bool Approved;
 		}
 
@@ -100,6 +103,8 @@ namespace NorsaRaServer
 				var list = Reservations.TryGetValue (h.IDm, out var l) ? l : Reservations [h.IDm] = new ();
 				list.Add (new Reservation {
 					Pass = quote.Pass, SchoolName = s.SchoolName, GraduationYM = s.GraduationYM,
+					Photos = new [] { s.StudentCardFront, s.StudentCardBack, s.SchoolCertificateFront, s.SchoolCertificateBack }
+						.Where (x => !string.IsNullOrEmpty (x)).Select (Convert.FromBase64String).ToList (),
 				});
 				return new ();
 			});

@@ -1,5 +1,5 @@
 // Stand-in for the Android host: device features the app touches — contacts, accounts, SIM subscriptions and the
-// camera. This host has none: the contacts provider is empty, there are no accounts or SIMs, and no camera opens.
+// camera. The contacts provider is empty, there are no accounts or SIMs, and there is one camera (Extra.Screens.cs).
 using Android.Content;
 using Android.Runtime;
 
