@@ -21,7 +21,8 @@
 //   server's operation through the chip (access with linkage data: a charge "SFCHARGE-N-..." credits N yen; the
 //   member menu's settings "SFUSE-n-..." / "BEEP-n-..." set the attribute flags balance-usable-with-a-pass (bit 5 of
 //   byte 0) and low-balance gate notice (bit 4)).
-// - The MFI client answers from the device: SE information (SE type "00", this chip's SE ID), the account hash of the
+// - The MFI client answers from the device: SE information (SE type "01": a phone that holds several cards, whose
+//   wallet selects each by its CID, so the app reads each card's own data; this chip's SE ID), the account hash of the
 //   signed-in account, identifyService 0 (no error); silentStart, stop and provisionServerOperation call the app's
 //   callbacks back with success.
 using System.Runtime.CompilerServices;
@@ -104,7 +105,7 @@ namespace Com.Torvaria.Mfc
 		{
 			const string client = Mfi + "MfiClient";
 			JniHost.Register (client, "getSeInformation.()Lcom/torvaria/mfc/mfi/SeInfo;", c => JniHost.Lookup (JniHost.NewObject (Mfi + "SeInfo")));
-			JniHost.Register (Mfi + "SeInfo", "getSeType.()Ljava/lang/String;", c => "00");
+			JniHost.Register (Mfi + "SeInfo", "getSeType.()Ljava/lang/String;", c => "01");
 			JniHost.Register (Mfi + "SeInfo", "getSeId.()Ljava/lang/String;", c => seId);
 			JniHost.Register (Mfi + "SeInfo", "getSepId.()Ljava/lang/String;", c => seId.Substring (0, 6));
 			JniHost.Register (Mfi + "SeInfo", "getPlatformType.()Ljava/lang/String;", c => "FeliCa");

@@ -22,7 +22,7 @@ namespace NorsaRa.Tests
 
             await MfiUtil.Activate();
             var seInfo = await MfiUtil.GetSeInformation();
-            Assert.Equal("00", seInfo.SeType);
+            Assert.Equal("01", seInfo.SeType);
             Assert.Equal(0, await MfiUtil.IdentifyService());
             await MfiUtil.ProvisionServerOperation();
         }
