@@ -11,7 +11,7 @@
 //                              on a server-driven Mesia page: button#N, and field#N / choice#N for type / item)
 //   type ID TEXT...            type the text into the field with that id
 //   check ID                   tap a check box / radio button / switch with that id
-//   item ID N                  tap row N (from 0) of the list with that id (pick it in a spinner, show it in a pager)
+//   item ID N                  tap row N (from 0) of the list with that id (pick it in a spinner or number picker, show it in a pager)
 //   dialog positive|negative|neutral   press a button of the open dialog
 //   back                       press back
 //   start ACTIVITY [KEY=VALUE...]   start an activity by its class name with string extras, as a launcher or a link can
@@ -239,6 +239,9 @@ namespace Start
 			case AndroidX.ViewPager.Widget.ViewPager pager:
 				pager.CurrentItem = position;
 				break;
+			case NumberPicker picker:
+				picker.Value = picker.MinValue + position;
+				break;
 			case ViewGroup group:
 				group.GetChildAt (position).PerformClick ();
 				break;
@@ -388,9 +391,12 @@ namespace Start
 		static string Kind (Xamarin.Forms.Element e) =>
 			e is Xamarin.Forms.Entry or Xamarin.Forms.Editor ? "field" : e is Xamarin.Forms.Button ? "button" : e is Xamarin.Forms.Picker ? "choice" : null;
 
-		/// <summary>The page's views after the host's measure pass, in which its blocks start making their rows (they come on the main thread a little later: Settle waits for them).</summary>
+		/// <summary>The page's views after it is laid out at the screen's size, as a phone lays out the page it shows (its content
+		/// again each time the page renders it anew): its blocks start making their rows (they come on the main thread a little
+		/// later: Settle waits for them).</summary>
 		static List<Xamarin.Forms.Element> Measured (LordeLor.MesiaPage page)
 		{
+			((Xamarin.Forms.IVisualElementController) page.Content)?.InvalidateMeasure (Xamarin.Forms.Internals.InvalidationTrigger.MeasureChanged);
 			page.Content?.Measure (360, 640);
 			return PageElements (page).ToList ();
 		}
@@ -426,8 +432,8 @@ namespace Start
 				if (!Shown (v))
 					continue;
 				var name = v.Id != -1 && IdNames ().TryGetValue (v.Id, out var n) ? n : null;
-				var text = (v as TextView)?.Text;
-				var input = v is EditText || v is CompoundButton || v is Spinner || v is AdapterView;
+				var text = v is NumberPicker np ? np.Value.ToString () : (v as TextView)?.Text;
+				var input = v is EditText || v is CompoundButton || v is Spinner || v is AdapterView || v is NumberPicker;
 				var tap = Tappable (v);
 				if (string.IsNullOrEmpty (text) && !(name != null && (input || tap)))
 					continue;
@@ -437,7 +443,7 @@ namespace Start
 						name += "#" + seen [name];
 				}
 				var state = v is CompoundButton cb ? (cb.Checked ? " (on)" : " (off)") : "";
-				var kind = v is EditText ? "field" : v is CompoundButton ? "check" : v is AdapterView a ? $"list of {a.ChildCount}" : tap ? "button" : "text";
+				var kind = v is EditText ? "field" : v is CompoundButton ? "check" : v is NumberPicker ? "picker" : v is AdapterView a ? $"list of {a.ChildCount}" : tap ? "button" : "text";
 				yield return $"{name ?? "-"} {kind}{state}{(string.IsNullOrEmpty (text) ? "" : ": " + text.Replace ("\n", " / "))}";
 			}
 			yield break;
