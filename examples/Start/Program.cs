@@ -424,7 +424,7 @@ namespace Start
 		IEnumerable<string> Views (View root)
 		{
 			var seen = new Dictionary<string, int> ();
-			foreach (var v in new [] { root }.Concat (root.Descendants ())) {
+			foreach (var v in root.Descendants ()) {
 				if (all) {
 					yield return $"{(v.Id != -1 && IdNames ().TryGetValue (v.Id, out var id) ? id : "-")} {v.GetType ().Name} {v.Visibility} {(v as TextView)?.Text}";
 					continue;
@@ -432,7 +432,7 @@ namespace Start
 				if (!Shown (v))
 					continue;
 				var name = v.Id != -1 && IdNames ().TryGetValue (v.Id, out var n) ? n : null;
-				var text = v is NumberPicker np ? np.Value.ToString () : (v as TextView)?.Text;
+				var text = v is NumberPicker np ? np.Value.ToString () : v is DatePicker dp ? dp.DateTime.ToString ("yyyy-MM-dd") : (v as TextView)?.Text;
 				var input = v is EditText || v is CompoundButton || v is Spinner || v is AdapterView || v is NumberPicker;
 				var tap = Tappable (v);
 				if (string.IsNullOrEmpty (text) && !(name != null && (input || tap)))
