@@ -59,5 +59,41 @@ namespace NorsaRa.Tests
 			Assert.IsType<AccountCreditCardSettingChangeUsageCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.Equal ("休日用", Assert.Single (AppState.GetInstance ().CreditCardInfoList).AccountLabel);
 		}
+
+		// A11: a credit card registered on its screens (the month and year pickers are screens of their own) is, back on the
+		// main screen, the card its charge offers: no reload asked for.
+		[Fact]
+		public async Task CreditCard_RegisteredOnItsScreens_IsOfferedForACharge ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("saburo@example.org", "pass1357"));
+			run.Host.Start (run.Server.BaseUrl);
+			// "(5 s)": a person's pace, as the screen takes no second screen change within 5 s of one.
+			foreach (var command in new [] { "click accountSettingsButton", "click creditCardInfoButton", "click creditCardRegisterButton",
+				"type CardNumberEdit 4111111111111111", "type CardHolderNameEdit SABURO YAMADA", "click CardMonthEdit", "item InvestigationItems 11", "(5 s)",
+				"click CardYearEdit", "item InvestigationItems 4", "type CardSecurityCodeEdit 123", "(5 s)", "click NextButton", "click registrationButton",
+				"(5 s)", "click charge_button", "click credit_card_charge_button" })
+				if (command == "(5 s)")
+					Thread.Sleep (5000);
+				else
+					run.Host.Command (command);
+			Assert.IsType<ChargeCreditCardSelectActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("****1111", run.Host.Screen ());
+		}
+
+		// A10 + A18: the member menu's page, shown again after the page the server answered a wrong entry with, takes the
+		// change: its fields are there to type into again.
+		[Fact]
+		public async Task MemberMenuPage_ShownAgainAfterBack_TakesTheChange ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("shiro@example.org", "pass1357"));
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click accountSettingsButton", "click personalInformationButton", "type field#0", "click button#0", "back",
+				"type field#0 shiro@example.net", "click button#0" })
+				run.Host.Command (command);
+			Assert.IsType<BasicInfoChangeCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains (run.Server.Members, m => m.MailAddress == "shiro@example.net");
+		}
 	}
 }

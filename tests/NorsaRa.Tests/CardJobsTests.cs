@@ -124,9 +124,38 @@ namespace NorsaRa.Tests
 			run.Host.Command ("click button#0");
 			Assert.IsType<IdiMediaChangeCompleteActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("click topButton");
-			run.Host.Command ("click reloadButton");
 			var member = run.Server.Members.Single (m => m.MailAddress == "nana@example.org");
 			Assert.Contains (run.Server.Cards, c => c.UserNumber == member.UserNumber);
+		}
+
+		// A2 + A5 with two cards on the chip (a second one issued on the card-add screens), each charged at a machine: the
+		// main screen shows each card's own balance, and its stored-fare history its own charge.
+		[Fact]
+		public async Task TwoCards_EachShowsItsOwnBalanceAndHistory ()
+		{
+			using var run = new StartTests.Run ();
+			var first = await MemberCard (run, "hachiro@example.org");
+			foreach (var command in new [] { "click brivarenAddButton", "click card_issue_button", "click ApplyView_Apply",
+				"type BrivarenCardAddView_BrivarenNameEdit 休日用", "click BrivarenCardAddView_NextButton", "click PublishBrivarenButton" })
+				run.Host.Command (command);
+			var second = run.Server.Cards.Select (c => c.IDm).Single (idm => idm != first);
+			FelicaDevice.Charge (first, 1000, DateTime.Today);
+			FelicaDevice.Charge (second, 2000, DateTime.Today);
+			Thread.Sleep (5000); // a person's pace: a screen takes no second screen change within 5 s of one
+			run.Host.Command ("click reloadButton");
+
+			var shown = new Dictionary<string, (string Balance, string History)> ();
+			foreach (var idm in new [] { first, second }) {
+				run.Host.Command ($"item mainViewPager {((MainActivity) AndroidHost.CurrentActivity).ViewModel.BRIVARENDisplayInformationList.FindIndex (c => c.Idm == idm)}");
+				var balance = ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText;
+				run.Host.Command ("click sfHistoryButton");
+				shown [idm] = (balance, Assert.Single (((SFHistoryActivity) AndroidHost.CurrentActivity).HistoryList.Descendants ().OfType<TwoColumnListItem> ()).SubText);
+				run.Host.Command ("back");
+				Thread.Sleep (5000);
+			}
+			Assert.Equal (("￥1,000", "￥2,000"), (shown [first].Balance, shown [second].Balance));
+			Assert.EndsWith ("¥1,000", shown [first].History);
+			Assert.EndsWith ("¥2,000", shown [second].History);
 		}
 	}
 }

@@ -56,6 +56,23 @@ namespace NorsaRa.Tests
 			}
 		}
 	
+		// A3: an anonymous card issued from the main screen is on it once the issue is done (no reload asked for); a second
+		// one, issued on the card-add screens, joins it.
+		[Fact]
+		public void AnonymousCards_IssuedTwice_ShowOnTheMainScreen ()
+		{
+			using var run = new StartTests.Run ();
+			int Shown () => Assert.IsType<MainActivity> (AndroidHost.CurrentActivity).ViewModel.BRIVARENDisplayInformationList.Count;
+			var before = Shown ();
+			run.Host.Command ("click ticketPurchaseButton");
+			run.Host.Command ("click anonymous_button");
+			Assert.Equal (before + 1, Shown ());
+			Thread.Sleep (5000); // a person's pace: the screen takes no second screen change within 5 s of one
+			foreach (var command in new [] { "click brivarenAddButton", "click card_issue_button", "click ApplyView_Apply#3" })
+				run.Host.Command (command);
+			Assert.Equal (before + 2, Shown ());
+		}
+	
 		// A12 from the main screen, as typed: the rail-pass menu opens the operator's page in the app's WebView; the page,
 		// filled in, hands its quote to the app's bridge; the confirm screen shows it, the member picks the registered
 		// credit card and buys; the chip gets the pass and the card list then shows it.

@@ -55,8 +55,8 @@ namespace NorsaRa.Tests
 	
 		// A16: a student bus pass reserved for the card: the bus-pass menu's reservation opens the operator's student page in
 		// the app's web view, whose quote opens the input screen; the student's details are typed there and applied; the server
-		// keeps the reservation unapproved (no photo: a bus pass needs none, and the phone has no camera); the card's menu then
-		// offers it, and it is cancelled there.
+		// keeps the reservation unapproved (no photo: a bus pass needs none); the card's menu then offers it, and it is
+		// cancelled there.
 		[Fact]
 		public async Task StudentBusPass_ReservedOnTheInputScreen_IsCancelledFromTheCardsMenu ()
 		{
@@ -72,19 +72,12 @@ namespace NorsaRa.Tests
 			run.Host.Command ("click TicketReservationButton");
 			run.Host.Command ("web from=駅前 to=学園前 months=6");
 			Assert.IsType<TicketPurchaseReservedStudentInputActivity> (AndroidHost.CurrentActivity);
-			// This phone has no camera: the photo screen gives up and the input screen shows the camera error.
-			run.Host.Command ("click AddStudentCardFrontButton");
-			Assert.IsType<TicketPurchaseReservedStudentInputActivity> (AndroidHost.CurrentActivity);
-			run.Host.Command ("dialog positive");
-			// A person's pace: the screen takes no second screen change within 5 s of one (its double-tap guard).
-			Thread.Sleep (5000);
-
 			run.Host.Command ("type SchoolNameEdit 港町高校");
 			run.Host.Command ("type SchoolAddressEdit 港町1-1");
 			run.Host.Command ("type MemberAddressEdit 駅前2-2");
 			run.Host.Command ("type SpecialNoteEdit なし");
 			run.Host.Command ("click GraduationYearMonthEdit");
-			run.Host.OnMain (() => ((Android.Widget.NumberPicker) run.Host.View ("yearmonthpicker_year")).Value = DateTime.Today.Year + 1);
+			run.Host.Command ("item yearmonthpicker_year 1");
 			run.Host.Command ("dialog positive");
 			foreach (var check in new [] { "Confirmation1Check", "Confirmation2Check", "Confirmation3Check" })
 				run.Host.Command ("check " + check);
@@ -103,6 +96,33 @@ namespace NorsaRa.Tests
 			run.Host.Command ("click cancel_button");
 			Assert.IsType<TicketPurchaseReservedCancelCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.Empty (run.Server.Reservations [idm]);
+		}
+	
+		// A16: a student rail pass applied for on the input screen with the student card photographed, front and back (the
+		// camera screen's shot shows on the input screen); the server gets the two photos with the application.
+		[Fact]
+		public async Task StudentRailPass_AppliedForWithTwoPhotos_SendsThePhotos ()
+		{
+			using var run = new StartTests.Run ();
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("mai@example.org", "pass1234"));
+			run.Host.Start (run.Server.BaseUrl);
+			var start = DateTimeOffset.Now.Date.AddMonths (-1);
+			run.Server.Passes.Add (new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Number = "P000000005", Section = "中央－港町", From = "中央", To = "港町",
+				Company = "NorsaRa鉄道", ValidityTerm = "3ヶ月", Start = start, End = start.AddMonths (3).AddDays (-1), Fare = 30000, Bought = start });
+			// "(5 s)": a person's pace, as the screen takes no second screen change within 5 s of one.
+			foreach (var command in new [] { "click reloadButton", "click ticketPurchaseButton", "click railSeasonPassButton", "click TicketReservationButton",
+				"web from=中央 to=港町 months=6", "click AddStudentCardFrontButton", "click shutter_button", "(5 s)", "click AddStudentCardBackButton", "click shutter_button",
+				"type SchoolNameEdit 港町高校", "type SchoolAddressEdit 港町1-1", "type MemberAddressEdit 駅前2-2", "click GraduationYearMonthEdit",
+				"item yearmonthpicker_year 1", "dialog positive", "check Confirmation1Check", "check Confirmation2Check", "check Confirmation3Check", "(5 s)", "click ApplyButton" })
+				if (command == "(5 s)")
+					Thread.Sleep (5000);
+				else
+					run.Host.Command (command);
+			Assert.IsType<TicketPurchaseReservedStudentCompleteActivity> (AndroidHost.CurrentActivity);
+			var reservation = Assert.Single (run.Server.Reservations [idm]);
+			Assert.False (reservation.Pass.Bus);
+			Assert.Equal (2, reservation.Photos.Count);
+			Assert.All (reservation.Photos, photo => Assert.Equal (new byte [] { 0xFF, 0xD8 }, photo [..2]));
 		}
 	
 		// A16: once the operator approves the student's reservation, the card's bus-pass menu offers it; as the card still

@@ -59,6 +59,26 @@ namespace NorsaRa.Tests
 			Assert.Equal ((old.Section, 30000L, DateTimeOffset.Now.Date), (pass.Section, pass.Fare, pass.Start.Date));
 		}
 
+		// A13 (continuation): the card's rail pass in use bought again to follow it; the date screen's picker opens on the first
+		// day it allows, the day after the pass ends, and the pass bought starts then.
+		[Fact]
+		public async Task RailPass_Continued_FromTheDayAfterItEnds ()
+		{
+			using var run = new StartTests.Run ();
+			var (idm, old) = await MemberWithPass (run, "jiro@example.org", 2);
+			run.Host.Command ("click TicketPurchaseContinueButton");
+			run.Host.Command ("click next_button");
+			run.Host.Command ("item period_radio_group 1");
+			run.Host.Command ("click start_date_select_button");
+			run.Host.Command ("dialog positive");
+			Paced ();
+			run.Host.Command ("click next_button");
+			PayByCard (run, "payment_button");
+			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
+			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm && p != old);
+			Assert.Equal (old.End.Date.AddDays (1), pass.Start.Date);
+		}
+
 		// A14: the card's rail pass in use gets a new section on the operator's section-change page (the menu's "change
 		// section" opens it in the app's web view); the confirm screen shows the old pass's refund and the new fare, paid
 		// by credit card; the new pass replaces the old one for the rest of its term.
