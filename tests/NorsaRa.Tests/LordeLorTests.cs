@@ -80,6 +80,8 @@ namespace NorsaRa.Tests
         /// <summary>The host's measure pass: the page's blocks take their views and lay out their rows.</summary>
         static async Task<List<Element>> Measured(MesiaPage page)
         {
+            // The page renders its body once the Mesia activity the client started (a start posted, as on a phone) shows it.
+            await Until(() => Tree(page).OfType<ScrollView>().Any());
             page.Content.Measure(360, 640);
             for (var i = 0; ; i++)
             {
