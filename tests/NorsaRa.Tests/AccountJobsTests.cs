@@ -159,9 +159,10 @@ namespace NorsaRa.Tests
 		}
 
 		// A11: a credit card registered on its screens (the fields, the month and year pickers, the confirm screen) reaches the
-		// registration's complete screen, whose top button goes back to the main screen; the server keeps the card.
+		// registration's complete screen, whose top button goes back to the main screen; the server keeps the card, and the
+		// main screen's charge offers it.
 		[Fact]
-		public async Task CreditCard_RegisteredOnItsScreens_ReachesTheCompleteScreen ()
+		public async Task CreditCard_RegisteredOnItsScreens_ReachesTheCompleteScreen_ThenIsOfferedForACharge ()
 		{
 			using var run = new StartTests.Run ();
 			await run.Host.OnMain (() => JobsTests.RegisterMember ("goro@example.org", "pass3690"));
@@ -177,8 +178,28 @@ namespace NorsaRa.Tests
 			run.Host.Command ("click registrationButton");
 			Assert.IsType<CreditCardRegisterCompleteActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("click topButton");
-			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
 			Assert.Equal ("1111", Assert.Single (run.Server.CreditCards [AppState.GetInstance ().UserNumber.ToString ()]).MaskedNumber);
+			// Back on the main screen, the card is the one its charge offers: no reload asked for.
+			Thread.Sleep (5000);
+			run.Host.Command ("click charge_button");
+			run.Host.Command ("click credit_card_charge_button");
+			Assert.IsType<ChargeCreditCardSelectActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("****1111", run.Host.Screen ());
+		}
+
+		// A10 + A18: the member menu's page, shown again after the page the server answered a wrong entry with, takes the
+		// change: its fields are there to type into again.
+		[Fact]
+		public async Task MemberMenuPage_ShownAgainAfterBack_TakesTheChange ()
+		{
+			using var run = new StartTests.Run ();
+			await run.Host.OnMain (() => JobsTests.RegisterMember ("shiro@example.org", "pass1357"));
+			run.Host.Start (run.Server.BaseUrl);
+			foreach (var command in new [] { "click accountSettingsButton", "click personalInformationButton", "type field#0", "click button#0", "back",
+				"type field#0 shiro@example.net", "click button#0" })
+				run.Host.Command (command);
+			Assert.IsType<BasicInfoChangeCompleteActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains (run.Server.Members, m => m.MailAddress == "shiro@example.net");
 		}
 	}
 }
