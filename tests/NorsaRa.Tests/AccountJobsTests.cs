@@ -175,6 +175,9 @@ namespace NorsaRa.Tests
 				run.Host.Command (command);
 			Thread.Sleep (5000);
 			run.Host.Command ("click NextButton");
+			// A collection while the confirm screen is shown (its view model holds the screen's delegate weakly).
+			GC.Collect ();
+			GC.WaitForPendingFinalizers ();
 			run.Host.Command ("click registrationButton");
 			Assert.IsType<CreditCardRegisterCompleteActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("click topButton");

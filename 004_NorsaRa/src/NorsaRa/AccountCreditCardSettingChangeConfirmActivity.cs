@@ -33,6 +33,9 @@ namespace NorsaRa
 
         public TwoColumnListItem CreditCardNameItem { get; private set; }
 
+        // The view model holds its delegate weakly; the screen keeps it alive while it is shown.
+        private AccountCreditDelegate AccountCreditDelegate_;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -62,7 +65,7 @@ namespace NorsaRa
             var accountCreditService = BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService>();
             // The delegate passed here is how the ViewModel starts other activities; only
             // DelegateType.Activity is acted on.
-            ViewModel = new AccountCreditCardSettingChangeConfirmViewModel(accountCreditService, AccountCreditDelegate);
+            ViewModel = new AccountCreditCardSettingChangeConfirmViewModel(accountCreditService, AccountCreditDelegate_ = AccountCreditDelegate);
 
             // The card info arrives as JSON under the CreditCardInfo key; a null here is handed to
             // the ViewModel unchanged.

@@ -30,6 +30,9 @@ namespace NorsaRa
         public TwoColumnListItem CreditCardExpireItem { get; private set; }
         public TwoColumnListItem CreditCardNameItem { get; private set; }
 
+        // The view model holds its delegate weakly; the screen keeps it alive while it is shown.
+        private AccountCreditDelegate AccountCreditDelegate_;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -44,7 +47,7 @@ namespace NorsaRa
 
             var creditCardService = BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService>();
             // The delegate passed here is how the card service starts the 3-D Secure screen.
-            ViewModel = new CreditCardRegisterConfirmViewModel(creditCardService, GetFromIntent_CreditCardRegistrationContext(Intent), AccountCreditDelegate);
+            ViewModel = new CreditCardRegisterConfirmViewModel(creditCardService, GetFromIntent_CreditCardRegistrationContext(Intent), AccountCreditDelegate_ = AccountCreditDelegate);
 
             Toolbar.SetNavigationIcon(Resource.Drawable.back_btn);
             Toolbar.NavigationOnClick += (s, e) => Finish();
