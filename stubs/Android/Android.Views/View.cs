@@ -398,13 +398,18 @@ namespace Android.Views
 		internal void RaiseGlobalLayout () => GlobalLayout?.Invoke (this, EventArgs.Empty);
 	}
 
-	/// <summary>Animations end at once: the values are set and the end action runs.</summary>
+	/// <summary>Animations end at once: the values are set, and the end action runs when the animation starts, which it
+	/// does by itself at the main looper's next turn (as on Android, where Start is optional).</summary>
 	[Register ("android/view/ViewPropertyAnimator", DoNotGenerateAcw = true)]
 	public partial class ViewPropertyAnimator : Java.Lang.Object
 	{
 		readonly View view;
 		Action end;
-		internal ViewPropertyAnimator (View view) => this.view = view;
+		internal ViewPropertyAnimator (View view)
+		{
+			this.view = view;
+			Android.OS.Looper.MainLooper.Enqueue (Start);
+		}
 
 		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
 		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
