@@ -404,7 +404,12 @@ namespace Android.Views
 	{
 		readonly View view;
 		Action end;
-		internal ViewPropertyAnimator (View view) => this.view = view;
+		// Android starts an animator by itself on the next frame: its end action runs on a later message of the main looper.
+		internal ViewPropertyAnimator (View view)
+		{
+			this.view = view;
+			Android.OS.Looper.MainLooper.Enqueue (Start);
+		}
 
 		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
 		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
