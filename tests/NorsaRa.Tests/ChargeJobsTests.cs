@@ -48,7 +48,8 @@ namespace NorsaRa.Tests
 			await MemberWithCreditCard (run, "shiro@example.org", "pass9753");
 			Typed (run, "click charge_button", "click charge_amount_change_button", "click amount_3000_button", "click close_button1");
 			await ChargeByCreditCard (run, "wrong");
-			run.Host.Command ("dialog positive");
+			// Back on the main screen, whose charge view is still open: closed, to be opened again.
+			Typed (run, "dialog positive", "click close_button1");
 			Assert.Empty (run.Server.Charges);
 			await ChargeByCreditCard (run, "pass9753");
 			Assert.Equal ("￥3,000", ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText);
