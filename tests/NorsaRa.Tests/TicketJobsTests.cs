@@ -132,7 +132,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("web password=pass1234");
 			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
 			var pass = Assert.Single (run.Server.Passes, p => p.IDm == idm);
-			Assert.Equal (("駅前－学園前", 48000L), (pass.Section, pass.Fare));
+			Assert.Equal (("駅前－学園前", 48000L, "1111"), (pass.Section, pass.Fare, pass.PaidWith));
 			Assert.Empty (run.Server.Reservations [idm]);
 		}
 
