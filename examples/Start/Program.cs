@@ -248,7 +248,7 @@ namespace Start
 				picker.Value = picker.MinValue + position;
 				break;
 			case ViewGroup group:
-				group.GetChildAt (position).PerformClick ();
+				(group.GetChildAt (position) ?? throw new ArgumentException ($"no row {position}")).PerformClick ();
 				break;
 			default:
 				throw new ArgumentException ($"{view.GetType ().Name} has no rows");
