@@ -97,6 +97,10 @@ namespace NorsaRa.Tests
 			Assert.IsType<WebViewActivity> (AndroidHost.CurrentActivity);
 			run.Host.Command ("web from=港町 to=山手");
 			Assert.Contains ("9,780", run.Host.Screen ());
+			run.Host.Command ("click RefundDetailButton");
+			Assert.Matches (@"^\[TicketSectionChangeNotesActivity\][\s\S]*NotesText text: 区間変更では", run.Host.Screen ());
+			run.Host.Command ("back");
+			Paced ();
 			run.Host.Command ("check Confirmation1Check");
 			Assert.Throws<InvalidOperationException> (() => run.Host.Command ("click PaymentButton"));
 			run.Host.Command ("check Confirmation2Check");

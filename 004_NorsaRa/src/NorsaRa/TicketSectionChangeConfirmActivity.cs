@@ -153,7 +153,7 @@ namespace NorsaRa
 
             this.RefundDetailButton.Click += (sender, e) => ViewModel.ExecuteTransitTask(() => 
             {
-                var transitionIntent = TicketSectionChangeRefundDetailActivity.GetTransitionIntent(this, ViewModel.NotesText);
+                var transitionIntent = TicketSectionChangeNotesActivity.GetTransitionIntent(this, ViewModel.NotesText);
                 this.StartActivity(transitionIntent);
                 ActivityAnimationService.AnimateModal(this);
             });
