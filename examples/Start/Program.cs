@@ -176,11 +176,7 @@ namespace Start
 				((Xamarin.Forms.IButtonController) pageButton).SendClicked ();
 				break;
 			case "click":
-				// A finger reaches only what the screen shows.
-				var tapped = View (arg);
-				if (!Shown (tapped))
-					throw new InvalidOperationException ($"'{arg}' is not shown on this screen");
-				tapped.PerformClick ();
+				Reached (arg).PerformClick ();
 				break;
 			case "type" when PageElement (arg) is Xamarin.Forms.InputView pageField:
 				pageField.Text = line.Substring (line.IndexOf (arg, StringComparison.Ordinal) + arg.Length).TrimStart ();
@@ -189,15 +185,15 @@ namespace Start
 				pagePicker.SelectedIndex = int.Parse (parts [2]);
 				break;
 			case "type":
-				var field = (TextView) View (arg);
+				var field = (TextView) Reached (arg);
 				field.RequestFocus ();
 				field.Text = line.Substring (line.IndexOf (arg, StringComparison.Ordinal) + arg.Length).TrimStart ();
 				break;
 			case "check":
-				View (arg).PerformClick ();
+				Reached (arg).PerformClick ();
 				break;
 			case "item":
-				Item (View (arg), int.Parse (parts [2]));
+				Item (Reached (arg), int.Parse (parts [2]));
 				break;
 			case "dialog":
 				Dialog (arg);
@@ -233,6 +229,20 @@ namespace Start
 			if (views.Count == 0)
 				views = roots.SelectMany (r => r.Descendants ()).Where (v => id.Contains (v.Id)).ToList ();
 			return nth < views.Count ? views [nth] : throw new ArgumentException ($"no view '{idName}' on this screen");
+		}
+
+		/// <summary>The view with that id name, as a finger reaches it: shown, in the open dialog when one is (not the screen beneath), and enabled.</summary>
+		View Reached (string idName)
+		{
+			var view = View (idName);
+			if (!Shown (view))
+				throw new InvalidOperationException ($"'{idName}' is not shown on this screen");
+			if (AndroidHost.CurrentDialog is Dialog dialog && !(dialog is AlertDialog { View: View content } && content.Descendants ().Contains (view)))
+				throw new InvalidOperationException ($"'{idName}' is behind the open dialog");
+			// A tap reads Android's own flag (a row that overrides Enabled leaves it, and clears Clickable instead).
+			if (!(bool) enabledFlag.GetValue (view) || Tappable (view) && !view.Clickable)
+				throw new InvalidOperationException ($"'{idName}' is disabled");
+			return view;
 		}
 
 		static void Item (View view, int position)
@@ -468,7 +478,8 @@ namespace Start
 			yield break;
 		}
 
-		static readonly FieldInfo clickEvent = typeof (View).GetField ("Click", BindingFlags.Instance | BindingFlags.NonPublic);
+		static readonly FieldInfo clickEvent = typeof (View).GetField ("click", BindingFlags.Instance | BindingFlags.NonPublic);
+		static readonly FieldInfo enabledFlag = typeof (View).GetField ("<Enabled>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
 		static readonly FieldInfo clickListener = typeof (View).GetField ("clickListener", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		/// <summary>Whether a tap on the view does something (it has click handlers).</summary>

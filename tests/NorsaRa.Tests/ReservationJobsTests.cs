@@ -7,13 +7,13 @@ namespace NorsaRa.Tests
 	[Collection ("FeliCa device")]
 	public class ReservationJobsTests
 	{
-		/// <summary>Until the screen shows the text (the searches run 0.5 s after the tap), at most 10 s.</summary>
+		/// <summary>Until the screen shows the text and its loading dialog is gone (the searches run 0.5 s after the tap), at most 10 s.</summary>
 		static string Shows (StartTests.Run run, string text)
 		{
 			string screen = null;
 			for (var waited = 0; waited < 10000; waited += 100) {
 				run.Host.OnMain (() => screen = run.Host.Screen ());
-				if (screen.Contains (text))
+				if (screen.Contains (text) && !screen.Contains ("<dialog"))
 					break;
 				Thread.Sleep (100);
 			}

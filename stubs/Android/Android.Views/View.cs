@@ -133,7 +133,9 @@ namespace Android.Views
 		internal virtual IEnumerable<View> Children => Enumerable.Empty<View> ();
 
 		// Clicks, long clicks and touches.
-		public event EventHandler Click;
+		EventHandler click;
+		/// <summary>A handler added makes the view clickable, as SetOnClickListener does.</summary>
+		public event EventHandler Click { add { click += value; Clickable = true; } remove => click -= value; }
 		public event EventHandler<LongClickEventArgs> LongClick;
 		public event EventHandler<TouchEventArgs> Touch;
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
@@ -151,9 +153,9 @@ namespace Android.Views
 
 		public virtual bool PerformClick ()
 		{
-			bool handled = clickListener != null || Click != null;
+			bool handled = clickListener != null || click != null;
 			clickListener?.OnClick (this);
-			Click?.Invoke (this, EventArgs.Empty);
+			click?.Invoke (this, EventArgs.Empty);
 			return handled;
 		}
 
