@@ -203,11 +203,12 @@ namespace NorsaRaServer
 
 		readonly Dictionary<string, Func<string, string>> webApi = new Dictionary<string, Func<string, string>> ();
 
-		/// <summary>A business error the server reports in the reply header (resultCode, resultMessage).</summary>
+		/// <summary>A business error the server reports in the reply header (resultCode, resultMessage), with the reply payload that goes with it, if any.</summary>
 		public class ResultError : Exception
 		{
-			public ResultError (string code, string message) : base (message) => Code = code;
+			public ResultError (string code, string message, object payload = null) : base (message) => (Code, Payload) = (code, payload);
 			public string Code { get; }
+			public object Payload { get; }
 		}
 
 		/// <summary>Registers a WebAPI call: its request envelope is read into 005's request payload, the reply payload into the envelope.</summary>
@@ -225,6 +226,7 @@ namespace NorsaRaServer
 				} catch (ResultError e) {
 					response.Header.ResultCode = e.Code;
 					response.Header.ResultMessage = e.Message;
+					response.Payload = e.Payload as TRes ?? response.Payload;
 					Log ($"{path}: {e.Code} {e.Message}");
 				}
 				return JsonConvert.SerializeObject (response);

@@ -3,6 +3,7 @@
 // page's script bridge (BRIVARENTeiki.success); the WebAPI calls then read the quote (getPassInfo), sell it
 // (passPurchase: linkage data for the chip) and record it once the chip has it (checkDownLoadResult). A quote without a
 // token (a pass bought again from the card's history, a continuation, a reissue: Tickets.cs) comes from the card's passes.
+// A sale the chip never got is recovered: checkGenerallyProgress answers 4503, requestRecoveryProcess hands its linkage data again.
 using System.Net;
 using System.Security;
 using BRIVAREN.WebAPI;
@@ -17,6 +18,8 @@ namespace NorsaRaServer
 			public string Token = Guid.NewGuid ().ToString ("N");
 			public Pass Pass;
 			public string Sale;
+			/// <summary>The linkage data the sale gave the chip (handed again to recover it).</summary>
+			public string LinkageData;
 			/// <summary>What the quote is for, as getPassInfo's reply names it.</summary>
 			public eResponseProcessingType Kind = eResponseProcessingType.New;
 			/// <summary>Term candidates offered (null: the quoted term only); the fare is set once a term is chosen (getPassFareInfo).</summary>
@@ -107,13 +110,23 @@ namespace NorsaRaServer
 				quote.Sale = Guid.NewGuid ().ToString ("N");
 				return new BRIVAREN.WebAPI.PassPurchase.ResponsePayload {
 					ValueType = "1", OperationBusinessId = quote.Token, ProcessInfoId = quote.Sale,
-					LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),
+					LinkageData = quote.LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),
 				};
 			});
 
-			// Before a new process on a card: whether a sale for it still waits for the chip ("0": none).
+			// Before a new process on a card: whether a sale for it still waits for the chip ("0": none); one that does is to be recovered first (4503).
 			On<BRIVAREN.WebAPI.CheckGenerallyProgress.RequestPayload, BRIVAREN.WebAPI.CheckGenerallyProgress.ResponsePayload> ("/ka/cm/checkGenerallyProgress", (h, p) =>
-				new () { BusinessId = PendingSale (h.IDm) ?? "0" });
+				PendingSale (h.IDm) is string sale ? throw new ResultError ("4503", "お買い上げの定期券がカードに書き込まれていません。書き込みます。", new BRIVAREN.WebAPI.CheckGenerallyProgress.ResponsePayload { BusinessId = sale })
+					: new () { BusinessId = "0" });
+
+			// The recovery of that sale: its linkage data again for the chip, then reported as after a purchase (checkDownLoadResult).
+			On<BRIVAREN.WebAPI.RequestRecoveryProcess.RequestPayload, BRIVAREN.WebAPI.RequestRecoveryProcess.ResponsePayload> ("/kh/cm/requestRecoveryProcess", (h, p) => {
+				var quote = quotes.Values.FirstOrDefault (q => q.Pass.IDm == h.IDm && q.Sale != null && q.Sale == p.BusinessId) ?? throw new ResultError ("5501", "復旧する処理がありません。");
+				return new () {
+					RecoveryProcessingType = BRIVAREN.WebAPI.RequestRecoveryProcess.eRecoveryProcessingType.PassPurchase,
+					ValueType = "1", OperationBusinessId = quote.Token, ProcessInfoId = quote.Sale, LinkageData = quote.LinkageData,
+				};
+			});
 
 			// The chip has the pass: it is sold, and shows in the card's passes and history.
 			On<BRIVAREN.WebAPI.CheckDownloadResult.RequestPayload, BRIVAREN.WebAPI.CheckDownloadResult.ResponsePayload> ("/kh/cm/checkDownLoadResult", (h, p) => {

@@ -104,12 +104,12 @@ namespace NorsaRa.Tests
 
 		// A17 (recovery): the chip failed to write a rail pass the server sold, so the app never reported it done; the
 		// card list marks the card unfinished, and a tap on its image runs the recovery (confirmed, the server's
-		// progress check) to its complete screen.
+		// progress check, its recovery process): the pass is written and sold, and the next tap opens the card's detail.
 		[Fact]
-		public async Task UnfinishedCard_TappedOnItsImage_RunsTheRecoveryToItsCompleteScreen ()
+		public async Task UnfinishedCard_TappedOnItsImage_RecoversItsPassOntoTheCard ()
 		{
 			using var run = new StartTests.Run ();
-			await run.Host.OnMain (() => JobsTests.RegisterMember ("hachiro@example.org", "pass1234"));
+			var idm = await run.Host.OnMain (() => JobsTests.RegisterMember ("hachiro@example.org", "pass1234"));
 			await JobsTests.RegisterCreditCard (run, "HACHIRO YAMADA");
 			run.Host.Start (run.Server.BaseUrl);
 			// A device fault: the chip fails the pass's write (registered again below, it works as before).
@@ -130,7 +130,15 @@ namespace NorsaRa.Tests
 			run.Host.Start (run.Server.BaseUrl);
 			run.Host.Command ("click brivarenCardInfoButton");
 			run.Host.Command ("dialog positive");
-			Assert.IsType<RecoveryCompleteActivity> (AndroidHost.CurrentActivity);
+			// The server's message (the sale to recover), the chip's write and report, then the app's announcement: back on the main screen.
+			run.Host.Command ("dialog positive");
+			run.Host.Command ("dialog positive");
+			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains (BRIVARENStandardDIContainer.Container.GetInstance<NorsaRa.Services.IPASMOCardListService> ().LoadRailwayCommuterPassListByRealm (), p => p.Idm == idm && p.SectionText1.Contains ("港町"));
+			Assert.Contains (run.Server.Passes, p => p.IDm == idm && p.Section == "中央－港町");
+			Thread.Sleep (5000);
+			run.Host.Command ("click brivarenCardInfoButton");
+			Assert.IsType<BrivarenDetailActivity> (AndroidHost.CurrentActivity);
 		}
 
 		// A4 (media change): a member moving a card onto this phone registers with the media-change choice; the
