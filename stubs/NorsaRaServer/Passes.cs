@@ -24,6 +24,8 @@ namespace NorsaRaServer
 			public bool Priced = true;
 			/// <summary>The pass the sale takes the place of (section change, reissue): no longer valid once the chip has the new one.</summary>
 			public Pass Replaces;
+			/// <summary>Where the refund of the pass a section change replaces goes: the last digits of the card that paid, or the bank account.</summary>
+			public string RefundTo;
 			/// <summary>Last digits of the credit card that paid.</summary>
 			public string PaidWith;
 		}
@@ -105,6 +107,11 @@ namespace NorsaRaServer
 					throw new ResultError ("5501", "お支払いのクレジットカードが登録されていません。");
 				quote.PaidWith = owner != null && CreditCards.TryGetValue (owner, out var paying) ? paying.FirstOrDefault (c => c.AccountId == account)?.MaskedNumber : null;
 				quote.Sale = Guid.NewGuid ().ToString ("N");
+				// A section change refunds the pass it replaces as passRefund does (Reservations.cs): to the card that paid, else into the account sent.
+				var a = p.BankAccountInformation ?? new ();
+				var bank = Banks.FirstOrDefault (b => b.Code == a.BankCode);
+				if (quote.Replaces != null && quote.Kind != eResponseProcessingType.Reissue)
+					quote.RefundTo = quote.Replaces.PaidWith ?? $"{bank.Name} {bank.Branches?.FirstOrDefault (x => x.Code == a.BranchCode).Name} {a.AccountNumber} {a.AccountName}";
 				return new BRIVAREN.WebAPI.PassPurchase.ResponsePayload {
 					ValueType = "1", OperationBusinessId = quote.Token, ProcessInfoId = quote.Sale,
 					LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),
@@ -124,6 +131,8 @@ namespace NorsaRaServer
 				quote.Pass.Bought = DateTimeOffset.Now;
 				if (quote.Replaces != null)
 					quote.Replaces.Refunded = true;
+				if (quote.RefundTo != null)
+					RefundsPaid [quote.Replaces] = quote.RefundTo;
 				quote.Pass.PaidWith = quote.PaidWith;
 				Passes.Add (quote.Pass);
 				return new ();

@@ -137,7 +137,7 @@ namespace NorsaRa.Tests
 		}
 
 		// A14, by transfer: the same section change of a rail pass sold at the operator's counter: its refund goes into a bank
-		// account, entered after the refund's screen; the section change's confirm screen shows the account.
+		// account, entered after the refund's screen; the section change's confirm screen shows the account, and the server pays into it.
 		[Fact]
 		public async Task CounterRailPass_SectionChanged_RefundsTheOldPassIntoABankAccount ()
 		{
@@ -157,6 +157,7 @@ namespace NorsaRa.Tests
 			PayByCard (run, "PaymentButton");
 			Assert.IsType<TicketPurchaseCompleteActivity> (AndroidHost.CurrentActivity);
 			Assert.True (old.Refunded);
+			Assert.Equal ("ミナトギンコウ エキマエ 1234567 ヤマダ　ハナコ", run.Server.RefundsPaid [old]);
 		}
 
 		// A13: a pass the operator reissues onto the card (e.g. from a card that was lost) waits as the card's reservation; the
