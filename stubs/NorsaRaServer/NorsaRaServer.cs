@@ -210,11 +210,22 @@ namespace NorsaRaServer
 			public string Code { get; }
 		}
 
+		/// <summary>A WebAPI request envelope read into 005's request payload. A purchase's settlement mode, which 005 sends as its number only
+		/// (settlementMode) and reads back into no member, is read into its SettlementMode.</summary>
+		static BRIVAREN.WebAPI.WebAPIRequest<TReq> ReadRequest<TReq> (string json) where TReq : class, new()
+		{
+			var request = JsonConvert.DeserializeObject<BRIVAREN.WebAPI.WebAPIRequest<TReq>> (json);
+			if (request.Payload is BRIVAREN.WebAPI.PassPurchase.RequestPayload { SettlementInformation: { } s } &&
+				int.TryParse ((string) JObject.Parse (json) ["payload"]? ["settlementInformation"]? ["settlementMode"], out var mode))
+				s.SettlementMode = (BRIVAREN.WebAPI.PassPurchase.eSettlementMode) mode;
+			return request;
+		}
+
 		/// <summary>Registers a WebAPI call: its request envelope is read into 005's request payload, the reply payload into the envelope.</summary>
 		void On<TReq, TRes> (string path, Func<BRIVAREN.WebAPI.WebAPIRequestHeader, TReq, TRes> handler) where TReq : class, new() where TRes : class, new()
 		{
 			webApi [path] = json => {
-				var request = JsonConvert.DeserializeObject<BRIVAREN.WebAPI.WebAPIRequest<TReq>> (json);
+				var request = ReadRequest<TReq> (json);
 				var response = new BRIVAREN.WebAPI.WebAPIResponse<TRes> ();
 				// The ticket the app sent stays its ticket: the server knows it from then on.
 				response.Header.AuthTicket = request.Header.AuthTicket;

@@ -12,7 +12,6 @@
 //   the pass is sold (Passes.cs) as paid with the tokenized card.
 using BRIVAREN.WebAPI;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using AuthInfo = BRIVAREN.WebAPI.GetAuthInfoForTokenConv;
 using Purchase = BRIVAREN.WebAPI.PassPurchase;
 
@@ -47,10 +46,9 @@ namespace NorsaRaServer
 
 			var purchase = webApi ["/kh/tk/passPurchase"];
 			webApi ["/kh/tk/passPurchase"] = json => {
-				var request = JsonConvert.DeserializeObject<WebAPIRequest<Purchase.RequestPayload>> (json);
+				var request = ReadRequest<Purchase.RequestPayload> (json);
 				var s = request.Payload?.SettlementInformation;
-				// 005 sends the mode as its number only (settlementMode), which its class reads back into no member.
-				if ((string) JObject.Parse (json) ["payload"]? ["settlementInformation"]? ["settlementMode"] != ((int) Purchase.eSettlementMode.TokenPayment).ToString ())
+				if (s?.SettlementMode != Purchase.eSettlementMode.TokenPayment)
 					return purchase (json);
 				var t = tokenTransactions.Values.FirstOrDefault (x => x.Token != null && x.Token == s.CreditCardToken && x.IDm == request.Header.IDm);
 				var error = t == null ? "お支払いのカードを確認できません。" : t.ThreeDSecure && (t.AuthId == null || t.AuthId != s.ThreeDSAuthId) ? "クレジットカードの本人認証が完了していません。" : null;
