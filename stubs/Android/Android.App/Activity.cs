@@ -23,9 +23,9 @@ namespace Android.App
 		public static IReadOnlyList<Activity> Activities => stack.ToList ();
 		/// <summary>The activity on top: the screen the user sees.</summary>
 		public static Activity CurrentActivity => stack.LastOrDefault ();
-		/// <summary>Dialogs now showing, the top one last.</summary>
-		public static IReadOnlyList<Dialog> Dialogs => dialogs.ToList ();
-		public static Dialog CurrentDialog => dialogs.LastOrDefault ();
+		/// <summary>Dialogs now showing over the screen on top (a screen's dialog is hidden with it), the top one last.</summary>
+		public static IReadOnlyList<Dialog> Dialogs => dialogs.Where (d => d.Context is not Activity a || a == CurrentActivity).ToList ();
+		public static Dialog CurrentDialog => Dialogs.LastOrDefault ();
 		/// <summary>Toasts shown, oldest first.</summary>
 		public static IReadOnlyList<Android.Widget.Toast> Toasts => toasts.ToList ();
 		/// <summary>Intents no activity of the app answers (a browser, the dialer, another app), oldest first.</summary>
