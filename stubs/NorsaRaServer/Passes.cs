@@ -111,10 +111,9 @@ namespace NorsaRaServer
 				quote.PaidWith = owner != null && CreditCards.TryGetValue (owner, out var paying) ? paying.FirstOrDefault (c => c.AccountId == account)?.MaskedNumber : null;
 				quote.Sale = Guid.NewGuid ().ToString ("N");
 				// A section change refunds the pass it replaces as passRefund does (Reservations.cs): to the card that paid, else into the account sent.
-				var a = p.BankAccountInformation ?? new ();
-				var bank = Banks.FirstOrDefault (b => b.Code == a.BankCode);
+				var a = p.BankAccountInformation;
 				if (quote.Replaces != null && quote.Kind != eResponseProcessingType.Reissue)
-					quote.RefundTo = quote.Replaces.PaidWith ?? $"{bank.Name} {bank.Branches?.FirstOrDefault (x => x.Code == a.BranchCode).Name} {a.AccountNumber} {a.AccountName}";
+					quote.RefundTo = quote.Replaces.PaidWith ?? RefundAccount (a?.BankCode, a?.BranchCode, a?.AccountNumber, a?.AccountName);
 				return new BRIVAREN.WebAPI.PassPurchase.ResponsePayload {
 					ValueType = "1", OperationBusinessId = quote.Token, ProcessInfoId = quote.Sale,
 					LinkageData = quote.LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),

@@ -28,6 +28,15 @@ namespace NorsaRaServer
 			("0903", "ミナトシンヨウキンコ", new [] { ("001", "ホンテン") }),
 		};
 
+		/// <summary>An account a refund is paid into, as the server records it (bank, branch, number, holder); null when the server
+		/// knows no such branch or the number or holder is missing.</summary>
+		static string RefundAccount (string bankCode, string branchCode, string number, string holder)
+		{
+			var bank = Banks.FirstOrDefault (b => b.Code == bankCode);
+			var branch = bank.Branches?.FirstOrDefault (x => x.Code == branchCode);
+			return branch?.Name == null || string.IsNullOrEmpty (number) || string.IsNullOrEmpty (holder) ? null : $"{bank.Name} {branch?.Name} {number} {holder}";
+		}
+
 		public class Reservation
 		{
 			public Pass Pass;
@@ -101,12 +110,9 @@ namespace NorsaRaServer
 				if ((p.RefundType == BRIVAREN.WebAPI.PassRefund.eRefundType.CreditCard) != (pass.PaidWith != null))
 					throw new ResultError ("5502", "この定期券はこの方法では払いもどしできません。");
 				var a = p.BankAccountInformation ?? new ();
-				var bank = Banks.FirstOrDefault (b => b.Code == a.BankCode);
-				var branch = bank.Branches?.FirstOrDefault (x => x.Code == a.BranchCode);
-				if (pass.PaidWith == null && (branch?.Name == null || string.IsNullOrEmpty (a.AccountNumber) || string.IsNullOrEmpty (a.AccountName)))
-					throw new ResultError ("5503", "払いもどし先の口座が正しくありません。");
+				var to = pass.PaidWith ?? RefundAccount (a.BankCode, a.BranchCode, a.AccountNumber, a.AccountName) ?? throw new ResultError ("5503", "払いもどし先の口座が正しくありません。");
 				var operation = Guid.NewGuid ().ToString ("N");
-				refunds [operation] = (pass, Guid.NewGuid ().ToString ("N"), pass.PaidWith ?? $"{bank.Name} {branch?.Name} {a.AccountNumber} {a.AccountName}");
+				refunds [operation] = (pass, Guid.NewGuid ().ToString ("N"), to);
 				return new () {
 					ValueType = "1", OperationBusinessId = operation, ProcessInfoId = refunds [operation].Sale,
 					LinkageData = Convert.ToHexString (System.Security.Cryptography.RandomNumberGenerator.GetBytes (16)),
