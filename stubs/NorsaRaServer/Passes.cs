@@ -146,6 +146,8 @@ namespace NorsaRaServer
 				if (quote.RefundTo != null)
 					RefundsPaid [quote.Replaces] = quote.RefundTo;
 				quote.Pass.PaidWith = quote.PaidWith;
+				if (reservedQuotes.ContainsKey (quote.Token))
+					quote.Pass.TicketType = "通学";
 				Passes.Add (quote.Pass);
 				return new ();
 			});

@@ -56,6 +56,8 @@ namespace NorsaRaServer
 			/// <summary>The last digits of the member's credit card that paid for it; null for a pass not paid by the member's card
 			/// (e.g. sold at the operator's counter), which is refunded by bank transfer.</summary>
 			public string PaidWith;
+			/// <summary>The kind it was sold as, in getPassInfo's words: 通勤, or 通学 for a student pass bought from an approved reservation.</summary>
+			public string TicketType = "通勤";
 		}
 
 		public class Notice

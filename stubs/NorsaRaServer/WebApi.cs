@@ -189,7 +189,7 @@ namespace NorsaRaServer
 			var (face, inForce, later) = Face (passes);
 			var x = face ?? new Pass ();
 			return new () {
-				Type = "1", ValidityTerm = x.ValidityTerm, TRailwaySectionName01 = x.Section, TRailwaySectionName1 = x.Section, TRailwayStartStationName1 = x.From, TRailwayArivalStationName1 = x.To,
+				Type = x.TicketType, ValidityTerm = x.ValidityTerm, TRailwaySectionName01 = x.Section, TRailwaySectionName1 = x.Section, TRailwayStartStationName1 = x.From, TRailwayArivalStationName1 = x.To,
 				TRailwayIssueCompanyName = x.Company, StartDateForUsing = x.Start, EndDate = x.End, PassNumber = x.Number, ContactFare = x.Fare, OriginalDate = x.Bought,
 				NewPurchasePossibleInfo = Possible (!inForce && !later), ContinuedPurchaseInfo = new () { OperationFlg = inForce && !later ? 1 : 0, NoOperationType = 1 },
 				ChangeSectionInfo = Possible (inForce && !later), RefundInfo = Possible (inForce || later), ContinuedPass = inForce && later,
@@ -203,7 +203,7 @@ namespace NorsaRaServer
 			var (face, inForce, later) = Face (passes);
 			var x = face ?? new Pass ();
 			return new () {
-				Type = "1", ValidityTerm = x.ValidityTerm, TBusSectionName01 = x.Section, TBusSectionName = x.Section, TBusIssueCompanyName = x.Company,
+				Type = x.TicketType, ValidityTerm = x.ValidityTerm, TBusSectionName01 = x.Section, TBusSectionName = x.Section, TBusIssueCompanyName = x.Company,
 				StartDate = x.Start, EndDate = x.End, ContactFare = x.Fare, PassDate = x.Bought,
 				NewPurchasePossibleInfo = Possible (!inForce && !later), ContinuedPurchaseInfo = new () { OperationFlg = inForce && !later ? 1 : 0, NoOperationType = 1 },
 				RefundInfo = Possible (inForce || later), ContinuedPass = inForce && later,
@@ -212,13 +212,13 @@ namespace NorsaRaServer
 		}
 
 		static BRIVAREN.WebAPI.getTicketInfo.RailwayCommuterPassHistory RailHistory (Pass x) => new () {
-			Type = "1", ValidityTerm = x.ValidityTerm, RailwaySectionName01 = x.Section, RailwayStartStationName = x.From, RailwayArivalStationName = x.To,
+			Type = x.TicketType, ValidityTerm = x.ValidityTerm, RailwaySectionName01 = x.Section, RailwayStartStationName = x.From, RailwayArivalStationName = x.To,
 			RailwayIssueCompanyName = x.Company, StartDateForUsing = x.Start, EndDate = x.End, PassNumber = x.Number, ContactFare = x.Fare, OriginalDate = x.Bought,
 			HistoryPurchasePossibleInfo = new () { OperationFlg = 1 },
 		};
 
 		static BRIVAREN.WebAPI.getTicketInfo.BusCommuterPassHistory BusHistory (Pass x) => new () {
-			Type = "1", ValidityTerm = x.ValidityTerm, BusSectionName01 = x.Section, BusIssueCompanyName = x.Company, StartDate = x.Start, EndDate = x.End,
+			Type = x.TicketType, ValidityTerm = x.ValidityTerm, BusSectionName01 = x.Section, BusIssueCompanyName = x.Company, StartDate = x.Start, EndDate = x.End,
 			ContactFare = x.Fare, PassDate = x.Bought, HistoryPurchasePossibleInfo = new () { OperationFlg = 1 },
 		};
 	}

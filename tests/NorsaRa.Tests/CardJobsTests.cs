@@ -139,6 +139,7 @@ namespace NorsaRa.Tests
 			Thread.Sleep (5000);
 			run.Host.Command ("click brivarenCardInfoButton");
 			Assert.IsType<BrivarenDetailActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("pass_type text: 通勤1ヶ月", run.Host.Screen ());
 		}
 
 		// A4 (media change): a member moving a card onto this phone registers with the media-change choice; the
