@@ -167,17 +167,17 @@ namespace NorsaRaServer
 				},
 			};
 			var terms = quote.Terms ?? new List<TermCandidateInfo> { new TermCandidateInfo { Name = x.ValidityTerm, Code = x.ValidityTerm, From = x.Start.Date, To = x.End.Date } };
-			string Day (DateTimeOffset d) => quote.Priced ? d.ToString ("yyyyMMdd") : "";
+			string Day (DateTimeOffset d) => quote.Priced ? d.ToString ("yyyy-MM-dd") : "";
 			if (x.Bus)
 				reply.busPassBuyInfo = new BusPassBuyInfo {
-					KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
+					KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "通勤",
 					TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm, StartDate = Day (x.Start), EndDate = Day (x.End),
 					Fare = (int) x.Fare, TermList = terms, OmittedTerm = "", SchoolPassType = "", FareRevisionGuidance = "",
 				};
 			else
 				reply.railwayPassBuyInfo = new RailwayPassBuyInfo {
 					KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section, DepartureStationName1 = x.From,
-					ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm,
+					ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "通勤", TermOfValidity = x.ValidityTerm, TermOfValidityCode = x.ValidityTerm,
 					StartDate = Day (x.Start), EndDate = Day (x.End), Fare = (int) x.Fare, TermList = terms, OmittedTerm = "", SchoolPassType = "",
 				};
 			if (quote.Kind == eResponseProcessingType.Change && quote.Replaces != null)
@@ -197,15 +197,15 @@ namespace NorsaRaServer
 			var (card, transfer) = (x.PaidWith ?? "", x.PaidWith == null ? "1" : "0");
 			if (x.Bus)
 				reply.busRefundInfo = new BusRefundInfo {
-					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", BusSectionName = x.Section, PassType = "1",
-					TermOfValidity = x.ValidityTerm, StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare,
+					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = x.TicketType, BusSectionName = x.Section, PassType = x.TicketType,
+					TermOfValidity = x.ValidityTerm, StartDate = x.Start.ToString ("yyyy-MM-dd"), EndDate = x.End.ToString ("yyyy-MM-dd"), Fare = (int) x.Fare,
 					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = transfer, CardMode = eCardMode.credit, CardNumber = card,
 				};
 			else
 				reply.railwayRefundInfo = new RailwayRefundInfo {
-					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = "通勤", SectionName1 = x.Section,
-					DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm,
-					StartDate = x.Start.ToString ("yyyyMMdd"), EndDate = x.End.ToString ("yyyyMMdd"), Fare = (int) x.Fare, RoutedStationSummaryDisplay = "",
+					KeyInfo = x.Number, LastDate = today.ToString ("yyyy/MM/dd"), IssueCompanyName = x.Company, TicketType = x.TicketType, SectionName1 = x.Section,
+					DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = x.TicketType, TermOfValidity = x.ValidityTerm,
+					StartDate = x.Start.ToString ("yyyy-MM-dd"), EndDate = x.End.ToString ("yyyy-MM-dd"), Fare = (int) x.Fare, RoutedStationSummaryDisplay = "",
 					FareTotal = usedFare, Amount = amount, Fee = fee, TransferAccountFlg = transfer, CardMode = eCardMode.credit, CardNumber = card,
 				};
 		}

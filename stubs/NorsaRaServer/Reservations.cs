@@ -169,9 +169,9 @@ namespace NorsaRaServer
 					reservedQuotes [reply.busPassBuyInfo?.KeyInfo ?? reply.railwayPassBuyInfo.KeyInfo] = r;
 				var unapproved = r is { Approved: false } ? "1" : "0";
 				if (reply.busPassBuyInfo is BusPassBuyInfo b)
-					(b.TicketType, b.SchoolPassType, b.Unapproved) = ("通学", "2", unapproved);
+					(b.TicketType, b.PassType, b.SchoolPassType, b.Unapproved) = ("通学", "通学", "2", unapproved);
 				else
-					(reply.railwayPassBuyInfo.TicketType, reply.railwayPassBuyInfo.SchoolPassType, reply.railwayPassBuyInfo.Unapproved) = ("通学", "2", unapproved);
+					(reply.railwayPassBuyInfo.TicketType, reply.railwayPassBuyInfo.PassType, reply.railwayPassBuyInfo.SchoolPassType, reply.railwayPassBuyInfo.Unapproved) = ("通学", "通学", "2", unapproved);
 			});
 
 			On<BRIVAREN.WebAPI.DeletePassReservation.RequestPayload, BRIVAREN.WebAPI.DeletePassReservation.ResponsePayload> ("/kh/tk/deletePassReservation", (h, p) => {

@@ -101,15 +101,15 @@ namespace NorsaRaServer
 				var reply = new BRIVAREN.WebAPI.GetPassFareInfo.ResponsePayload {
 					commonInfo = new () { ProcessingType = p.ProcessingType, _StartDateForUsingPassage = "2", SchoolPassReservationInduction = "" },
 				};
-				var (from, to) = (x.Start.ToString ("yyyyMMdd"), x.End.ToString ("yyyyMMdd"));
+				var (from, to) = (x.Start.ToString ("yyyy-MM-dd"), x.End.ToString ("yyyy-MM-dd"));
 				// A reserved pass is a student pass (Reservations.cs).
 				var (ticketType, school) = reservedQuotes.ContainsKey (quote.Token) ? ("通学", "2") : ("通勤", "");
 				if (x.Bus)
-					reply.busPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = ticketType, BusSectionName = x.Section, PassType = "1",
+					reply.busPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = ticketType, BusSectionName = x.Section, PassType = ticketType,
 						TermOfValidity = x.ValidityTerm, StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", SchoolPassType = school };
 				else
 					reply.railwayPassBuyInfo = new () { KeyInfo = quote.Token, IssueCompanyName = x.Company, TicketType = ticketType, SectionName1 = x.Section,
-						DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = "1", TermOfValidity = x.ValidityTerm,
+						DepartureStationName1 = x.From, ArrivalStationName1 = x.To, RailwaySectionInfoDisp = x.Section, PassType = ticketType, TermOfValidity = x.ValidityTerm,
 						StartDate = from, EndDate = to, Fare = (int) x.Fare, OmittedTerm = "", RoutedStationSummaryDisplay = "", SchoolPassType = school };
 				return reply;
 			});

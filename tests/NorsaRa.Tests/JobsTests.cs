@@ -90,6 +90,7 @@ namespace NorsaRa.Tests
 				"click TicketPurchaseNewButton", "web from=中央 to=港町 months=3", "click payment_button", "item creditCardList 0", "click nextButton" })
 				run.Host.Command (command);
 			Assert.IsType<TicketPurchaseConfirmActivity> (AndroidHost.CurrentActivity);
+			Assert.Contains ("textViewSub#1 text: 通勤\n", run.Host.Screen ());
 			// The confirm screen takes no second screen change within 5 s of the last (its double-tap guard).
 			Thread.Sleep (5000);
 			run.Host.Command ("dialog positive");
