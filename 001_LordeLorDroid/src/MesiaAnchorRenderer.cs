@@ -6,6 +6,7 @@ using LanneTia.Controls;
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Resources = Android.Content.Res.Resources;
@@ -32,7 +33,7 @@ namespace LordeLor.Droid {
         LoadImage();
       }
     }
-    private void LoadImage() {
+    private async void LoadImage() {
       if (Element == null) return;
       if (Control == null) return;
 
@@ -48,12 +49,16 @@ namespace LordeLor.Droid {
             leftImageDrawable = localAnchorImageSource.LoadImageDrawable(Context);
             break;
           case RemoteMesiaImageSource remoteAnchorImageSource:
-            leftImageDrawable = remoteAnchorImageSource.LoadImageDrawable(Context);
+            var context = Context;
+            leftImageDrawable = await Task.Run(() => remoteAnchorImageSource.LoadImageDrawable(context));
+            if (Control == null || !ReferenceEquals(Element, mesiaAnchor) || !ReferenceEquals(mesiaAnchor.ImageSource, remoteAnchorImageSource)) return;
             break;
         }
       } catch (Exception) {
         // 画像の取得に失敗してもExceptionを吐かせない
       }
+      // A failed download can also end after the renderer was disposed.
+      if (Element == null) return;
       button.SetCompoundDrawablesWithIntrinsicBounds(leftImageDrawable, null, rightImageDrawable, null);
       button.CompoundDrawablePadding = 3;
     }
@@ -71,7 +76,7 @@ namespace LordeLor.Droid {
       }
     }
     public static Android.Graphics.Drawables.Drawable LoadImageDrawable(this RemoteMesiaImageSource remoteAnchorImageSource, Context context) {
-      // Blocks the calling thread, usually the UI thread, until the download and decode finish.
+      // Blocks the calling thread until the download and decode finish.
       // Failures surface as AggregateException, which the renderers catch.
       var imageByteArray = remoteAnchorImageSource.LoadImage().Result;
       var bmp = Android.Graphics.BitmapFactory.DecodeByteArrayAsync(imageByteArray, 0, imageByteArray.Length).Result;
