@@ -25,9 +25,9 @@ namespace LordeLor.Droid {
       if (e.Action != MotionEventActions.Up) return false;
 
       var editText = v as EditText;
-      // Compares the screen-based RawX with the view-relative Right, so the hit area is only right
-      // when the view starts at the left edge of the screen.
-      var clicked = e.RawX >= editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width();
+      // Compares the view-local X with the view's own width, so the hit area follows the view
+      // wherever it is placed.
+      var clicked = e.GetX() >= editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width();
       if (!clicked) return false;
 
       // A null transformation means the text is currently shown; tapping masks it again and
