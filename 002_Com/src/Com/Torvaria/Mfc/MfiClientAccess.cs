@@ -237,21 +237,21 @@ namespace Com.Torvaria.Mfc {
 		}
 
 		/// <summary>
-		/// OperationRequested tracks its implementor in its own weak reference, separate from the
-		/// one shared by the events above.
+		/// OperationRequested shares its implementor with the events above, since Java holds one
+		/// FSCEventListener.
 		/// </summary>
 		global::Com.Torvaria.Mfc._FSCEventListenerImplementor ImplOperationRequested
 		{
 			get {
-				if (weak_implementor_OperationRequested != null && weak_implementor_OperationRequested.IsAlive)
-					return (weak_implementor_OperationRequested.Target as global::Com.Torvaria.Mfc._FSCEventListenerImplementor);
+				if (weak_implementor_SetFSCEventListener != null && weak_implementor_SetFSCEventListener.IsAlive)
+					return (weak_implementor_SetFSCEventListener.Target as global::Com.Torvaria.Mfc._FSCEventListenerImplementor);
 				return null;
 			}
 			set {
 				// The "true" makes this a long weak reference, so the target is still tracked if a
 				// finalizer brings it back to life. The reference itself does not keep the
 				// implementor alive.
-				weak_implementor_OperationRequested = new System.WeakReference (value, true);
+				weak_implementor_SetFSCEventListener = new System.WeakReference (value, true);
 			}
 		}
 		
@@ -270,11 +270,11 @@ namespace Com.Torvaria.Mfc {
 				if (__v is null) {
 					__v = new global::Com.Torvaria.Mfc._FSCEventListenerImplementor (this);
 					ImplOperationRequested = __v;
+					SetFSCEventListener (__v);
 				}
 				__v.OperationRequestedHandler = value;
 			}
 		}
-		WeakReference weak_implementor_OperationRequested;
 
 		/// <summary>
 		/// This factory is passed to AddEventHandler and runs only when no live shared implementor
