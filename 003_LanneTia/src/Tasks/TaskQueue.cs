@@ -23,13 +23,14 @@ namespace LanneTia.Tasks
             var task = CreateTask(func, success, failure, completed);
             // A non-empty queue means a chain is already running and will reach this job. Only the
             // first post into an empty queue starts the chain.
-            if (Any())
+            bool start;
+            lock (Queue)
             {
+                start = !Any();
                 Push(task);
             }
-            else
+            if (start)
             {
-                Push(task);
                 DoNext();
             }
         }
@@ -138,13 +139,25 @@ namespace LanneTia.Tasks
         /// </summary>
         private void DoNext()
         {
-            var taskFunc = Peek();
-            // The continuation runs on a thread-pool thread, and the List is not locked, so Post
-            // and the chain can touch it at the same time.
+            Func<Task> taskFunc;
+            lock (Queue)
+            {
+                taskFunc = Peek();
+            }
+            // The continuation runs on a thread-pool thread, so every access to the List is made
+            // under its lock.
             taskFunc?.Invoke().ContinueWith(t =>
             {
-                Pop(taskFunc);
-                DoNext();
+                bool more;
+                lock (Queue)
+                {
+                    Pop(taskFunc);
+                    more = Any();
+                }
+                if (more)
+                {
+                    DoNext();
+                }
             });
         }
     }
