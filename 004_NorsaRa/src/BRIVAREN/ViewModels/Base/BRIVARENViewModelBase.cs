@@ -157,14 +157,14 @@ namespace BRIVAREN.ViewModels.Base
                 if (isSucceeded)
                 {
                     // Once the action succeeds, the transition lock is not released at once.
-                    // Range(0, 6) emits six values that Delay shifts by five seconds. SkipWhile
-                    // drops them only while IsBusy is true and then lets every later one through.
-                    // So IsTransitioning clears about five seconds after success, on the main
-                    // thread, if the screen is not busy by then. This keeps a second tap from
+                    // Interval ticks every five seconds. SkipWhile drops ticks only while IsBusy
+                    // is true, and Take(1) lets the first later one through.
+                    // So IsTransitioning clears on the main thread at the first five-second tick
+                    // after success at which the screen is not busy. This keeps a second tap from
                     // starting another screen change while the first one is still opening.
-                    Observable.Range(0, 6)
-                        .Delay(TimeSpan.FromSeconds(5))
+                    Observable.Interval(TimeSpan.FromSeconds(5))
                         .SkipWhile(_=> IsBusy)
+                        .Take(1)
                         .ObserveOn(RxApp.MainThreadScheduler)
                         .Subscribe(_ =>
                         {
