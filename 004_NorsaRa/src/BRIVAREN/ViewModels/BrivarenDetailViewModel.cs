@@ -107,13 +107,16 @@ public class BrivarenDetailViewModel : BRIVARENViewModelBase
         // balance shows as ￥0, and 1234567 shows as ￥1,234,567.
         BalanceText_ = $"￥{BRIVARENInfo?.Balance ?? 0:#,0}";
 
-        CardId = BRIVARENInfo.CardId;
+        if (BRIVARENInfo != null)
+        {
+            CardId = BRIVARENInfo.CardId;
 
-        // Writes the field directly, so no change notification is raised. Any card that is not
-        // anonymous is labelled as an adult card.
-        CardTypeText_ = BRIVARENInfo.IsAnonymous
-            ? Application.Context.GetString(Resource.String.card_type_anonymous)
-            : Application.Context.GetString(Resource.String.card_type_adult);
+            // Writes the field directly, so no change notification is raised. Any card that is not
+            // anonymous is labelled as an adult card.
+            CardTypeText_ = BRIVARENInfo.IsAnonymous
+                ? Application.Context.GetString(Resource.String.card_type_anonymous)
+                : Application.Context.GetString(Resource.String.card_type_adult);
+        }
 
         var railWayCommuterPass = RailwayCommuterPass;
         // With no rail pass stored, RailWayPathText keeps its default of null.
