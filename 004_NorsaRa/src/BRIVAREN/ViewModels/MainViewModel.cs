@@ -370,7 +370,7 @@ namespace BRIVAREN.ViewModels {
 			var getBrivarenInfo = BRIVARENCardListService_.LoadBrivarenInfoByRealm(appState.CurrentBRIVARENCardIdm);
 			// Any card not marked available ignores the tap. An unfinished card goes to recovery
 			// instead of the detail screen.
-			if (getBrivarenInfo.IsAvailable == false) {
+			if (getBrivarenInfo == null || getBrivarenInfo.IsAvailable == false) {
 				// 対応なし
 				return;
 			}
@@ -477,9 +477,12 @@ namespace BRIVAREN.ViewModels {
 		private void PointChargeButtonClickCommand_() {
 			BRIVAREN.Models.AppState appState = BRIVAREN.Models.AppState.GetInstance();
 			BRIVAREN.Models.BRIVARENInfo brivaren = BRIVARENCardListService_.LoadBrivarenInfoByRealm(appState.CurrentBRIVARENCardIdm);
+			// Without a stored record for the current IDm the tap is ignored.
+			if (brivaren == null) {
+				return;
+			}
 			var context = new NorsaRa.Models.PointChargeContext();
 			context.Balance = Balance;
-			// brivaren is not null-checked here; a missing record for the current IDm throws.
 			context.Idi = brivaren.CardId;
 			this.ExecTransitionStreamOnNext(TransitionPointChargeServiceProviderSelect, context);
 		}
