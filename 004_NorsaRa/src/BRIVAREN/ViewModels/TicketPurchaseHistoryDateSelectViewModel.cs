@@ -267,6 +267,9 @@ namespace BRIVAREN.ViewModels
             }
             else
             {
+                // 期間指定の場合は開始日を選択可能にする
+                StartDateEnabled.OnNext(true);
+
                 // 既に設定済みの開始日が、設定対象の期間の範囲内かチェック
                 if (this.SelectedStartDate == null)
                 {
