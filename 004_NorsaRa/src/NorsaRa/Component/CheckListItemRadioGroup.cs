@@ -23,6 +23,11 @@ namespace NorsaRa.Component
 		private List<CheckListItem> Items_ { get; set; }
 
 		/// <summary>
+		/// クリックイベント登録済みアイテム
+		/// </summary>
+		private HashSet<CheckListItem> hookedItems_ = new HashSet<CheckListItem>();
+
+		/// <summary>
 		/// チェック中アイテム
 		/// </summary>
 		public CheckListItem CheckedItem{get; private set; }
@@ -70,8 +75,7 @@ namespace NorsaRa.Component
 		/// </summary>
 		private void Initialize_()
 		{
-			// Rebuilt on each layout change; clicks already hooked stay, so a child can end up
-			// with more than one Click handler.
+			// Rebuilt on each layout change; a child gets its Click handler only once.
 			Items_ = new List<CheckListItem>();
 			for (int i = 0; i < this.ChildCount; i++)
 			{
@@ -79,14 +83,16 @@ namespace NorsaRa.Component
 				if (childView is CheckListItem)
 				{
 					CheckListItem item = childView as CheckListItem;
-					// Every pass clears the checks, so a layout change drops any choice that was
-					// made.
-					item.Checked = false;
-					childView.Click +=
-						(sender, e) =>
-						{
-							ItemClickEvent_(item);
-						};
+					// Every pass keeps only the current choice checked.
+					item.Checked = (item == CheckedItem);
+					if (hookedItems_.Add(item))
+					{
+						childView.Click +=
+							(sender, e) =>
+							{
+								ItemClickEvent_(item);
+							};
+					}
 					Items_.Add(item);
 				}
 			}
