@@ -60,8 +60,6 @@ namespace NorsaRa.Component
 			}
 			set
 			{
-				// Throws before Init, since the one-argument constructor never inflates the
-				// layout.
 				mainText_ = value;
 				Android.Widget.TextView mainTextView = FindViewById<Android.Widget.TextView>(Resource.Id.main_text);
 				mainTextView.SetText(mainText_, Android.Widget.TextView.BufferType.Normal);
@@ -72,7 +70,7 @@ namespace NorsaRa.Component
 		/// <summary>
 		/// 有効状態
 		/// </summary>
-		private bool Enabled_;
+		private bool Enabled_ = true;
 
 		/// <summary>
 		/// 有効無効切替
@@ -155,7 +153,7 @@ namespace NorsaRa.Component
 		/// コンストラクタ
 		/// </summary>
 		/// <param name="context">コンテキスト</param>
-		public IconSingleLineListItem(Context context) : base(context)	{}
+		public IconSingleLineListItem(Context context) : base(context)	{ Init(context, null); }
 
 		/// <summary>
 		/// コンストラクタ
