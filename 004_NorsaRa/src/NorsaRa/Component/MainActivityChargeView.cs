@@ -197,6 +197,7 @@ namespace NorsaRa.Component
                     // Hidden only after the fade finishes, so the old view is not cut off
                     // mid-animation.
                     closeView.Visibility = ViewStates.Gone;
+                    openView.Visibility = ViewStates.Visible;
 
                     // 開ける方をフェードイン + 上に戻る
                     openView.Animate()
