@@ -20,7 +20,7 @@ namespace NorsaRa.Component
         private string subText_;
         private int textColor_;
         private bool chevronVisible_;
-        private bool Enabled_;
+        private bool Enabled_ = true;
 
         public string MainText
         {
@@ -46,8 +46,8 @@ namespace NorsaRa.Component
         }
 
         /// <summary>
-        /// Enabled_ is a separate field that starts false, so the getter reports false until
-        /// something assigns Enabled, whatever the base view's state.
+        /// Enabled_ is a separate field that starts true, as the base view does; the getter
+        /// reports only this field.
         /// </summary>
         public override bool Enabled
         {
@@ -82,10 +82,11 @@ namespace NorsaRa.Component
         }
 
         /// <summary>
-        /// This constructor does not inflate, so setting MainText or SubText then throws.
+        /// This constructor inflates the layout with default attribute values.
         /// </summary>
         public SeasonPassMenuItem(Context context) : base(context)
         {
+            Init(context, null);
         }
 
         public SeasonPassMenuItem(Context context, IAttributeSet attrs) : base(context, attrs)
