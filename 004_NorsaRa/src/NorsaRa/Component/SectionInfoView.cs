@@ -102,7 +102,7 @@ namespace NorsaRa.Component
         }
 
         /// <summary>
-        /// Both branches apply the disabled colour, so setting true also greys the text, and
+        /// Setting true applies the configured colours and false the disabled colour, and
         /// SubText3 to SubText5 are left untouched.
         /// </summary>
         public override bool Enabled
@@ -113,17 +113,18 @@ namespace NorsaRa.Component
                 Enabled_ = value;
                 Clickable = value;
                 var resources = Resources;
-                var textColorResourceID = Resource.Color.text_disabled;
+                var textColorResourceID = value ? mainTextColor_ : Resource.Color.text_disabled;
+                var subTextColorResourceID = value ? subTextColor_ : Resource.Color.text_disabled;
                 var mainTextView = FindViewById<TextView>(Resource.Id.item_main_text);
                 mainTextView.SetText(mainText_, TextView.BufferType.Normal);
                 mainTextView.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(Context, textColorResourceID)));
 
                 var subTextView = FindViewById<TextView>(Resource.Id.item_sub_text);
                 subTextView.SetText(subText_, TextView.BufferType.Normal);
-                subTextView.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(Context, textColorResourceID)));
+                subTextView.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(Context, subTextColorResourceID)));
                 var subTextView2 = FindViewById<TextView>(Resource.Id.item_sub_text2);
                 subTextView2.SetText(subText2_, TextView.BufferType.Normal);
-                subTextView2.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(Context, textColorResourceID)));
+                subTextView2.SetTextColor(new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(Context, subTextColorResourceID)));
                 Invalidate();
             }
         }
