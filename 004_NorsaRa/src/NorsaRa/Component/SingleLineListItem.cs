@@ -23,7 +23,7 @@ namespace NorsaRa.Component
         private string mainText_;
         private int textColor_;
         private bool chevronVisible_;
-        private bool Enabled_;
+        private bool Enabled_ = true;
         /// <summary>
         /// The setter also drives Clickable, so a disabled row ignores taps. It redraws from
         /// mainText_ and textColor_, so those fields must hold their values before this is toggled.
@@ -62,6 +62,7 @@ namespace NorsaRa.Component
 
         public SingleLineListItem(Context context) : base(context)
         {
+            Init(context, null);
         }
 
         public SingleLineListItem(Context context, IAttributeSet attrs) : base(context, attrs)
