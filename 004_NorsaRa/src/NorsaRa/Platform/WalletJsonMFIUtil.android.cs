@@ -755,8 +755,8 @@ namespace NorsaRa.Platform
             {
                 try
                 {
-                    // When no pass has a matching cid, or its Properties are null, nothing is
-                    // emitted at all, so the sequence never completes or errors.
+                    // When no pass has a matching cid, or its Properties are null, the sequence
+                    // ends with an error.
                     if (Wallet?.BrivarenPasses != null
                         && (Wallet.BrivarenPasses.FirstOrDefault(card => string.Compare(card.Cid, cid) == 0) is JSONPASMOPass brivarenPass)
                         && (brivarenPass?.Properties != null))
@@ -798,6 +798,11 @@ namespace NorsaRa.Platform
                             observer.OnNext(Unit.Default);
                             observer.OnCompleted();
                         }
+                    }
+                    else
+                    {
+                        // Brivaren なし
+                        observer.OnError(new FelicaException(1, 9));
                     }
                 }
                 catch (Exception ex)
