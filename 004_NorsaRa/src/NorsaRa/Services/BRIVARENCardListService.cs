@@ -328,7 +328,7 @@ public class BRIVARENCardListService : IPASMOCardListService
                         SectionText1 = railwayCp.TRailwaySectionName1,
                         DepartureAffiliator2 = railwayCp.TRailwayIssueCompanyName,
                         DepartureLine2 = railwayCp.TRailwaySectionName01,
-                        DepartureStation2 = railwayCp.TRailwayArivalStationName2,
+                        DepartureStation2 = railwayCp.TRailwayStartStationName2,
                         ArrivalAffiliator2 = railwayCp.TRailwayIssueCompanyName,
                         ArrivalLine2 = railwayCp.TRailwaySectionName01,
                         ArrivalStation2 = railwayCp.TRailwayArivalStationName2,
