@@ -53,7 +53,7 @@ namespace NorsaRa.Services
             requestPayload1.Payload.CardInfos = new System.Collections.Generic.List<GetBusTokuten.RequestCardInfo>();
             requestPayload1.Payload.CardInfos.Add(new GetBusTokuten.RequestCardInfo() { IDm = brivarenInfo.Idm, Cid = brivarenInfo.Cid });
             var responsePayload1 = await WebAPIRepository.GetBusTokuten(requestPayload1);
-            string linkageData = "";
+            string linkageData = null;
             if (responsePayload1.Payload.CardInfos != null)
             {
                 // Exactly one card is sent, so more than one entry back is treated as a malformed
@@ -76,8 +76,8 @@ namespace NorsaRa.Services
                     linkageData = cardInfo.LinkageData;
                 }
             }
-            // linkageData starts as an empty string and stays so when no card matches, so this
-            // check only fires when the server sends an explicit null.
+            // linkageData starts as null and stays so when no card matches, so this
+            // check also fires when the server returns no matching card.
             if (linkageData == null) { return new GetBusTokutenResult() { IsExist = false }; }
 
             // The card is always inactivated, even when the write throws, so the reader is not
