@@ -92,7 +92,8 @@ namespace NorsaRa
             // 最後にイベント発生してから0.5秒以上経過したものをListにして流す
             var bankbranchSeachStream = searchButtonTextChanged
                                         .Throttle(TimeSpan.FromSeconds(0.5))
-                                        .SelectMany(searchBranchName => Observable.FromAsync(() => ViewModel.GetBankBranchinforMation(searchBranchName)))
+                                        .SelectMany(searchBranchName => Observable.FromAsync(() => ViewModel.GetBankBranchinforMation(searchBranchName))
+                                                                                  .Catch(Observable.Return(new List<BankBranchInfo>())))
                                         .OnErrorResumeNext(Observable.Return(new List<BankBranchInfo>()));
 
             // リスト
