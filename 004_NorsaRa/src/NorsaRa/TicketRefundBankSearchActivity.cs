@@ -84,7 +84,8 @@ namespace NorsaRa
             // 最後にイベント発生してから0.5秒以上経過したものをListにして流す
             var bankSeachStream = searchButtonTextChanged
                                   .Throttle(TimeSpan.FromSeconds(0.5))
-                                  .SelectMany(searchBankName => Observable.FromAsync(() => ViewModel.GetBankinforMation(searchBankName)))
+                                  .SelectMany(searchBankName => Observable.FromAsync(() => ViewModel.GetBankinforMation(searchBankName))
+                                                                          .Catch(Observable.Return(new List<BankInfo>())))
                                   .OnErrorResumeNext(Observable.Return(new List<BankInfo>()));
 
             // 画面の配置は、メインを使用し、表記しているが、中身の生成を終えてから表示しようとすると、表記が遅れるのでStreamを流しておく
