@@ -182,7 +182,7 @@ namespace NorsaRa.ViewBase
                     .ObserveOn(RxApp.MainThreadScheduler)
                     .Subscribe(dismiss =>
                     {
-                        if (dismiss)
+                        if (dismiss && !this.checkShowProgress())
                         {
                             this.dismissProgressDialog();
                         }
