@@ -157,11 +157,11 @@ namespace NorsaRa.ViewModels
 
         /// <summary>
         /// Line breaks are removed before both validation and submission, so the length check and
-        /// the stored note see the same text. SpecialNote must be non-null when this is read.
+        /// the stored note see the same text. A null SpecialNote reads as an empty string.
         /// </summary>
         string TrimmedSpecialNote
         {
-            get { return SpecialNote!.Replace(Environment.NewLine, ""); }
+            get { return (SpecialNote ?? "").Replace(Environment.NewLine, ""); }
        }
 
         public bool IsCheckedConfirmation1
