@@ -107,9 +107,9 @@ namespace NorsaRa
                 if (url.Scheme.StartsWith("mp-load"))
                 {
                     GetUrlWithBrivarenToken(view, url);
-                    // Returning false means the WebView continues with its own handling as well.
+                    // Returning true stops the WebView from handling the link itself.
                     // The reload with headers is started through LoadUrl in the call above.
-                    return false;
+                    return true;
                 }
                 else if (url.Scheme.StartsWith("tel"))
                 {
@@ -143,7 +143,7 @@ namespace NorsaRa
                 string webUrl = currentWebSite.Scheme + "://" + currentWebSite.Authority;
                 Uri url = requestUrl;
                 // URLパスはmp-load://以降を結合する
-                string toUrl = webUrl + '/' + url.Host;
+                string toUrl = webUrl + '/' + url.Host + url.Path;
                 view.LoadUrl(toUrl, Header);
             }
 
@@ -450,6 +450,10 @@ namespace NorsaRa
                     System.Uri currentWebSite = new System.Uri(WebView_.Url);
                     string webUrl = currentWebSite.GetLeftPart(UriPartial.Authority);
                     string requestUrl = webUrl + path;
+                    if (!IsAllowedUrl(requestUrl))
+                    {
+                        return;
+                    }
 
                     IDictionary<string, string> Header = new Dictionary<string, string>();
                     Header.Add("X-BRIVAREN-Token", BrivarenToken_);
@@ -480,6 +484,10 @@ namespace NorsaRa
                 System.Uri currentWebSite = new System.Uri(WebView_.Url);
                 string webUrl = currentWebSite.GetLeftPart(UriPartial.Authority);
                 string url = webUrl + action;
+                if (!IsAllowedUrl(url))
+                {
+                    return;
+                }
 
                 using (var client = new HttpClient())
                 {
@@ -599,7 +607,7 @@ namespace NorsaRa
             // The date is sent to the page as yyyy-MM-dd, e.g. 2024-04-01. MinDateString_ and
             // MaxDateString_ come back from the page in whatever form it sent; they are only read
             // through DateTime.Parse.
-            string selectDateStr = selectDate.ToString("yyyy-MM-dd");
+            string selectDateStr = selectDate.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             // The tag id is placed inside double-quoted JavaScript strings below, so backslashes
             // are doubled first and then quotes are escaped; reversing the order would double the
             // backslashes added for the quotes. For example, a"b becomes a\"b. A null tag id stays
