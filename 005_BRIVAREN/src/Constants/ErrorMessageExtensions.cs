@@ -383,8 +383,7 @@ namespace BRIVAREN.Constants
         /// Returns the dialog title for a code. Codes in one family share one title resource,
         /// looked up under the key of a single representative code, so every member of a family
         /// shows the same title. The codes that return "" get an empty title without any resource
-        /// lookup. A code not listed here throws NotImplementedException, even when RawValue and
-        /// MessageString accept it.
+        /// lookup. A code not listed here throws NotImplementedException.
         /// </summary>
         public static string TitleString(this ErrorMessageCode code)
         {
@@ -574,6 +573,9 @@ namespace BRIVAREN.Constants
                     // message key.
                     return ResourceLoader.GetString("M-USER");
                 case ErrorMessageCode.M_USER_22:
+                case ErrorMessageCode.M_USER_23:
+                case ErrorMessageCode.M_USER_24:
+                case ErrorMessageCode.M_USER_25:
                     return "";
                 case ErrorMessageCode.M_GREN_01:
                 case ErrorMessageCode.M_GREN_02:
@@ -596,6 +598,7 @@ namespace BRIVAREN.Constants
                 case ErrorMessageCode.M_PASS_12:
                 case ErrorMessageCode.M_PASS_13:
                 case ErrorMessageCode.M_PASS_14:
+                case ErrorMessageCode.M_PASS_16:
                 case ErrorMessageCode.M_PASS_99:
                 case ErrorMessageCode.M_USER_26:
                 case ErrorMessageCode.M_PASS_17:
