@@ -141,10 +141,11 @@ namespace IO.Swagger.Model
             unchecked // Overflow is fine, just wrap
             {
                 int hashCode = 41;
-                // The period list contributes its per-instance List hash, and the pass contributes
-                // the hash of its members.
+                // The period list contributes the hashes of its elements in order, and the pass
+                // contributes the hash of its members.
                 if (this.HistoryPeriod != null)
-                    hashCode = hashCode * 59 + this.HistoryPeriod.GetHashCode();
+                    foreach (var period in this.HistoryPeriod)
+                        hashCode = hashCode * 59 + (period != null ? period.GetHashCode() : 0);
                 if (this.RailwayCommuterPass != null)
                     hashCode = hashCode * 59 + this.RailwayCommuterPass.GetHashCode();
                 return hashCode;
