@@ -246,7 +246,7 @@ namespace BRIVAREN.Server
             // The card count is the shortest of the id, pass, green ticket and express ticket
             // lists. For example, lists of 3, 3, 2 and 3 give 2 cards, and the third id is
             // dropped.
-            int iEnd = (new int[] { atIDm.Count, tkPassInfo.Count, grGreenTicketInfo.Count, etExpressTicketInfo.Count }).Min();
+            int iEnd = (new int[] { atIDm?.Count ?? 0, tkPassInfo?.Count ?? 0, grGreenTicketInfo?.Count ?? 0, etExpressTicketInfo?.Count ?? 0 }).Min();
 
             var ret = new DCAllTicketResponseData()
             {
@@ -255,12 +255,12 @@ namespace BRIVAREN.Server
                 new Fenranor()
                 {
                     AT_IDm = i <= atIDm.Count ? atIDm[i - 1] : "",
-                    AT_UserNumber = i <= atUserNumber.Count ? atUserNumber[i - 1] : "",
-                    AT_CardCondition = i <= atCardCondition.Count ? atCardCondition[i - 1] : CardCondition.available,
-                    AT_UnfinishedInfo = i <= atUnfinishedInfo.Count ? atUnfinishedInfo[i - 1] : new UnfinishedInfo { AT_UnfinishedFlag = "0" },
-                    AT_AccountInfo = i <= atAccountInfo.Count ? atAccountInfo[i - 1] : null,
-                    AT_GreenPresent = i <= atGreenPresent.Count ? atGreenPresent[i - 1] : GreenPresent.none,
-                    AT_GreenExchange = i <= atGreenExchange.Count ? atGreenExchange[i - 1] : GreenExchange.none,
+                    AT_UserNumber = i <= (atUserNumber?.Count ?? 0) ? atUserNumber[i - 1] : "",
+                    AT_CardCondition = i <= (atCardCondition?.Count ?? 0) ? atCardCondition[i - 1] : CardCondition.available,
+                    AT_UnfinishedInfo = i <= (atUnfinishedInfo?.Count ?? 0) ? atUnfinishedInfo[i - 1] : new UnfinishedInfo { AT_UnfinishedFlag = "0" },
+                    AT_AccountInfo = i <= (atAccountInfo?.Count ?? 0) ? atAccountInfo[i - 1] : null,
+                    AT_GreenPresent = i <= (atGreenPresent?.Count ?? 0) ? atGreenPresent[i - 1] : GreenPresent.none,
+                    AT_GreenExchange = i <= (atGreenExchange?.Count ?? 0) ? atGreenExchange[i - 1] : GreenExchange.none,
                     TK_PassInfo = i <= tkPassInfo.Count ? tkPassInfo[i - 1] : null,
                     GR_GreenTicketInfo = i <= grGreenTicketInfo.Count ? grGreenTicketInfo[i - 1] : null,
                     ET_ExpressTicketInfo = i <= etExpressTicketInfo.Count ? etExpressTicketInfo[i - 1] : null,
