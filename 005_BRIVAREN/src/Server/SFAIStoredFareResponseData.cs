@@ -29,12 +29,12 @@ namespace BRIVAREN.Server
             // 1000 and a minus sign is dropped too.
             var chargedAmountText = contents["SF_ChargedAmount"]?.Text ?? "0";
             chargedAmountText = System.Text.RegularExpressions.Regex.Replace(chargedAmountText, "[^0-9]", "");
-            int SF_ChargedAmount = int.Parse(chargedAmountText);
+            int SF_ChargedAmount = int.Parse(chargedAmountText.Length == 0 ? "0" : chargedAmountText);
 
             // Same stripping as the charged amount, so "¥12,345" becomes 12345.
             var balanceAfterChargeText = contents["SF_BalanceAfterCharge"]?.Text ?? "0";
             balanceAfterChargeText = System.Text.RegularExpressions.Regex.Replace(balanceAfterChargeText, "[^0-9]", "");
-            int SF_BalanceAfterCharge = int.Parse(balanceAfterChargeText);
+            int SF_BalanceAfterCharge = int.Parse(balanceAfterChargeText.Length == 0 ? "0" : balanceAfterChargeText);
 
             var result = new SFAIStoredFareResponseData
             {
