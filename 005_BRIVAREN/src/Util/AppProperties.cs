@@ -64,6 +64,7 @@ namespace BRIVAREN.Util
         public EnvironmentInfo Environment { get; internal set; }
 
         public string UserAgent { get; internal set; }
+        private string userAgentTemplate;
         public string Model { get; internal set; }
         public string BuildVer { get; internal set; }
         public string OSVer { get; internal set; }
@@ -120,6 +121,7 @@ namespace BRIVAREN.Util
         public bool Load(string filePath)
         {
             init(Default);
+            UserAgent = replaceUserAgent(userAgentTemplate, Model, BuildVer, OSVer);
 
             var success = true;
             if (File.Exists(filePath))
@@ -187,6 +189,7 @@ namespace BRIVAREN.Util
             };
 
             UserAgent = app.UserAgent;
+            userAgentTemplate = app.userAgentTemplate;
             Model = app.Model;
             BuildVer = app.BuildVer;
             OSVer = app.OSVer;
@@ -253,8 +256,8 @@ namespace BRIVAREN.Util
             OSVer = (string)json["osVer"] ?? OSVer;
             // The user agent is rebuilt on every load, so the placeholders must still be in the
             // stored template for later overrides to fill them.
-            var userAgent = (string)json["userAgent"] ?? UserAgent;
-            UserAgent = replaceUserAgent(userAgent, Model, BuildVer, OSVer);
+            userAgentTemplate = (string)json["userAgent"] ?? userAgentTemplate;
+            UserAgent = replaceUserAgent(userAgentTemplate, Model, BuildVer, OSVer);
             UseJSONWallet = (bool?)json["useJSONWallet"] ?? UseJSONWallet;
             // Kept as a raw JSON token, not converted to a typed value.
             GetCard = json["getCard"] ?? GetCard;
