@@ -232,8 +232,8 @@ namespace BRIVAREN.WebAPI.Converters
 
 			var dateTimeValue = (DateTime)value;
 
-			// Written with the current culture, unlike the read, which uses the invariant one.
-			serializer.Serialize(writer, dateTimeValue.ToString(Format));
+			// Written with the invariant culture, matching the read.
+			serializer.Serialize(writer, dateTimeValue.ToString(Format, System.Globalization.DateTimeFormatInfo.InvariantInfo));
 		}
 	}
 
