@@ -161,9 +161,9 @@ namespace BRIVAREN.WebAPI.GetRefundInformation
             set
             {
                 eGreenFareType? glrType = ParseGreenFareType(value);
-                // An unknown or null "greenFareType" leaves glrType null, and .Value then throws
-                // InvalidOperationException. The whole payload then fails to deserialize.
-                this.GreenFareType = glrType.Value;
+                // An unknown or null "greenFareType" leaves glrType null, and GreenFareType then
+                // keeps its current value.
+                this.GreenFareType = glrType.GetValueOrDefault(this.GreenFareType);
             }
         }
 
@@ -196,9 +196,9 @@ namespace BRIVAREN.WebAPI.GetRefundInformation
             set
             {
                 eRefundTypeName? rtnName = ParseRefundTypeName(value);
-                // An unrecognized or null "refundTypeName" makes .Value throw, and deserialization
-                // aborts.
-                this.RefundTypeName = rtnName.Value;
+                // An unrecognized or null "refundTypeName" leaves RefundTypeName at its current
+                // value.
+                this.RefundTypeName = rtnName.GetValueOrDefault(this.RefundTypeName);
             }
         }
 
