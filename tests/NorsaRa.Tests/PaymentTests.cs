@@ -55,7 +55,8 @@ namespace NorsaRa.Tests
         public async Task RegistAccountCredit_RenewsTheCustomerTokenAndTheCardIsListedWithAToken()
         {
             var cafisDelegate = new Delegate();
-            var service = GetService(cafisDelegate, new Logger());
+            var logger = new Logger();
+            var service = GetService(cafisDelegate, logger);
             await service.DeleteCustomerAccessTokenAsync();
 
             var registered = await service.RegistAccountCreditAsync(Card());
@@ -69,6 +70,8 @@ namespace NorsaRa.Tests
             Assert.Equal("2912", listed.ExpiryDate);
             Assert.True(token.Result);
             Assert.False(string.IsNullOrEmpty(token.Token));
+            // The card number and the holder's name stay out of the log.
+            Assert.DoesNotContain(logger.Lines, l => l.Contains("4111111111111111") || l.Contains("TARO YAMADA"));
         }
 
         // A renewed customer token that the SDK refuses stops there with RegistCustomerAccessTokenFailedException.

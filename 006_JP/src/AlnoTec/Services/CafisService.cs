@@ -153,7 +153,7 @@ public class CafisService : ICafisService
             // SDK API 実行
             CafisLogger.Debug(TAG, $"Execute {api.GetType().Name}." +
                                    $"\n\t AccountType = {dto.AccountType}" +
-                                   $"\n\t AccountNum = {dto.AccountNum}" +
+                                   $"\n\t AccountNum = {(dto.AccountNum == null ? null : "***")}" +
                                    $"\n\t IsRequiredAuth = {dto.IsRequiredAuth?.BooleanValue()}" +
                                    $"\n\t ExpiryDate = {dto.ExpiryDate}" +
                                    $"\n\t Cvv = {(dto.Cvv == null ? null : "***")}" +
@@ -161,9 +161,9 @@ public class CafisService : ICafisService
                                    $"\n\t Activation = {dto.Activation?.BooleanValue()}" +
                                    $"\n\t IsThreeDSecure = {dto.IsThreeDSecure?.BooleanValue()}" +
                                    $"\n\t CardAttributeJudgeType = {dto.CardAttributeJudgeType}" +
-                                   $"\n\t CardholderName = {dto.CardholderName}" +
-                                   $"\n\t CardholderEmailAddress = {dto.CardholderEmailAddress}" +
-                                   $"\n\t CardholderCellNum = {dto.CardholderCellNum}");
+                                   $"\n\t CardholderName = {(dto.CardholderName == null ? null : "***")}" +
+                                   $"\n\t CardholderEmailAddress = {(dto.CardholderEmailAddress == null ? null : "***")}" +
+                                   $"\n\t CardholderCellNum = {(dto.CardholderCellNum == null ? null : "***")}");
             api.Execute();
             var result = (api.ResultDto as CSPAccountRegisterResultDto)!;
             // 返却値をログ出力
@@ -395,7 +395,7 @@ public class CafisService : ICafisService
             CafisLogger.Debug(TAG, $"Execute {api.GetType().Name}." +
                                    $"\n\t AccountMethod = {dto.AccountMethod}" +
                                    $"\n\t AccountType = {dto.AccountType}" +
-                                   $"\n\t AccountNum = {dto.AccountNum}" +
+                                   $"\n\t AccountNum = {(dto.AccountNum == null ? null : "***")}" +
                                    $"\n\t IsRequiredAuth = {dto.IsRequiredAuth?.BooleanValue()}" +
                                    $"\n\t ExpiryDate = {dto.ExpiryDate}" +
                                    $"\n\t Cvv = {(dto.Cvv == null ? null : "***")}" +
@@ -404,9 +404,9 @@ public class CafisService : ICafisService
                                    $"\n\t IsThreeDSecure = {dto.IsThreeDSecure?.BooleanValue()}" +
                                    $"\n\t CardAttributeJudgeType = {dto.CardAttributeJudgeType}" +
                                    $"\n\t ExpiryDateFlag = {dto.ExpiryDateFlag?.BooleanValue()}" +
-                                   $"\n\t CardholderName = {dto.CardholderName}" +
-                                   $"\n\t CardholderEmailAddress = {dto.CardholderEmailAddress}" +
-                                   $"\n\t CardholderCellNum = {dto.CardholderCellNum}");
+                                   $"\n\t CardholderName = {(dto.CardholderName == null ? null : "***")}" +
+                                   $"\n\t CardholderEmailAddress = {(dto.CardholderEmailAddress == null ? null : "***")}" +
+                                   $"\n\t CardholderCellNum = {(dto.CardholderCellNum == null ? null : "***")}");
             api.Execute();
             var result = (api.ResultDto as CSPAccountRegisterResultDto)!;
             // 返却値をログ出力
@@ -623,8 +623,8 @@ public class CafisService : ICafisService
             // The date is sent as yyyy-MM-dd, with the month and day always zero-padded to two
             // digits, so the string is always 10 characters long. Only the date part of the value
             // is used.
-            dto.SearchDateFrom = request.SearchDateFrom.ToString("yyyy-MM-dd");
-            dto.SearchDateTo = request.SearchDateTo.ToString("yyyy-MM-dd");
+            dto.SearchDateFrom = request.SearchDateFrom.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            dto.SearchDateTo = request.SearchDateTo.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             dto.SearchIndex = request.SearchIndex;
             // MaxNum is not nullable here, so a value is always sent.
             dto.MaxNum = Java.Lang.Integer.ValueOf(request.MaxNum);
