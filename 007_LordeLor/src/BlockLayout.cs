@@ -134,21 +134,19 @@ namespace LordeLor {
                 EndCurrentRow();
                 currentRow = new StackLayout() { Orientation = StackOrientation.Horizontal, Padding = 0, Spacing = 0 };
             }
-            // The free space is the block width minus the right edge of the last original view in
-            // the row. A view not in LayoutDataList, such as a split label or spacer, counts as an
-            // empty row. Example: width 320, tail X 100, requested width 150 gives 70.
+            // The free space is the block width minus the widths and spacing of the views already
+            // in the row. A view not in LayoutDataList, such as a split label, is measured here.
+            // Example: width 320, one view of width 100, spacing 0 gives 220.
             double RestWidth() {
-                var tailView = currentRow.Children.LastOrDefault();
-                var data = LayoutDataList.FirstOrDefault(d => d.View == tailView);
-                if (data != null) {
-                    // X is the position from the last layout pass, so it may not yet reflect views
-                    // added in this pass.
-                    var right = tailView.X + data.SizeRequest.Request.Width;
-                    return System.Math.Max(0, width - right);
+                var used = 0.0;
+                foreach (var child in currentRow.Children) {
+                    var data = LayoutDataList.FirstOrDefault(d => d.View == child);
+                    var childWidth = data != null
+                        ? data.SizeRequest.Request.Width
+                        : child.Measure(double.PositiveInfinity, double.PositiveInfinity).Request.Width;
+                    used += childWidth + Renderer.HorizontalSpacing;
                 }
-                else {
-                    return width; // Empty
-                }
+                return System.Math.Max(0, width - used);
             }
             bool CanFitInWidth(SizeRequest sizeRequest) {
                 var restWidth = RestWidth();
@@ -171,7 +169,7 @@ namespace LordeLor {
                             // rest to a new row, until the remaining text fits or nothing is left
                             // over.
                             while (true) {
-                                if (CanFitInWidth(sizeRequest))
+                                if (text == label.Text && CanFitInWidth(sizeRequest))
                                 {
                                     currentRow.Children.Add(label);
                                     break;
