@@ -45,7 +45,9 @@ namespace LordeLor
         {
             // Nothing here writes the dates into the saved state, so after recreation these keys
             // may be missing there.
-            var args = savedInstanceState ?? this.Arguments;
+            var args = savedInstanceState != null && savedInstanceState.ContainsKey(ArgumentName.InitialDate)
+                ? savedInstanceState
+                : this.Arguments;
 
             var initialDateString = args.GetString(ArgumentName.InitialDate);
             // ParseExact throws if the initial date is missing or not in yyyy-MM-dd form.
