@@ -242,8 +242,8 @@ namespace LordeLor
         async Task<HttpResponseMessage> PostAsync(Uri uri, List<(string, string)> parameters = null )
         {
             var contentType = "application/x-www-form-urlencoded";
-            // Throws if parameters is null, because QueryString is called on it directly.
-            var content = new StringContent(parameters.QueryString(), AdditionalEncodings.SJIS, contentType);
+            // A null parameter list is sent as an empty body.
+            var content = new StringContent(parameters?.QueryString() ?? string.Empty, AdditionalEncodings.SJIS, contentType);
 
             return await HttpClient.PostAsync(uri, content);
         }
