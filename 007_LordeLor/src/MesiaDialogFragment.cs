@@ -42,8 +42,8 @@ namespace LordeLor
                 .SetPositiveButton(yesTitle, (sender, e) =>
                 {
                     // The activity's action is read at click time, so it must be set before the
-                    // user taps. If the listener exists but the action is null, Invoke throws.
-                    Listener?.MesiaDialogPositiveButtonClickAction.Invoke();
+                    // user taps. If the listener exists but the action is null, nothing runs.
+                    Listener?.MesiaDialogPositiveButtonClickAction?.Invoke();
                 });
             // The negative and neutral buttons only close the dialog. They are added only when a
             // title was given, because a missing key reads back as null.
