@@ -46,7 +46,7 @@ namespace LordeLor
         {
             // Nothing is written to the saved state, so in practice the arguments supply the
             // items.
-            var json = (savedInstanceState ?? Arguments).GetString(ArgumentName.Items);
+            var json = savedInstanceState?.GetString(ArgumentName.Items) ?? Arguments.GetString(ArgumentName.Items);
             var items = JsonSerializer.Deserialize<IList<MultipleSelectionItem>>(json);
 
             var layout = new LinearLayout(Context)
