@@ -499,11 +499,11 @@ namespace LordeLor
             if (string.IsNullOrEmpty(value)) return EmptyRenderers;
             var name = element.AttributeAsString("name");
 
-            IEnumerable<IMesiaAction> actions = null;
+            IEnumerable<IMesiaAction> actions = Enumerable.Empty<IMesiaAction>();
             // The submit action comes from the enclosing form. Method defaults to GET and inherit
-            // defaults to false. Without an action attribute, the button carries no actions.
+            // defaults to false. Without a form or its action attribute, the button carries no actions.
             var form = element.Ancestor(MesiaElementName.Form);
-            var action = form.AttributeAsString("action");
+            var action = form?.AttributeAsString("action");
             if (action != null)
             {
                 var method = form.AttributeAsSubmitMethod("method") ?? SubmitMethod.Get;

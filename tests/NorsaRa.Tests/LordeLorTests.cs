@@ -139,6 +139,25 @@ namespace NorsaRa.Tests
             Assert.Empty(host.Errors);
         });
 
+        // A submit button outside any form is shown, and a tap on it runs no action.
+        [Fact]
+        public Task SubmitOutsideAForm_IsShown_AndATapDoesNothing() => Android.OS.Looper.RunOnMain(async () =>
+        {
+            var url = Listen((method, path, body, baseUrl) => "<html><head><title>Loose</title></head><body><p>x</p><input type=\"submit\" value=\"Go\"/></body></html>", out var http);
+            using var _ = http;
+            var host = new Host();
+
+            await new AndroidMesiaClient(host, new SessionManager(), "UA", "1.0").LoadContentsOfURIAsync(Application.Context, new Uri(url + "loose"));
+            var button = Assert.Single((await Measured(Assert.Single(host.Pages))).OfType<MesiaButton>());
+            ((IButtonController)button).SendClicked();
+            await Task.Delay(200);
+
+            Assert.Equal("Go", button.Text);
+            Assert.Single(host.Pages);
+            Assert.Empty(host.Errors);
+            Assert.DoesNotContain(Android.OS.Looper.Uncaught, e => e.StackTrace?.Contains("LordeLor.") == true);
+        });
+
         [Fact]
         public Task SaveCommitRestore_KeepsTheValuePerCard() => Android.OS.Looper.RunOnMain(async () =>
         {
