@@ -48,7 +48,7 @@ namespace LordeLor
 
         public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
         {
-            var bundle = savedInstanceState ?? Arguments;
+            var bundle = savedInstanceState?.ContainsKey(ArgumentName.Items) == true ? savedInstanceState : Arguments;
 
             var items = JsonSerializer.Deserialize<IList<SingleSelectionItem>>(bundle.GetString(ArgumentName.Items));
             var currentSelectedIndex = bundle.GetInt(ArgumentName.CurrentSelectedIndex);
@@ -64,7 +64,7 @@ namespace LordeLor
             };
             // The number of displayed titles must cover the range MinValue to MaxValue, so the
             // count and the bounds are set together.
-            picker.SetDisplayedValues(items.Select(item => item.Title).ToArray());
+            picker.SetDisplayedValues(items.Count > 0 ? items.Select(item => item.Title).ToArray() : new[] { string.Empty });
 
             return new Android.App.AlertDialog.Builder(Context)
                 .SetView(picker)
