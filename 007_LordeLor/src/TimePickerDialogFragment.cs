@@ -40,7 +40,8 @@ namespace LordeLor
 
         public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
         {
-            var initialTimeStr = (savedInstanceState ?? Arguments).GetString(ArgumentName.InitialTime);
+            var initialTimeStr = savedInstanceState?.GetString(ArgumentName.InitialTime)
+                ?? Arguments.GetString(ArgumentName.InitialTime);
             var initialTime = TimeSpan.ParseExact(initialTimeStr, ResultFormat, null);
 
             // The final false selects the 12-hour clock view; the returned hour is still 0 to 23.
