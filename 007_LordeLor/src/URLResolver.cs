@@ -53,9 +53,9 @@ namespace LordeLor
                 case URLType.HTTPS:
                     return new Uri(url);
                 case URLType.Local:
-                    var fileName = FileNameFromLocalURL(url);
-                    // Only the file name is kept, which is not an absolute URI on its own.
-                    return new Uri(fileName);
+                    // Local contents are bundled files, not paths on the server, so the local
+                    // address is kept as it is. No loader here takes its scheme.
+                    return new Uri(url);
                 case URLType.PathRelative:
                     return ResolvePathRelative(url);
                 case URLType.PathAbsolute:
