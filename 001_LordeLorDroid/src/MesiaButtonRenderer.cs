@@ -5,6 +5,7 @@ using Android.Widget;
 using LanneTia.Controls;
 using System;
 using System.ComponentModel;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -32,7 +33,7 @@ namespace LordeLor.Droid {
       }
     }
 
-    private void LoadImage() {
+    private async void LoadImage() {
       if (Element == null) return;
       if (Control == null) return;
 
@@ -48,12 +49,16 @@ namespace LordeLor.Droid {
             imageDrawable = localImageSource.LoadImageDrawable(Context);
             break;
           case RemoteMesiaImageSource remoteImageSource:
-            imageDrawable = remoteImageSource.LoadImageDrawable(Context);
+            var context = Context;
+            imageDrawable = await Task.Run(() => remoteImageSource.LoadImageDrawable(context));
+            if (Control == null || !ReferenceEquals(Element, mesiaButton) || !ReferenceEquals(mesiaButton.ImageSource, remoteImageSource)) return;
             break;
         }
       } catch (Exception) {
         // 画像の取得に失敗してもExceptionを吐かせない
       }
+      // A failed download can also end after the renderer was disposed.
+      if (Element == null) return;
       // Also runs with null, which clears any earlier image when the source changes or fails.
       button.SetCompoundDrawablesWithIntrinsicBounds(imageDrawable, null, null, null);
     }
