@@ -76,10 +76,9 @@ namespace NorsaRa.Component
                     return false;
                 }
                 EditText editText = (v as EditText);
-                // RawX is a screen coordinate while Right is relative to the parent, so the hit
-                // area is only exact when the field's parent sits at the screen's left edge. With
-                // no right drawable, index 2 is null and this throws.
-                if (e.RawX >= editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width())
+                // X and Width are both the field's own, so the hit area follows the field wherever
+                // it is placed. With no right drawable, index 2 is null and this throws.
+                if (e.GetX() >= editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width())
                 {
                     // A null transformation means the text is currently plain, so the tap masks it
                     // again.
