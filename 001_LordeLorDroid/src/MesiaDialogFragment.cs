@@ -35,8 +35,8 @@ namespace LordeLor.Droid {
           .SetCancelable(false)
           .SetPositiveButton(yesTitle, (sender, e) => {
             // Runs whatever action the activity holds when the button is clicked, not when the
-            // dialog was made.
-            Listener?.MesiaDialogPositiveButtonClickAction();
+            // dialog was made; a null action runs nothing.
+            Listener?.MesiaDialogPositiveButtonClickAction?.Invoke();
           });
       // Missing arguments read back as null, so these buttons appear only when a title was given.
       // They only close the dialog.
