@@ -135,7 +135,8 @@ namespace IO.Swagger.Model {
             {
                 int hashCode = 41;
                 if (this.HistoryPeriod != null)
-                    hashCode = hashCode * 59 + this.HistoryPeriod.GetHashCode();
+                    foreach (var period in this.HistoryPeriod)
+                        hashCode = hashCode * 59 + (period != null ? period.GetHashCode() : 0);
                 if (this.BusCommuterPass != null)
                     hashCode = hashCode * 59 + this.BusCommuterPass.GetHashCode();
                 return hashCode;
