@@ -243,9 +243,11 @@ namespace IO.Swagger.Model {
                 if (this.IsHistory != null)
                     hashCode = hashCode * 59 + this.IsHistory.GetHashCode();
                 if (this.ContinuationPeriod != null)
-                    hashCode = hashCode * 59 + this.ContinuationPeriod.GetHashCode();
+                    foreach (var period in this.ContinuationPeriod)
+                        hashCode = hashCode * 59 + (period != null ? period.GetHashCode() : 0);
                 if (this.BusCommuterPassHistory != null)
-                    hashCode = hashCode * 59 + this.BusCommuterPassHistory.GetHashCode();
+                    foreach (var history in this.BusCommuterPassHistory)
+                        hashCode = hashCode * 59 + (history != null ? history.GetHashCode() : 0);
                 return hashCode;
             }
         }
