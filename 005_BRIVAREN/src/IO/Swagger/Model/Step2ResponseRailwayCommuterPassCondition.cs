@@ -250,12 +250,13 @@ namespace IO.Swagger.Model
                     hashCode = hashCode * 59 + this.IsCancellation.GetHashCode();
                 if (this.IsHistory != null)
                     hashCode = hashCode * 59 + this.IsHistory.GetHashCode();
-                // The lists contribute List's own GetHashCode, which is per instance rather than
-                // computed from the elements.
+                // The lists contribute the hashes of their elements in order.
                 if (this.ContinuationPeriod != null)
-                    hashCode = hashCode * 59 + this.ContinuationPeriod.GetHashCode();
+                    foreach (var period in this.ContinuationPeriod)
+                        hashCode = hashCode * 59 + (period != null ? period.GetHashCode() : 0);
                 if (this.RailwayCommuterPassHistory != null)
-                    hashCode = hashCode * 59 + this.RailwayCommuterPassHistory.GetHashCode();
+                    foreach (var history in this.RailwayCommuterPassHistory)
+                        hashCode = hashCode * 59 + (history != null ? history.GetHashCode() : 0);
                 return hashCode;
             }
         }
