@@ -66,7 +66,7 @@ public class DateTimeUtil
 
     public static string ToDateStringYYYY_MM_DD(DateTime dateTime)
     {
-        return dateTime.ToString("yyyy-MM-dd");
+        return dateTime.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
     }
 
 
