@@ -20,7 +20,7 @@ namespace LordeLor
         {
             // The custom pattern gives a four-digit year, then a two-digit month and day joined by
             // hyphens. The time of day on Date is dropped.
-            var value = Date.ToString("yyyy-MM-dd");
+            var value = Date.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 
             // Date values are sent as not inheritable, unlike text and selection values.
             return new[] { new FormParameter(Name, value, false) };
