@@ -26,7 +26,7 @@ namespace LordeLor
         {
             // hh is the hour part of the TimeSpan only. The days are dropped, so 1.02:30 becomes
             // "02:30". A single space separates date and time.
-            var value = Date.ToString("yyyy-MM-dd") + " " + Time.ToString(@"hh\:mm");
+            var value = Date.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo) + " " + Time.ToString(@"hh\:mm");
 
             return new[] { new FormParameter(Name, value, false) };
         }
