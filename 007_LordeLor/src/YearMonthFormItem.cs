@@ -20,7 +20,7 @@ namespace LordeLor
         public override System.Collections.Generic.IEnumerable<FormParameter> Parameters()
         {
             // This gives a four-digit year and a two-digit month joined by a hyphen.
-            var value = Date.ToString("yyyy-MM");
+            var value = Date.ToString("yyyy-MM", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 
             return new[] { new FormParameter(Name, value, false) };
         }
