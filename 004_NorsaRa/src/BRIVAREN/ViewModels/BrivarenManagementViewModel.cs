@@ -159,10 +159,10 @@ namespace BRIVAREN.ViewModels
             NavigationServiceSettingButtonClickCommand = ReactiveCommand.Create(NavigationServiceSettingButtonClickCommand_);
             BrivarenRefundButtonClickCommand = ReactiveCommand.Create(BrivarenRefundButtonClickCommand_);
 
-            // BRIVARENInfo must be non-null here, because the balance is read from it right away.
-            // For example, a balance of 12345 is shown as "￥12,345". The field is set directly
-            // because the view has not bound yet, so no change notification is needed.
-            BalanceText_ = string.Format("￥{0:#,0}", BRIVARENInfo.Balance);
+            // A missing card record shows as ￥0. For example, a balance of 12345 is shown as
+            // "￥12,345". The field is set directly because the view has not bound yet, so no change
+            // notification is needed.
+            BalanceText_ = string.Format("￥{0:#,0}", BRIVARENInfo?.Balance ?? 0);
 
             MakeSectionText_();
         }
