@@ -10,7 +10,7 @@ namespace NorsaRa.Tests
 	[Collection ("FeliCa device")]
 	public class AccountJobsTests
 	{
-		// A9: the holder of an anonymous card asks for a mail on the mail-address screen, opens the upgrade screen with
+		// The holder of an anonymous card asks for a mail on the mail-address screen, opens the upgrade screen with
 		// the mail's one-time key (as its link would) and fills it in; after the chip's step the card is the new member's.
 		[Fact]
 		public async Task MemberUpgrade_WithTheMailsKey_MakesTheAnonymousCardTheMembers ()
@@ -42,7 +42,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ((member.UserNumber, "通学用"), run.Server.Cards.Where (c => c.IDm == idm).Select (c => (c.UserNumber, c.Name)).Single ());
 		}
 
-		// A9: two different addresses on the mail-address screen show the form's input message under the second; no mail goes out.
+		// Two different addresses on the mail-address screen show the form's input message under the second; no mail goes out.
 		[Fact]
 		public async Task MailAddresses_TypedDifferently_ShowTheInputMessage ()
 		{
@@ -56,7 +56,7 @@ namespace NorsaRa.Tests
 			Assert.Empty (run.Server.Mails);
 		}
 
-		// A1 + A9: a new user asks for the mail on the mail-address screen; its link (the launch parameter the splash passes
+		// A new user asks for the mail on the mail-address screen; its link (the launch parameter the splash passes
 		// on) opens the server's start page, while a key the server never sent is refused; the registration screen then
 		// takes the member with the mailed key, the card is issued, and the key is used up.
 		[Fact]
@@ -89,7 +89,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("dialog positive");
 		}
 
-		// A9 (password re-entry): on the app's next start the member menu asks for the log-in; the log-in screen's
+		// Password re-entry: on the app's next start the member menu asks for the log-in; the log-in screen's
 		// forgotten-password button opens the server's pages, which identify the member, take the registered secret
 		// answer and the new password; the old password is then refused and the new one logs in.
 		[Fact]
@@ -121,7 +121,7 @@ namespace NorsaRa.Tests
 			return screen;
 		}
 
-		// A11: a registered credit card's usage name is changed on the card settings screens (name only: the payment
+		// A registered credit card's usage name is changed on the card settings screens (name only: the payment
 		// service is not asked); the confirm screen then goes to the usage-change complete screen, and the app's list shows the new name.
 		[Fact]
 		public async Task CreditCardUsage_ChangedOnItsScreens_IsListedUnderTheNewName ()
@@ -139,7 +139,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("休日用", Assert.Single (AppState.GetInstance ().CreditCardInfoList).AccountLabel);
 		}
 
-		// A11: a registered credit card's screens show the holder it was registered with; unregistered on them, it
+		// A registered credit card's screens show the holder it was registered with; unregistered on them, it
 		// leaves the server and the payment service, whose list the app reads.
 		[Fact]
 		public async Task CreditCard_ShowsItsHolder_ThenUnregistered_IsGoneFromTheAppsList ()
@@ -158,7 +158,7 @@ namespace NorsaRa.Tests
 			Assert.Empty (AppState.GetInstance ().CreditCardInfoList);
 		}
 
-		// A11: a credit card registered on its screens (the fields, the month and year pickers, the confirm screen) reaches the
+		// A credit card registered on its screens (the fields, the month and year pickers, the confirm screen) reaches the
 		// registration's complete screen, whose top button goes back to the main screen; the server keeps the card, and the
 		// main screen's charge offers it.
 		[Fact]
@@ -190,7 +190,7 @@ namespace NorsaRa.Tests
 			Assert.Contains ("****1111", run.Host.Screen ());
 		}
 
-		// A10 + A18: the member menu's page, shown again after the page the server answered a wrong entry with, takes the
+		// The member menu's page, shown again after the page the server answered a wrong entry with, takes the
 		// change: its fields are there to type into again.
 		[Fact]
 		public async Task MemberMenuPage_ShownAgainAfterBack_TakesTheChange ()

@@ -29,7 +29,7 @@ namespace NorsaRa.Tests
 			try { return await read (provider); } finally { await provider.Inactivate (); }
 		});
 
-		// A5: cash charged at a machine and a ride through the gates are on the chip; the card's stored-fare history
+		// Cash charged at a machine and a ride through the gates are on the chip; the card's stored-fare history
 		// (read from the chip, named by the server) shows the ride with its stations and fare, and last use shows the gate.
 		[Fact]
 		public async Task SFHistoryAndLastUse_ShowTheRideTheChipLogged ()
@@ -57,7 +57,7 @@ namespace NorsaRa.Tests
 			Assert.Equal (today.ToString ("yyyy/MM/dd"), Sub (run, "lastUseDateItem"));
 		}
 
-		// A4: the card's detail shows its number; on its management menu the stored-fare use setting (the member menu's
+		// The card's detail shows its number; on its management menu the stored-fare use setting (the member menu's
 		// page) is written to the card by the chip, and the deposit refund, confirmed and then on the member menu's page,
 		// deletes the card: the server forgets it, the chip takes it off.
 		[Fact]
@@ -84,7 +84,7 @@ namespace NorsaRa.Tests
 			Assert.DoesNotContain (await Chip (run, p => p.GetBRIVARENPassListAsync ()), c => c.IDm == idm);
 		}
 
-		// A17 (bus points): the points the bus operator credited to the card show on its bus-point screen; a card
+		// Bus points: the points the bus operator credited to the card show on its bus-point screen; a card
 		// with none gets the app's no-points dialog.
 		[Fact]
 		public async Task BusPoints_CreditedByTheOperator_ShowOnTheCardsBusPointScreen ()
@@ -102,7 +102,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("1,250P", Sub (run, "PointItem"));
 		}
 
-		// A17 (recovery): the chip failed to write a rail pass the server sold, so the app never reported it done; the
+		// Recovery: the chip failed to write a rail pass the server sold, so the app never reported it done; the
 		// card list marks the card unfinished, and a tap on its image runs the recovery (confirmed, the server's
 		// progress check, its recovery process): the pass is written and sold, and the next tap opens the card's detail.
 		[Fact]
@@ -142,7 +142,7 @@ namespace NorsaRa.Tests
 			Assert.Contains ("pass_type text: 通勤1ヶ月", run.Host.Screen ());
 		}
 
-		// A4 (media change): a member moving a card onto this phone registers with the media-change choice; the
+		// Media change: a member moving a card onto this phone registers with the media-change choice; the
 		// server's page asks for the old card's number, then the member's card is issued on the chip, the
 		// media-change complete screen shows, and the card the main screen lists is the member's.
 		[Fact]
@@ -168,7 +168,7 @@ namespace NorsaRa.Tests
 			Assert.Contains (run.Server.Cards, c => c.UserNumber == member.UserNumber);
 		}
 
-		// A2 + A5 with two cards on the chip (a second one issued on the card-add screens), each charged at a machine: the
+		// With two cards on the chip (a second one issued on the card-add screens), each charged at a machine: the
 		// main screen shows each card's own balance, and its stored-fare history its own charge.
 		[Fact]
 		public async Task TwoCards_EachShowsItsOwnBalanceAndHistory ()

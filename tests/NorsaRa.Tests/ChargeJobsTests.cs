@@ -38,7 +38,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("web password=" + password);
 		}
 
-		// A6: a member with a registered credit card charges ¥3,000 from the main screen (amount, card choice, the
+		// A member with a registered credit card charges ¥3,000 from the main screen (amount, card choice, the
 		// confirm dialog) and passes the issuer's 3-D Secure page (its script hands the auth id to the app's bridge; a
 		// wrong password charges nothing); the chip takes the charge: the main screen and the next reload show it.
 		[Fact]
@@ -58,7 +58,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("￥3,000", ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText);
 		}
 
-		// A6 near the balance limit: with ¥19,000 on the card the amount screen offers ¥500 and ¥1,000; the member
+		// Near the balance limit: with ¥19,000 on the card the amount screen offers ¥500 and ¥1,000; the member
 		// picks ¥500, and the server takes it.
 		[Fact]
 		public async Task SFCharge_Of500_PickedOnTheAmountScreenNearTheBalanceLimit_IsTaken ()
@@ -74,7 +74,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("￥19,500", ((MainActivity) AndroidHost.CurrentActivity).ViewModel.BalanceText);
 		}
 
-		// A6, next-day charge: the chip logged the card entering a station's gates, so the server books the charge for
+		// Next-day charge: the chip logged the card entering a station's gates, so the server books the charge for
 		// the next day (the Mesia script asks the chip) and the app shows its next-day screen; the chip is not written.
 		[Fact]
 		public async Task SFCharge_WhileTheCardIsInsideTheGates_IsBookedForTheNextDay ()
@@ -87,7 +87,7 @@ namespace NorsaRa.Tests
 			Assert.True (Assert.Single (run.Server.Charges).NextDay);
 		}
 
-		// A7: a member exchanges an operator's points for stored fare: from the main screen's charge view to the operator
+		// A member exchanges an operator's points for stored fare: from the main screen's charge view to the operator
 		// choice, the operator's terms agreed, the operator's page (its script calls the app's BRIVARENPoint bridge);
 		// the app then waits until the server has the charge and goes back to the main screen.
 		[Fact]
@@ -106,7 +106,7 @@ namespace NorsaRa.Tests
 			Assert.IsType<MainActivity> (AndroidHost.CurrentActivity);
 		}
 
-		// A8: auto-charge from the card's management menu: a new card's payment info registered with the payment
+		// Auto-charge from the card's management menu: a new card's payment info registered with the payment
 		// service, the setting then written to the chip (the extension screen), then its amounts changed on the chip.
 		[Fact]
 		public async Task AutoCharge_Registered_SetOnTheChip_ThenItsAmountsChanged ()

@@ -36,7 +36,7 @@ namespace NorsaRa.Tests
 			run.Host.OnMain (() => BRIVARENStandardDIContainer.Container.GetInstance<ICreditCardService> ().RegistrationCreditCard (new RegistrationCreditCardInfo {
 				AccountNumber = "4111111111111111", ExpiryMonth = "12", ExpiryYear = "29", CVV = "123", CardholderName = holder, CardName = usage }, false, null));
 
-		// A3 + A9: member registration issues a named card on the chip; on the next start the server knows the
+		// Member registration issues a named card on the chip; on the next start the server knows the
 		// card as the member's, and the member logs in with the card and the password (a wrong one is refused).
 		[Fact]
 		public async Task MemberRegistration_IssuesACard_ThenTheMemberLogsInWithIt ()
@@ -57,7 +57,7 @@ namespace NorsaRa.Tests
 			}
 		}
 	
-		// A3: an anonymous card issued from the main screen is on it once the issue is done (no reload asked for); a second
+		// An anonymous card issued from the main screen is on it once the issue is done (no reload asked for); a second
 		// one, issued on the card-add screens, joins it.
 		[Fact]
 		public void AnonymousCards_IssuedTwice_ShowOnTheMainScreen ()
@@ -74,7 +74,7 @@ namespace NorsaRa.Tests
 			Assert.Equal (before + 2, Shown ());
 		}
 	
-		// A12 from the main screen, as typed: the rail-pass menu's type-select screen checks that the card may buy a pass and
+		// From the main screen, as typed: the rail-pass menu's type-select screen checks that the card may buy a pass and
 		// opens the operator's page in the app's WebView; the page,
 		// filled in, hands its quote to the app's bridge; the confirm screen shows it, the member picks the registered
 		// credit card and buys; the chip gets the pass and the card list then shows it.
@@ -102,7 +102,7 @@ namespace NorsaRa.Tests
 			Assert.Contains ("港町", pass.SectionText1);
 		}
 	
-		// A12: a card with no pass yet gets its first bus pass: the bus menu's type-select screen checks the card's bus
+		// A card with no pass yet gets its first bus pass: the bus menu's type-select screen checks the card's bus
 		// conditions (the server sends them for a card with no bus pass too) and opens the operator's bus page; bought by credit card.
 		[Fact]
 		public async Task FirstBusPass_BoughtThroughTheTypeSelectScreen_IsTheCardsBusPass ()
@@ -121,7 +121,7 @@ namespace NorsaRa.Tests
 			Assert.Contains (run.Server.Passes, p => p.IDm == idm && p.Bus && p.Section == "駅前－学園前");
 		}
 	
-		// A10 + A18: the member menu's card-name page (what the account-settings screen opens) comes from the server
+		// The member menu's card-name page (what the account-settings screen opens) comes from the server
 		// as a Mesia page, which the app shows through LordeLor in its Mesia activity; the name typed on the page and
 		// submitted is then the card's name in the app's card list.
 		[Fact]
@@ -142,7 +142,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("休日用", cards.LoadBrivarenInfoByRealm (idm).Name);
 		}
 	
-		// A10: the member's own pages on the account-settings screen: a password changed there is the one the member then
+		// The member's own pages on the account-settings screen: a password changed there is the one the member then
 		// logs in with; a mail setting changed is shown again; after sign-out the member menu asks for the password first.
 		[Fact]
 		public async Task MyPage_PasswordMailSettingAndSignOut_ChangeTheMembersRecord ()
@@ -180,7 +180,7 @@ namespace NorsaRa.Tests
 			Assert.Contains ("お名前: 山田 太郎", screen);
 		}
 
-		// A17: the operator's notice is listed on the notices screen (from the server's card-list call) and its row opens the detail.
+		// The operator's notice is listed on the notices screen (from the server's card-list call) and its row opens the detail.
 		[Fact]
 		public void Notice_PostedByTheOperator_IsListedAndOpensItsDetail ()
 		{

@@ -71,7 +71,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("click next_button");
 		}
 
-		// A15: a rail pass paid by the member's credit card is refunded to that card: the notes, the confirm screen (amounts, the
+		// A rail pass paid by the member's credit card is refunded to that card: the notes, the confirm screen (amounts, the
 		// card the refund goes back to), the final confirm; the chip takes the server's linkage data, and the pass is gone from the card.
 		[Fact]
 		public async Task Refund_OfAPassPaidByCreditCard_GoesBackToTheCard ()
@@ -84,7 +84,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("1111", run.Server.RefundsPaid [pass]);
 		}
 
-		// A15, by transfer: a rail pass sold at the operator's counter is refunded into a bank account entered after the notes
+		// By transfer: a rail pass sold at the operator's counter is refunded into a bank account entered after the notes
 		// (bank and branch found by the server's searches); the confirm screen shows the account, and the server pays into it.
 		[Fact]
 		public async Task Refund_OfAPassSoldAtTheCounter_IsPaidIntoTheBankAccountEntered ()
@@ -98,7 +98,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("ミナトギンコウ エキマエ 1234567 ヤマダ　ハナコ", run.Server.RefundsPaid [pass]);
 		}
 	
-		// A16: a student bus pass reserved for the card: the bus-pass menu's reservation opens the operator's student page in
+		// A student bus pass reserved for the card: the bus-pass menu's reservation opens the operator's student page in
 		// the app's web view, whose quote opens the input screen; the student's details are typed there and applied; the server
 		// keeps the reservation unapproved (no photo: a bus pass needs none); the card's menu then offers it, and it is
 		// cancelled there.
@@ -143,7 +143,7 @@ namespace NorsaRa.Tests
 			Assert.Empty (run.Server.Reservations [idm]);
 		}
 	
-		// A16: a student rail pass applied for on the input screen with the student card photographed, front and back (the
+		// A student rail pass applied for on the input screen with the student card photographed, front and back (the
 		// camera screen's shot shows on the input screen); the server gets the two photos with the application.
 		[Fact]
 		public async Task StudentRailPass_AppliedForWithTwoPhotos_SendsThePhotos ()
@@ -170,7 +170,7 @@ namespace NorsaRa.Tests
 			Assert.All (reservation.Photos, photo => Assert.Equal (new byte [] { 0xFF, 0xD8 }, photo [..2]));
 		}
 	
-		// A16: once the operator approves the student's reservation, the card's bus-pass menu offers it; as the card still
+		// Once the operator approves the student's reservation, the card's bus-pass menu offers it; as the card still
 		// holds a bus pass in force, the reserved pass takes its place (term and start day chosen, the old pass's refund
 		// shown, paid by credit card): the old pass is refunded, the new one sold, the reservation done.
 		[Fact]

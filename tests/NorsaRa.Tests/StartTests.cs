@@ -47,7 +47,7 @@ namespace NorsaRa.Tests
 			}
 		}
 
-		// A1 + A2 (+ A19): the splash screen runs its checks, asks the server for the initial screen, registers for
+		// The splash screen runs its checks, asks the server for the initial screen, registers for
 		// push and goes on to the main screen, which loads the card list and notices; the operator's pop-up notice shows.
 		[Fact]
 		public void Start_GoesFromSplashToTheMainScreen_WithTheServersNotices ()
@@ -63,7 +63,7 @@ namespace NorsaRa.Tests
 			Assert.Contains (AndroidHost.Dialogs.OfType<AlertDialog> (), d => (d.Title + d.Message).Contains ("運休"));
 		}
 	
-		// L2 (flow-limit checks), typed as a user and the server's operator would: while the server limits the
+		// Flow-limit checks, typed as a user and the server's operator would: while the server limits the
 		// reload flow, the reload probe gets 503 + Retry-After and the app shows the flow-limit dialog instead of
 		// reloading; the app then waits out the Retry-After before it asks again, and reloads once the limit is lifted.
 		[Fact]
@@ -85,7 +85,7 @@ namespace NorsaRa.Tests
 			Assert.Contains ("POST /frna/ai/dc/getTickenInfo", reload);
 		}
 
-		// A1, as the server's operator causes it: while the service is stopped the splash says the app can't be used;
+		// As the server's operator causes it: while the service is stopped the splash says the app can't be used;
 		// a forced version-up offers only the store page, which opens outside the app; an optional one can be put off.
 		[Fact]
 		public void Start_WhileTheOperatorStopsTheServiceOrAsksForAVersionUp_FollowsTheServer ()

@@ -39,7 +39,7 @@ namespace NorsaRa.Tests
 			run.Host.Command ("dialog positive");
 		}
 
-		// A13: a rail pass that ran out is bought again from the card's history (the term and start day chosen on the
+		// A rail pass that ran out is bought again from the card's history (the term and start day chosen on the
 		// date screen, paid by credit card); the chip gets it and the server records it for the card.
 		[Fact]
 		public async Task ExpiredRailPass_BoughtAgainFromHistory_IsTheCardsNewPass ()
@@ -59,7 +59,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ((old.Section, 30000L, DateTimeOffset.Now.Date), (pass.Section, pass.Fare, pass.Start.Date));
 		}
 
-		// A13: the card's rail pass in force is continued for the term chosen on the continuation's date screen (from the
+		// The card's rail pass in force is continued for the term chosen on the continuation's date screen (from the
 		// day after it ends), paid by credit card; the card list then still shows the pass in force, marked continued.
 		[Fact]
 		public async Task RailPassInForce_Continued_StartsTheDayAfterIt ()
@@ -83,7 +83,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ((old.Number, true), (shown.PassNumber, shown.IsContinued));
 		}
 
-		// A14: the card's rail pass in use gets a new section on the operator's section-change page (the menu's "change
+		// The card's rail pass in use gets a new section on the operator's section-change page (the menu's "change
 		// section" opens the type-select screen, whose check lets it open the page in the app's web view); the confirm screen
 		// shows the old pass's refund and the new fare, paid by credit card only once both boxes are ticked; the new pass
 		// replaces the old one for the rest of its term.
@@ -110,7 +110,7 @@ namespace NorsaRa.Tests
 			Assert.Equal (("港町－山手", old.End, 20000L), (pass.Section, pass.End, pass.Fare));
 		}
 
-		// A11 + A12: a student's bus pass, reserved and approved, paid on the confirm screen by token payment with a card typed
+		// A student's bus pass, reserved and approved, paid on the confirm screen by token payment with a card typed
 		// in for it: the tokenizer page in the app's hidden web view turns the card into a token, the server asks 3-D Secure
 		// for a 6-month pass (the member's password on its page), the chip gets the pass and the server records it as paid
 		// with that card.
@@ -140,7 +140,7 @@ namespace NorsaRa.Tests
 			Assert.Empty (run.Server.Reservations [idm]);
 		}
 
-		// A14, by transfer: the same section change of a rail pass sold at the operator's counter: its refund goes into a bank
+		// By transfer: the same section change of a rail pass sold at the operator's counter: its refund goes into a bank
 		// account, entered after the refund's screen; the section change's confirm screen shows the account, and the server pays into it.
 		[Fact]
 		public async Task CounterRailPass_SectionChanged_RefundsTheOldPassIntoABankAccount ()
@@ -164,7 +164,7 @@ namespace NorsaRa.Tests
 			Assert.Equal ("ミナトギンコウ エキマエ 1234567 ヤマダ　ハナコ", run.Server.RefundsPaid [old]);
 		}
 
-		// A13: a pass the operator reissues onto the card (e.g. from a card that was lost) waits as the card's reservation; the
+		// A pass the operator reissues onto the card (e.g. from a card that was lost) waits as the card's reservation; the
 		// rail-pass menu's reservation opens the reissue's confirm screen, where it is reissued: the chip gets it, the server
 		// records it for the card, and the complete screen shows it.
 		[Fact]

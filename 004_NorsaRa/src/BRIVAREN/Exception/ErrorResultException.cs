@@ -38,7 +38,7 @@ namespace BRIVAREN.Exception
         public WebAPIResultCode? WebAPIResultCode { get; }
         /// <summary>
         /// Webサービス結果コード(3桁)
-        /// NOTE: [CH4] でのOTACOM-441での対応 <-- server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
+        /// NOTE: server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
         /// </summary>
         public string WebAPIResultCodeString { get; }
         /// <summary>
@@ -72,7 +72,7 @@ namespace BRIVAREN.Exception
         public WebAPIResultCode? WebAPIResultCode { get; }
         /// <summary>
         /// Webサービス結果コード(3桁)
-        /// NOTE: [CH4] でのOTACOM-441での対応 <-- server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
+        /// NOTE: server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
         /// </summary>
         public string WebAPIResultCodeString { get; }
 
@@ -102,7 +102,7 @@ namespace BRIVAREN.Exception
         public WebAPIResultCode? WebAPIResultCode { get; }
         /// <summary>
         /// Webサービス結果コード(3桁)
-        /// NOTE: [CH4] でのOTACOM-441での対応 <-- server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
+        /// NOTE: server例外Exceptionで返ってくるコードは、サポートしているものが限られているので、Exceptionで返ってくるものは文字列で持っているというものです
         /// </summary>
         public string WebAPIResultCodeString { get; }
 

@@ -87,7 +87,7 @@ namespace BRIVAREN.Models
             public string BankCode { get; set; }
             /// <summary>
             /// 金融機関名
-            /// DIFF: [CH4] 払戻先銀行名まで保持するようにしている部分
+            /// 払戻先銀行名まで保持する
             /// </summary>
             [Newtonsoft.Json.JsonProperty("BankName")]
             public string BankName { get; set; }
@@ -98,7 +98,7 @@ namespace BRIVAREN.Models
             public string BankBranchCode { get; set; }
             /// <summary>
             /// 支店名
-            /// DIFF: [CH4] 払戻先支店名まで保持するようにしている部分
+            /// 払戻先支店名まで保持する
             /// </summary>
             [Newtonsoft.Json.JsonProperty("BankBranchName")]
             public string BankBranchName { get; set; }
@@ -110,7 +110,7 @@ namespace BRIVAREN.Models
             public eBankAccountType BankAccountType { get; set; }
             /// <summary>
             /// 口座種別
-            /// DIFF: 途中で定数定義を分けるとMFC側で表示を維持するのがゆるくなるので、CH4からは数値型にしておく
+            /// 途中で定数定義を分けるとMFC側で表示を維持するのがゆるくなるので、数値型にしておく
             /// </summary>
             public enum eBankAccountType
             {
