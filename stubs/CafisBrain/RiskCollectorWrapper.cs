@@ -1,4 +1,4 @@
-// Stand-in for the risk-collector SDK (an outside service's device-data collector), which 004's CafisBrainService
+// Stand-in for the risk-collector SDK (an outside service's device-data collector), which NorsaRa's CafisBrainService
 // calls (NewInstance(Context, clientChannel), then Collect(timeout) for the terminal info it posts) and which the
 // repo does not hold. There is no device to fingerprint here: Collect hands back, as JSON, what the app gave it.
 using Android.Content;

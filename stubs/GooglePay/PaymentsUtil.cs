@@ -1,7 +1,7 @@
 // Stand-in for Google Pay (an outside payment service that this host does not have): the app's Google Pay helper
 // that its code calls, with the members it uses. Google Pay is never ready here, so the app keeps its Google Pay
 // buttons hidden and pays by its other means; a payment sheet asked for anyway ends as cancelled.
-// Compiled into NorsaRa (004_NorsaRa/NorsaRa.csproj).
+// Compiled into NorsaRa (NorsaRa/NorsaRa.csproj).
 using System.Threading.Tasks;
 using Android.App;
 using BRIVAREN.Dependency;

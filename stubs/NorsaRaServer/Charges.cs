@@ -40,7 +40,7 @@ namespace NorsaRaServer
 			public bool Confirmed;
 		}
 
-		/// <summary>getCorporateToken's request as it travels (005's payload sends the operator by a read-only name).</summary>
+		/// <summary>getCorporateToken's request as it travels (BRIVAREN's payload sends the operator by a read-only name).</summary>
 		class CorporateTokenRequest
 		{
 			[JsonProperty ("corporateCode")] public string CorporateCode;
@@ -109,7 +109,7 @@ namespace NorsaRaServer
 				corporateTokens [token] = (h.IDm, p.CorporateCode, balance);
 				return new () { CorporateToken = token };
 			});
-			// Each operator's page (the settings' point WebView URL) takes the tokens given for its name as 005 declares it.
+			// Each operator's page (the settings' point WebView URL) takes the tokens given for its name as BRIVAREN declares it.
 			foreach (var op in Enum.GetNames<BRIVAREN.WebAPI.GetCorporateToken.eCorporateCode> ())
 				pages [$"/point/terms/{op.ToLowerInvariant ()}"] = query => PointPage (op, query);
 			On<BRIVAREN.WebAPI.PointChargeCompleteWait.RequestPayload, BRIVAREN.WebAPI.PointChargeCompleteWait.ResponsePayload> ("/ai/pc/pointChargeCompleteWait", (h, p) => {

@@ -1,5 +1,5 @@
 // Stand-in for the app's own server, which can't be had here: one HttpListener on 127.0.0.1 that answers what the
-// app's client code (005 BRIVAREN: ServerIF, WebAPI; 007 LordeLor: Mesia pages) sends to its base URLs:
+// app's client code (BRIVAREN: ServerIF, WebAPI; LordeLor: Mesia pages) sends to its base URLs:
 // - the WebAPI JSON calls (POST /frna/..., a {header, payload} envelope each way, resultCode "0000" when done),
 // - the flow-limit probes (GET /frna/*.json: 200, or 503 with Retry-After while a limit is set for that name),
 // - the ServerIF forms (POST /frms/...aspx?Session=..., Shift_JIS form bodies, Shift_JIS XML <TargetDataContents> replies,
@@ -211,7 +211,7 @@ namespace NorsaRaServer
 			public object Payload { get; }
 		}
 
-		/// <summary>A WebAPI request envelope read into 005's request payload. A purchase's settlement mode, which 005 sends as its number only
+		/// <summary>A WebAPI request envelope read into BRIVAREN's request payload. A purchase's settlement mode, which BRIVAREN sends as its number only
 		/// (settlementMode) and reads back into no member, is read into its SettlementMode.</summary>
 		static BRIVAREN.WebAPI.WebAPIRequest<TReq> ReadRequest<TReq> (string json) where TReq : class, new()
 		{
@@ -222,7 +222,7 @@ namespace NorsaRaServer
 			return request;
 		}
 
-		/// <summary>Registers a WebAPI call: its request envelope is read into 005's request payload, the reply payload into the envelope.</summary>
+		/// <summary>Registers a WebAPI call: its request envelope is read into BRIVAREN's request payload, the reply payload into the envelope.</summary>
 		void On<TReq, TRes> (string path, Func<BRIVAREN.WebAPI.WebAPIRequestHeader, TReq, TRes> handler) where TReq : class, new() where TRes : class, new()
 		{
 			webApi [path] = json => {

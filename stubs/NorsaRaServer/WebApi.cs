@@ -1,5 +1,5 @@
 // Stand-in for the app's own server: the WebAPI JSON calls (POST /frna/...), answered from the request and the
-// server's state. Payload classes are 005's own (BRIVAREN.WebAPI.*).
+// server's state. Payload classes are BRIVAREN's own (BRIVAREN.WebAPI.*).
 using BRIVAREN.WebAPI;
 
 namespace NorsaRaServer

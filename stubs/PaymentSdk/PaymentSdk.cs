@@ -1,4 +1,4 @@
-// Stand-in for the payment SDK's Java side (jp.fenmevan.sppay.sdk), which the repo binds (006) and does not hold,
+// Stand-in for the payment SDK's Java side (jp.fenmevan.sppay.sdk), which the repo binds (AlnoTec) and does not hold,
 // answered behind the Android stand-in's JNI dispatch (JniHost): a working SDK with its payment service behind it.
 // - CSPApiFactory.getApi(Class) makes the API object of that interface with its request DTO and result DTO;
 //   getDto / getResultDto hand them back.

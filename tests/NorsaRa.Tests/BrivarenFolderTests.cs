@@ -22,7 +22,7 @@ namespace NorsaRa.Tests
             _ = new NorsaRaApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
         }
 
-        // Member registration: the Next command validates every field through 005's Validator and
+        // Member registration: the Next command validates every field through BRIVAREN's Validator and
         // emits each failure with its message; registration is called only when all pass.
         [Fact]
         public async Task MemberRegistration_RejectsEmptyFieldAndBadBirthday_AcceptsGoodInput()

@@ -14,7 +14,7 @@ using WebAPIClient = BRIVAREN.WebAPI.WebAPI;
 namespace NorsaRa.Tests
 {
     /// <summary>
-    /// 005's server clients against an HttpListener on 127.0.0.1 that each test starts; the app's
+    /// BRIVAREN's server clients against an HttpListener on 127.0.0.1 that each test starts; the app's
     /// settings file points the base URLs at it.
     /// </summary>
     public class BrivarenTests

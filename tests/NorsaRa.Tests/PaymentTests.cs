@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NorsaRa.Tests
 {
-    // The app reaches the payment SDK through 004's CafisServiceFactory, which builds a CafisService over the SDK
+    // The app reaches the payment SDK through NorsaRa's CafisServiceFactory, which builds a CafisService over the SDK
     // binding; the SDK's Java side is stubs/PaymentSdk, a working SDK that registers itself when it loads.
     public class PaymentTests
     {
@@ -22,7 +22,7 @@ namespace NorsaRa.Tests
             public void Error(string tag, string msg) => Lines.Add(msg);
         }
 
-        // 004's CafisDelegate hands CafisService the customer access token that the app's server gives.
+        // NorsaRa's CafisDelegate hands CafisService the customer access token that the app's server gives.
         class Delegate : ICafisDelegate
         {
             readonly string token;

@@ -203,7 +203,7 @@ namespace Xamarin.Forms.Platform.Android
 
 namespace Android.Support.V4.Content.Res
 {
-	/// <summary>The support-library name 001 uses; the same as AndroidX's.</summary>
+	/// <summary>The support-library name LordeLor.Droid uses; the same as AndroidX's.</summary>
 	public static partial class ResourcesCompat
 	{
 		public static global::Android.Graphics.Drawables.Drawable GetDrawable (global::Android.Content.Res.Resources res, int id, global::Android.Content.Res.Resources.Theme theme)

@@ -1,5 +1,5 @@
 // Binding of the payment SDK's mode enum, which the first commit names (ICafisService, CafisService, CSPRepository,
-// CSPSdkInitializeValidator; 004's CafisServiceFactory uses Release) and does not hold. Written in the style of
+// CSPSdkInitializeValidator; NorsaRa's CafisServiceFactory uses Release) and does not hold. Written in the style of
 // the generated enum binding CSPAccountInstantBase.CSPAccountInstantState.
 using System;
 using Android.Runtime;

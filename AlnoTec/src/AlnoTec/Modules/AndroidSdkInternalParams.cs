@@ -1,7 +1,7 @@
 namespace AlnoTec.Modules
 {
     /// <summary>
-    /// The SDK's internal settings that the app hands to InitializeAsync (004 CafisServiceFactory): connect and
+    /// The SDK's internal settings that the app hands to InitializeAsync (NorsaRa's CafisServiceFactory): connect and
     /// read timeouts in milliseconds and the sleep between retries, as the raw Java key/value map the SDK takes.
     /// The keys are the names of the matching CSPRepository settings.
     /// </summary>
