@@ -74,54 +74,54 @@ namespace NorsaRa
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(2131493011);
+            SetContentView(Resource.Layout.activity_member_registration);
 
-            Toolbar = FindViewById<Toolbar>(2131297258);
-            NextButton = FindViewById<TextView>(2131296901);
-            ScrollView = FindViewById<ScrollView>(2131297075);
-            MailAddressText = FindViewById<TextView>(2131296809);
-            PcMailAddressEdit = FindViewById<EditText>(2131296979);
-            Password1Edit = FindViewById<PasswordEditText>(2131296966);
-            Password2Edit = FindViewById<PasswordEditText>(2131296968);
-            BrivarenNameEdit = FindViewById<EditText>(2131296954);
-            FamillyNameEdit = FindViewById<EditText>(2131296646);
-            GivenNameEdit = FindViewById<EditText>(2131296678);
-            FamillyNameKanaEdit = FindViewById<EditText>(2131296647);
-            GivenNameKanaEdit = FindViewById<EditText>(2131296679);
-            BirthDayEdit = FindViewById<EditText>(2131296425);
-            GenderEdit = FindViewById<EditText>(2131296673);
-            PostalCodeEdit = FindViewById<EditText>(2131296998);
-            PhoneNumberEdit = FindViewById<EditText>(2131296985);
-            HomePhoneNumberEdit = FindViewById<EditText>(2131296708);
-            MailDeliveryCheckbox = FindViewById<CheckBox>(2131296810);
-            SecretQuestionEdit = FindViewById<EditText>(2131297109);
-            SecretQuestionAnswerEdit = FindViewById<EditText>(2131297107);
-            RegistrationCreditCardRegistrationRadioGroup = FindViewById<RadioGroup>(2131297039);
-            RegistrationCreditCardRegistrationRadioButton = FindViewById<RadioButton>(2131297040);
-            BrivarenMediaChangeRadioButton = FindViewById<RadioButton>(2131296950);
-            BrivarenMediaNotChangeRadioButton = FindViewById<RadioButton>(2131296952);
-            PasswordHelpButton = FindViewById<ImageButton>(2131296971);
-            MailHelpButton = FindViewById<ImageButton>(2131296811);
-            MigrationHelpButton = FindViewById<ImageButton>(2131296852);
-            MigrationInfoButton = FindViewById<Button>(2131296853);
-            PcMailAddressValidationText = FindViewById<TextView>(2131296980);
-            Password1ValidationText = FindViewById<TextView>(2131296967);
-            Password2ValidationText = FindViewById<TextView>(2131296969);
-            BrivarenNameValidationText = FindViewById<TextView>(2131296956);
-            FamillyNameValidationText = FindViewById<TextView>(2131296649);
-            GivenNameValidationText = FindViewById<TextView>(2131296681);
-            FamillyNameKanaValidationText = FindViewById<TextView>(2131296648);
-            GivenNameKanaValidationText = FindViewById<TextView>(2131296680);
-            BirthDayValidationText = FindViewById<TextView>(2131296426);
-            GenderValidationText = FindViewById<TextView>(2131296675);
-            PostalCodeValidationText = FindViewById<TextView>(2131296999);
-            PhoneNumberValidationText = FindViewById<TextView>(2131296986);
-            HomePhoneNumberValidationText = FindViewById<TextView>(2131296709);
-            SecretQuestionValidationText = FindViewById<TextView>(2131297110);
-            SecretQuestionAnswerValidationText = FindViewById<TextView>(2131297108);
-            RegistrationCreditCardValidationText = FindViewById<TextView>(2131297042);
-            RegistrationCreditCardSection = FindViewById<LinearLayout>(2131297041);
-            IdiMediaChangeLayout = FindViewById<LinearLayout>(2131296724);
+            Toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
+            NextButton = FindViewById<TextView>(Resource.Id.nextButton);
+            ScrollView = FindViewById<ScrollView>(Resource.Id.scrollView);
+            MailAddressText = FindViewById<TextView>(Resource.Id.mailAddressText);
+            PcMailAddressEdit = FindViewById<EditText>(Resource.Id.pcMailAddressEdit);
+            Password1Edit = FindViewById<PasswordEditText>(Resource.Id.password1Edit);
+            Password2Edit = FindViewById<PasswordEditText>(Resource.Id.password2Edit);
+            BrivarenNameEdit = FindViewById<EditText>(Resource.Id.brivarenNameEdit);
+            FamillyNameEdit = FindViewById<EditText>(Resource.Id.famillyNameEdit);
+            GivenNameEdit = FindViewById<EditText>(Resource.Id.givenNameEdit);
+            FamillyNameKanaEdit = FindViewById<EditText>(Resource.Id.famillyNameKanaEdit);
+            GivenNameKanaEdit = FindViewById<EditText>(Resource.Id.givenNameKanaEdit);
+            BirthDayEdit = FindViewById<EditText>(Resource.Id.birthDayEdit);
+            GenderEdit = FindViewById<EditText>(Resource.Id.genderEdit);
+            PostalCodeEdit = FindViewById<EditText>(Resource.Id.postalCodeEdit);
+            PhoneNumberEdit = FindViewById<EditText>(Resource.Id.phoneNumberEdit);
+            HomePhoneNumberEdit = FindViewById<EditText>(Resource.Id.homePhoneNumberEdit);
+            MailDeliveryCheckbox = FindViewById<CheckBox>(Resource.Id.mailDeliveryCheckbox);
+            SecretQuestionEdit = FindViewById<EditText>(Resource.Id.secretQuestionEdit);
+            SecretQuestionAnswerEdit = FindViewById<EditText>(Resource.Id.secretQuestionAnswerEdit);
+            RegistrationCreditCardRegistrationRadioGroup = FindViewById<RadioGroup>(Resource.Id.registrationCreditCardRegistrationRadioGroup);
+            RegistrationCreditCardRegistrationRadioButton = FindViewById<RadioButton>(Resource.Id.registrationCreditCardRegistrationRadioButton);
+            BrivarenMediaChangeRadioButton = FindViewById<RadioButton>(Resource.Id.brivarenMediaChangeRadioButton);
+            BrivarenMediaNotChangeRadioButton = FindViewById<RadioButton>(Resource.Id.brivarenMediaNotChangeRadioButton);
+            PasswordHelpButton = FindViewById<ImageButton>(Resource.Id.passwordHelpButton);
+            MailHelpButton = FindViewById<ImageButton>(Resource.Id.mailHelpButton);
+            MigrationHelpButton = FindViewById<ImageButton>(Resource.Id.migrationHelpButton);
+            MigrationInfoButton = FindViewById<Button>(Resource.Id.migrationInfoButton);
+            PcMailAddressValidationText = FindViewById<TextView>(Resource.Id.pcMailAddressValidationText);
+            Password1ValidationText = FindViewById<TextView>(Resource.Id.password1ValidationText);
+            Password2ValidationText = FindViewById<TextView>(Resource.Id.password2ValidationText);
+            BrivarenNameValidationText = FindViewById<TextView>(Resource.Id.brivarenNameValidationText);
+            FamillyNameValidationText = FindViewById<TextView>(Resource.Id.famillyNameValidationText);
+            GivenNameValidationText = FindViewById<TextView>(Resource.Id.givenNameValidationText);
+            FamillyNameKanaValidationText = FindViewById<TextView>(Resource.Id.famillyNameKanaValidationText);
+            GivenNameKanaValidationText = FindViewById<TextView>(Resource.Id.givenNameKanaValidationText);
+            BirthDayValidationText = FindViewById<TextView>(Resource.Id.birthDayValidationText);
+            GenderValidationText = FindViewById<TextView>(Resource.Id.genderValidationText);
+            PostalCodeValidationText = FindViewById<TextView>(Resource.Id.postalCodeValidationText);
+            PhoneNumberValidationText = FindViewById<TextView>(Resource.Id.phoneNumberValidationText);
+            HomePhoneNumberValidationText = FindViewById<TextView>(Resource.Id.homePhoneNumberValidationText);
+            SecretQuestionValidationText = FindViewById<TextView>(Resource.Id.secretQuestionValidationText);
+            SecretQuestionAnswerValidationText = FindViewById<TextView>(Resource.Id.secretQuestionAnswerValidationText);
+            RegistrationCreditCardValidationText = FindViewById<TextView>(Resource.Id.registrationCreditCardValidationText);
+            RegistrationCreditCardSection = FindViewById<LinearLayout>(Resource.Id.registrationCreditCardSection);
+            IdiMediaChangeLayout = FindViewById<LinearLayout>(Resource.Id.idiMediaChangeLayout);
 
             // The service is resolved from the shared container before the view model is built,
             // because the view model takes it through its constructor.
@@ -129,7 +129,7 @@ namespace NorsaRa
             var context = GetFromIntent_MemberRegistrationContext(Intent);
             ViewModel = new MemberRegistrationViewModel(service, context);
 
-            Toolbar.SetNavigationIcon(2131230912);
+            Toolbar.SetNavigationIcon(Resource.Drawable.ic_arrow_prev);
             // The toolbar back icon calls Finish, which this class overrides to restart through
             // SplashActivity.
             Toolbar.NavigationOnClick += (sender, e) => Finish();
@@ -234,21 +234,21 @@ namespace NorsaRa
             {
                 // The password help dialog is shown with an empty title and only a message.
                 string title = "";
-                string message = GetString(2131821460);
+                string message = GetString(Resource.String.field_guidance_password);
                 ShowHelpDialog(title, message);
             };
 
             MailHelpButton.Click += (s, e) =>
             {
-                string title = GetString(2131821463);
-                string message = GetString(2131821461);
+                string title = GetString(Resource.String.page_explanation_pc_address);
+                string message = GetString(Resource.String.field_guidance_pc_mail_address);
                 ShowHelpDialog(title, message);
             };
 
             MigrationHelpButton.Click += (s, e) =>
             {
-                string title = GetString(2131821464);
-                string message = GetString(2131821462);
+                string title = GetString(Resource.String.page_explanation_migration);
+                string message = GetString(Resource.String.field_guidance_migration);
                 ShowHelpDialog(title, message);
             };
 
@@ -321,7 +321,7 @@ namespace NorsaRa
                 .SetTitle(title)
                 .SetMessage(dialogText)
                 .SetCancelable(false)
-                .SetPositiveButton(2131821069, (s1, e1) => { })
+                .SetPositiveButton(Resource.String.dialog_ok_button, (s1, e1) => { })
                 .Show();
         }
 

@@ -391,7 +391,7 @@ namespace BRIVAREN.ViewModels {
 			BRIVAREN.Models.AppState appState = BRIVAREN.Models.AppState.GetInstance();
 
 			//リカバリ実行の確認ダイアログ
-			var request = new BRIVAREN.ViewModels.Base.MessageDialogInteractionArgs(Application.Context.GetString(2131821172), "", "OK");
+			var request = new BRIVAREN.ViewModels.Base.MessageDialogInteractionArgs(Application.Context.GetString(Resource.String.recovery_confirm_message), "", "OK");
 			// Stops if the user does not confirm the dialog.
 			if (!await this.MessageDialogInteraction.Handle(request)) {
 				return;
@@ -802,7 +802,7 @@ namespace BRIVAREN.ViewModels {
 				// ExecuteLaunchPattern. RefleshDisplayInformation still runs afterwards.
 				if (launchPattern == null || launchPattern.Data.IsAvailable == false) {
 					ShowUnsupportedDialogSubject_.OnNext(
-						Application.Context.GetString(2131821787));
+						Application.Context.GetString(Resource.String.unsupported_message));
 					return;
 				}
 
