@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Widget;
 using BRIVAREN.Dependency;
 using BRIVAREN.Models;
+using NorsaRa.Constants;
 using NorsaRa.Services;
 using NorsaRa.ViewBase;
 using NorsaRa.ViewModels;
@@ -110,7 +111,7 @@ namespace NorsaRa
 						var intent = new Android.Content.Intent(this, typeof(CreditCardYearSelectActivity));
 #pragma warning disable CS0612 // 型またはメンバーが旧型式です
 						// Request code 6 is handled as the expiry year in OnActivityResult.
-						StartActivityForResult(intent, 6);
+						StartActivityForResult(intent, (int)ActivityRequestCode.CreditCardYearSelectActivity);
 #pragma warning restore CS0612 // 型またはメンバーが旧型式です
 						ActivityAnimationService.AnimateModal(this);
 					});
@@ -124,7 +125,7 @@ namespace NorsaRa
 						var intent = new Android.Content.Intent(this, typeof(CreditCardMonthSelectActivity));
 #pragma warning disable CS0612 // 型またはメンバーが旧型式です
 						// Request code 5 is handled as the expiry month in OnActivityResult.
-						StartActivityForResult(intent, 5);
+						StartActivityForResult(intent, (int)ActivityRequestCode.CreditCardMonthSelectActivity);
 #pragma warning restore CS0612 // 型またはメンバーが旧型式です
 						ActivityAnimationService.AnimateModal(this);
 
@@ -142,7 +143,7 @@ namespace NorsaRa
 #pragma warning disable CS0612 // 型またはメンバーが旧型式です
 						// Request code 2 is handled as gender, which reads a different extra key
 						// from the other pickers.
-						StartActivityForResult(intent, 2);
+						StartActivityForResult(intent, (int)ActivityRequestCode.GenderSelectionActivity);
 #pragma warning restore CS0612 // 型またはメンバーが旧型式です
 						ActivityAnimationService.AnimateModal(this);
 					});
@@ -248,7 +249,7 @@ namespace NorsaRa
 				switch (requestCode)
 				{
 					// クレジットカード有効期限(年)
-					case 6:
+					case (int)ActivityRequestCode.CreditCardYearSelectActivity:
 
 						// An empty or missing selection leaves the earlier value in place instead
 						// of blanking it.
@@ -261,7 +262,7 @@ namespace NorsaRa
 						break;
 
 					// クレジットカード有効期限(月)
-					case 5:
+					case (int)ActivityRequestCode.CreditCardMonthSelectActivity:
 
 						string cardMonthResult = data.GetStringExtra("SELECT_ITEM");
 						if (!string.IsNullOrEmpty(cardMonthResult))
@@ -271,7 +272,7 @@ namespace NorsaRa
 						break;
 
 					// 性別
-					case 2:
+					case (int)ActivityRequestCode.GenderSelectionActivity:
 
 						// The gender picker returns its value under SELECT_GENDER, not
 						// SELECT_ITEM.

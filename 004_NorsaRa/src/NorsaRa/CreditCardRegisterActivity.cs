@@ -12,6 +12,7 @@ using Android.Text;
 using Android.Text.Style;
 using Newtonsoft.Json;
 using NorsaRa.Component;
+using NorsaRa.Constants;
 using NorsaRa.Services;
 using System;
 using System.Reactive.Disposables;
@@ -148,7 +149,7 @@ namespace NorsaRa
                 ViewModel.ExecuteTransitTask(() =>
                 {
                     var intent = new Intent(this, typeof(CreditCardYearSelectActivity));
-                    StartActivityForResult(intent, 6);
+                    StartActivityForResult(intent, (int)ActivityRequestCode.CreditCardYearSelectActivity);
 
                     ActivityAnimationService.AnimateModal(this);
                 });
@@ -159,7 +160,7 @@ namespace NorsaRa
                 ViewModel.ExecuteTransitTask(() =>
                 {
                     var intent = new Intent(this, typeof(CreditCardMonthSelectActivity));
-                     StartActivityForResult(intent, 5);
+                     StartActivityForResult(intent, (int)ActivityRequestCode.CreditCardMonthSelectActivity);
 
                     ActivityAnimationService.AnimateModal(this);
                 });
@@ -265,7 +266,7 @@ namespace NorsaRa
             {
                 // Request code 5 comes from the month picker and 6 from the year picker. These
                 // must match the codes passed to StartActivityForResult in OnCreate.
-                if (requestCode == 5)
+                if (requestCode == (int)ActivityRequestCode.CreditCardMonthSelectActivity)
                 {
                     var selectItem = data.GetStringExtra("SELECT_ITEM");
                     if (!string.IsNullOrEmpty(selectItem))
@@ -275,7 +276,7 @@ namespace NorsaRa
                         CardMonthEdit.Text = selectItem;
                     }
                 }
-                else if (requestCode == 6)
+                else if (requestCode == (int)ActivityRequestCode.CreditCardYearSelectActivity)
                 {
                     var selectItem = data.GetStringExtra("SELECT_ITEM");
                     if (!string.IsNullOrEmpty(selectItem))

@@ -17,6 +17,7 @@ using ReactiveUI;
 using Android.Content;
 using System.Reactive.Subjects;
 using SimpleInjector;
+using NorsaRa.Constants;
 using NorsaRa.Services;
 using BRIVAREN.Interfaces;
 using BRIVAREN.Dependency;
@@ -301,7 +302,7 @@ namespace NorsaRa
                 ViewModel.ExecuteTransitTask(() =>
                 {
                     var intent = new Intent(this, typeof(ChargeCreditCardSelectActivity));
-                    ((Activity)this).StartActivityForResult(intent, 1);
+                    ((Activity)this).StartActivityForResult(intent, (int)ActivityRequestCode.ChargeCreditCardSelectActivity);
                     NorsaRa.Services.ActivityAnimationService.AnimateModal(this);
                 });
 
@@ -351,7 +352,7 @@ namespace NorsaRa
             {
                 var intent = new Intent(this, typeof(MainChargeAmountActivity));
                 intent.PutExtra(MainChargeAmountActivity.Intent_CARD_BALANCE, ViewModel.Balance);
-                ((Activity)this).StartActivityForResult(intent, 4);
+                ((Activity)this).StartActivityForResult(intent, (int)ActivityRequestCode.MainChargeAmountActivity);
                 NorsaRa.Services.ActivityAnimationService.AnimateModal(this);
             }
             );
@@ -675,7 +676,7 @@ namespace NorsaRa
                 // Request code 1 is the credit card selection started from
                 // TransitionChargeCreditCardSelectStream. The result carries the chosen card as
                 // JSON under CreditCardInfo.Intent_EXTRA_NAME.
-                case 1:
+                case (int)ActivityRequestCode.ChargeCreditCardSelectActivity:
 
                     var creditCardInfoJson = data.GetStringExtra(CreditCardInfo.Intent_EXTRA_NAME);
                     var creditCardInfo = JsonConvert.DeserializeObject<CreditCardInfo>(creditCardInfoJson);
@@ -684,7 +685,7 @@ namespace NorsaRa
                     break;
                 // Request code 4 is the amount picker started from TransitionChargeAmountSelect. A
                 // missing extra yields -1, which is passed to the view model as is.
-                case 4:
+                case (int)ActivityRequestCode.MainChargeAmountActivity:
                     var amount = data.GetIntExtra("SELECT_ITEM", -1);
                     ViewModel.ChargeAmount = amount;
                     break;

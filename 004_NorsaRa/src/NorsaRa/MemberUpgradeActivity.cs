@@ -15,6 +15,7 @@ using BRIVAREN.ViewModels;
 using NorsaRa.Services;
 using NorsaRa.ViewBase;
 using NorsaRa.Component;
+using NorsaRa.Constants;
 using Android.Content;
 using Newtonsoft.Json;
 using ReactiveUI;
@@ -161,7 +162,7 @@ namespace NorsaRa
                     Intent selectGenderIntent = new Intent(this, typeof(GenderSelectionActivity));
                     // Request code 2 must match the gender case in OnActivityResult. If the two
                     // differ, the selected gender is silently dropped.
-                    StartActivityForResult(selectGenderIntent, 2);
+                    StartActivityForResult(selectGenderIntent, (int)ActivityRequestCode.GenderSelectionActivity);
                     ActivityAnimationService.AnimateModal(this);
 
                 });
@@ -175,7 +176,7 @@ namespace NorsaRa
 					// 画面を遷移
 					Intent selectSecretQuestionIntent = new Intent(this, typeof(SecretQuestionActivity));
 					// Request code 3 must match the secret question case in OnActivityResult.
-					StartActivityForResult(selectSecretQuestionIntent, 3);
+					StartActivityForResult(selectSecretQuestionIntent, (int)ActivityRequestCode.SecretQuestionActivity);
 					ActivityAnimationService.AnimateModal(this);
 				});
 			};
@@ -332,7 +333,7 @@ namespace NorsaRa
                 switch(requestCode)
                 {
                     // 性別選択画面からの戻り
-                    case 2:
+                    case (int)ActivityRequestCode.GenderSelectionActivity:
                         {
                             // 戻り値がNullの場合は何もしない
                             string genderSextStr = (data.GetStringExtra("SELECT_GENDER"));
@@ -346,7 +347,7 @@ namespace NorsaRa
                         }
                         break;
 					// 秘密の質問画面からの戻り
-					case 3:
+					case (int)ActivityRequestCode.SecretQuestionActivity:
 						{
 							// 戻り値がNullの場合は何もしない
                             string selectedValue =(data.GetStringExtra("SELECT_ITEM"));

@@ -11,6 +11,7 @@ using ReactiveUI;
 using Android.Graphics;
 using NorsaRa.ViewBase;
 using NorsaRa.Component;
+using NorsaRa.Constants;
 using BRIVAREN.Dependency;
 using BRIVAREN.ViewModels;
 using NorsaRa.Services;
@@ -191,7 +192,7 @@ namespace NorsaRa
                 {
                     var transitionIntent = new Intent(this, typeof(ChargeCreditCardSelectActivity));
                     // The result arrives in OnActivityResult under request code 1.
-                    StartActivityForResult(transitionIntent, 1);
+                    StartActivityForResult(transitionIntent, (int)ActivityRequestCode.ChargeCreditCardSelectActivity);
                     ActivityAnimationService.AnimateModal(this);
                 });
             });
@@ -341,7 +342,7 @@ namespace NorsaRa
             switch(requestCode) {
                 // Request code 1 matches the StartActivityForResult call for the credit card
                 // picker.
-                case 1:
+                case (int)ActivityRequestCode.ChargeCreditCardSelectActivity:
                     var creditCardInfoJsonString = data.GetStringExtra(BRIVAREN.Models.CreditCardInfo.Intent_EXTRA_NAME);
                     // The picker must return the card JSON under this key; if it is missing, data
                     // or the parsed card is null and this fails.
