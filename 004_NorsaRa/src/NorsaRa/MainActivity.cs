@@ -302,7 +302,7 @@ namespace NorsaRa
                 ViewModel.ExecuteTransitTask(() =>
                 {
                     var intent = new Intent(this, typeof(ChargeCreditCardSelectActivity));
-                    ((Activity)this).StartActivityForResult(intent, (int)ActivityRequestCode.ChargeCreditCardSelectActivity);
+                    StartActivityForResult(intent, (int)ActivityRequestCode.ChargeCreditCardSelectActivity);
                     NorsaRa.Services.ActivityAnimationService.AnimateModal(this);
                 });
 
@@ -352,7 +352,7 @@ namespace NorsaRa
             {
                 var intent = new Intent(this, typeof(MainChargeAmountActivity));
                 intent.PutExtra(MainChargeAmountActivity.Intent_CARD_BALANCE, ViewModel.Balance);
-                ((Activity)this).StartActivityForResult(intent, (int)ActivityRequestCode.MainChargeAmountActivity);
+                StartActivityForResult(intent, (int)ActivityRequestCode.MainChargeAmountActivity);
                 NorsaRa.Services.ActivityAnimationService.AnimateModal(this);
             }
             );

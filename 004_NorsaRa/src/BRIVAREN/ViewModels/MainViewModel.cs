@@ -358,7 +358,7 @@ namespace BRIVAREN.ViewModels {
 
 		#region Button
 		private void OnClickAccountSettingButton() {
-			(TransitionAccountSettingSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionAccountSettingSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -380,7 +380,7 @@ namespace BRIVAREN.ViewModels {
 				return;
 			}
 
-			(TransitionBrivarenDetailSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionBrivarenDetailSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -435,17 +435,17 @@ namespace BRIVAREN.ViewModels {
         return;
 			}
 
-			(TransitionBrivarenManagementSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionBrivarenManagementSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
     
 		private void OnClickSfHistoryButton() {
-			(TransitionSFHistorySubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionSFHistorySubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
 		private void OnClickVersionText() {
-			(TransitionDebugSettingSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionDebugSettingSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -822,7 +822,7 @@ namespace BRIVAREN.ViewModels {
 			BRIVARENDisplayInformationList = BRIVARENCardListService_.LoadDisplayInformationListByRealm();
 			IsCanCardAdd = BRIVAREN.Models.AppState.GetInstance().IsCanCardAdd;
 			CurrentCardChange(BRIVAREN.Models.AppState.GetInstance().CurrentBRIVARENCardIdm);
-			(CompleteReloadSubject_ as Subject<System.Reactive.Unit>).OnNext(System.Reactive.Unit.Default);
+			CompleteReloadSubject_.OnNext(System.Reactive.Unit.Default);
 		}
     #endregion
 
