@@ -358,7 +358,7 @@ namespace BRIVAREN.ViewModels {
 
 		#region Button
 		private void OnClickAccountSettingButton() {
-			(TransitionAccountSettingSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionAccountSettingSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -380,7 +380,7 @@ namespace BRIVAREN.ViewModels {
 				return;
 			}
 
-			(TransitionBrivarenDetailSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionBrivarenDetailSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -391,7 +391,7 @@ namespace BRIVAREN.ViewModels {
 			BRIVAREN.Models.AppState appState = BRIVAREN.Models.AppState.GetInstance();
 
 			//リカバリ実行の確認ダイアログ
-			var request = new BRIVAREN.ViewModels.Base.MessageDialogInteractionArgs(Application.Context.GetString(2131821172), "", "OK");
+			var request = new BRIVAREN.ViewModels.Base.MessageDialogInteractionArgs(Application.Context.GetString(Resource.String.recovery_confirm_message), "", "OK");
 			// Stops if the user does not confirm the dialog.
 			if (!await this.MessageDialogInteraction.Handle(request)) {
 				return;
@@ -435,17 +435,17 @@ namespace BRIVAREN.ViewModels {
         return;
 			}
 
-			(TransitionBrivarenManagementSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionBrivarenManagementSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
     
 		private void OnClickSfHistoryButton() {
-			(TransitionSFHistorySubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionSFHistorySubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
 		private void OnClickVersionText() {
-			(TransitionDebugSettingSubject_ as Subject<System.Reactive.Unit>).OnNext(
+			TransitionDebugSettingSubject_.OnNext(
 				System.Reactive.Unit.Default);
 		}
 
@@ -802,7 +802,7 @@ namespace BRIVAREN.ViewModels {
 				// ExecuteLaunchPattern. RefleshDisplayInformation still runs afterwards.
 				if (launchPattern == null || launchPattern.Data.IsAvailable == false) {
 					ShowUnsupportedDialogSubject_.OnNext(
-						Application.Context.GetString(2131821787));
+						Application.Context.GetString(Resource.String.unsupported_message));
 					return;
 				}
 
@@ -822,7 +822,7 @@ namespace BRIVAREN.ViewModels {
 			BRIVARENDisplayInformationList = BRIVARENCardListService_.LoadDisplayInformationListByRealm();
 			IsCanCardAdd = BRIVAREN.Models.AppState.GetInstance().IsCanCardAdd;
 			CurrentCardChange(BRIVAREN.Models.AppState.GetInstance().CurrentBRIVARENCardIdm);
-			(CompleteReloadSubject_ as Subject<System.Reactive.Unit>).OnNext(System.Reactive.Unit.Default);
+			CompleteReloadSubject_.OnNext(System.Reactive.Unit.Default);
 		}
     #endregion
 
