@@ -61,7 +61,7 @@ namespace LordeLor {
 
         private void InitializeLayoutData() {
             foreach (Renderer renderer in Renderer.Children) {
-                var view = (View)renderer.View;
+                var view = renderer.View;
                 view.VerticalOptions = LayoutOptions.Center;
                 Children.Add(view);
 
@@ -88,7 +88,7 @@ namespace LordeLor {
             foreach (var data in LayoutDataList) {
                 // Measured with unbounded space, so each request is the view's natural single-line
                 // size. Row fitting compares these against the block width.
-                data.SizeRequest = ((VisualElement)data.View).Measure(double.PositiveInfinity, double.PositiveInfinity);
+                data.SizeRequest = data.View.Measure(double.PositiveInfinity, double.PositiveInfinity);
             }
         }
 

@@ -100,18 +100,18 @@ namespace LordeLor
         /// Returns null both when the attribute is missing and when it does not parse.
         /// </summary>
         public static int? AttributeAsInt(this XElement instance, XName name) =>
-            instance.Attribute(name) is XAttribute attr && int.TryParse(attr.Value, out var result) ? (int?)result : null;
+            instance.Attribute(name) is XAttribute attr && int.TryParse(attr.Value, out var result) ? result : null;
 
         public static bool? AttributeAsBool(this XElement instance, XName name) =>
-            instance.Attribute(name) is XAttribute attr && bool.TryParse(attr.Value, out var result) ? (bool?)result : null;
+            instance.Attribute(name) is XAttribute attr && bool.TryParse(attr.Value, out var result) ? result : null;
 
         /// <summary>
         /// DateTime and TimeSpan parsing uses the current culture.
         /// </summary>
         public static DateTime? AttributeAsDateTime(this XElement instance, XName name) =>
-            instance.Attribute(name) is XAttribute attr && DateTime.TryParse(attr.Value, out var result) ? (DateTime?)result : null;
+            instance.Attribute(name) is XAttribute attr && DateTime.TryParse(attr.Value, out var result) ? result : null;
 
         public static TimeSpan? AttributeAsTimeSpan(this XElement instance, XName name) =>
-            instance.Attribute(name) is XAttribute attr && TimeSpan.TryParse(attr.Value, out var result) ? (TimeSpan?)result : null;
+            instance.Attribute(name) is XAttribute attr && TimeSpan.TryParse(attr.Value, out var result) ? result : null;
     }
 }

@@ -306,7 +306,7 @@ namespace LordeLor
                         {
                             // An option element takes its group name from the parent element, and
                             // its value from itself.
-                            return radioButtonItem.Name == ((XElement)element.Parent).AttributeAsString("name") &&
+                            return radioButtonItem.Name == element.Parent.AttributeAsString("name") &&
                                 radioButtonItem.Value == element.AttributeAsString("value");
                         }
                         // A radio renderer on any other element kind throws.

@@ -73,7 +73,7 @@ namespace NorsaRa
                 PreferencesService preferencesService = new PreferencesService(this);
 
                 // 自動ログインチェックボックスの値を保存
-                preferencesService.SetIsAutoLogin((bool)StorePasswordCheckbox.Checked);
+                preferencesService.SetIsAutoLogin(StorePasswordCheckbox.Checked);
 
                 // When auto login is off, any previously stored password is left as it is and not
                 // overwritten here.

@@ -77,7 +77,7 @@ namespace NorsaRa
             public MyWebViewClient(WebViewActivity activity)
             {
                 Activity_ = activity;
-                BackgroundTaskService_ = BRIVARENStandardDIContainer.Container.GetInstance<IBackgroundTaskService>() as IBackgroundTaskService;
+                BackgroundTaskService_ = BRIVARENStandardDIContainer.Container.GetInstance<IBackgroundTaskService>();
             }
 
             private IBackgroundTaskService BackgroundTaskService_;

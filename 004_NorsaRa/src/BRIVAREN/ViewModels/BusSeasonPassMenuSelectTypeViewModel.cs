@@ -118,7 +118,7 @@ namespace BRIVAREN.ViewModels
                         return;
                     }
 
-                    ((SubjectBase<Unit>)TransitionPurchaseNewWebViewSubject_).OnNext(Unit.Default);
+                    TransitionPurchaseNewWebViewSubject_.OnNext(Unit.Default);
                 }
             , true);
         }

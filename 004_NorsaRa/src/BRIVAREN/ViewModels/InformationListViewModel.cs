@@ -190,7 +190,7 @@ namespace BRIVAREN.ViewModels
                 UpdateNoticeList();
 
                 //Reload完了を通知する
-                ((Subject<Unit>)ReloadCompleteSubject_).OnNext(Unit.Default);
+                ReloadCompleteSubject_.OnNext(Unit.Default);
 
             }, true);
         }

@@ -66,7 +66,7 @@ namespace BRIVAREN.ViewModels
                 await MemberRegistrationService_.MemberRegistrationAnonymousAsync();
 
                 // 会員登録完了を通知
-                ((Subject<Unit>)TransitionMemberRegistrationCompleteSubject_).OnNext(Unit.Default);
+                TransitionMemberRegistrationCompleteSubject_.OnNext(Unit.Default);
             }, true);
         }
     }

@@ -98,7 +98,7 @@ namespace BRIVAREN.ViewModels
         /// </summary>
         private void CompleteButtonClickCommand_()
         {
-            ((SubjectBase<Unit>)TransitionMainSubject_).OnNext(Unit.Default);
+            TransitionMainSubject_.OnNext(Unit.Default);
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace NorsaRa.Component
                 mainText_ = arr.GetString(Resource.Styleable.IconListItem_mainText);
                 subText_ = arr.GetString(Resource.Styleable.IconListItem_subText);
                 // Defaults to text_dark when the layout sets no main text colour.
-                textColor_ = (int)arr.GetResourceId(Resource.Styleable.IconListItem_mainTextColor, Resource.Color.text_dark);
+                textColor_ = arr.GetResourceId(Resource.Styleable.IconListItem_mainTextColor, Resource.Color.text_dark);
                 chevronVisible_ = arr.GetBoolean(Resource.Styleable.IconListItem_chevronVisible, true);
             }
             finally

@@ -160,10 +160,10 @@ namespace NorsaRa.Component
                 // Enabled_ starts true even though the base Enabled is not set here.
                 Enabled_ = true;
                 mainText_ = arr.GetString(Resource.Styleable.IconListItem_mainText);
-                mainTextColor_ = (int)arr.GetResourceId(Resource.Styleable.IconListItem_mainTextColor, Resource.Color.text_primary);
+                mainTextColor_ = arr.GetResourceId(Resource.Styleable.IconListItem_mainTextColor, Resource.Color.text_primary);
                 subText_ = arr.GetString(Resource.Styleable.IconListItem_subText);
                 subText2_ = arr.GetString(Resource.Styleable.IconListItem_subText2);
-                subTextColor_ = (int)arr.GetResourceId(Resource.Styleable.IconListItem_subTextColor, Resource.Color.text_primary);
+                subTextColor_ = arr.GetResourceId(Resource.Styleable.IconListItem_subTextColor, Resource.Color.text_primary);
             }
             finally
             {

@@ -115,10 +115,9 @@ namespace NorsaRa.Platform
             // callbacks go through it.
             await MesiaClientService_.MesiaClientCallback.InitWalletAsync();
 
-            // CurrentActivity is cast to Context, so a script started with no current activity
-            // passes null here.
+            // A script started with no current activity passes null here.
             await mesiaClient
-                .ProcessMesiaXMLDocumentAsync((Context)NorsaRaApplication.CurrentActivity, mesiaXML.XML, mesiaXML.RequestURI);
+                .ProcessMesiaXMLDocumentAsync(NorsaRaApplication.CurrentActivity, mesiaXML.XML, mesiaXML.RequestURI);
         }
 
         /// <summary>

@@ -743,7 +743,7 @@ public class BRIVARENCardListService : IPASMOCardListService
                     IsPopup = n.PopupDisplayFlag ?? false,
                     IsAppleCampaign = n.AppleCampaignFlag ?? false,
                     AppleCampaignEndPoint = n.AppleCampaignENDPOINT,
-                    AppleCampaignLinkURLType = (n.AppleCampaignLinkURLType == null) ? null : (int)(n.AppleCampaignLinkURLType ?? default)
+                    AppleCampaignLinkURLType = n.AppleCampaignLinkURLType
                 };
 
                 notices.Add(notice);

@@ -400,7 +400,7 @@ namespace NorsaRa.Services
             // A gateway failure takes precedence over a backend error. The backend exception is
             // rethrown only when the gateway itself succeeded, so the user sees the gateway's
             // error first.
-            if (!((CafisResult)registAccountCreditResult).Result)
+            if (!registAccountCreditResult.Result)
             {
                 CAFISErrorUtil.ThrowIfErrorWithCafisResult(registAccountCreditResult);
             } else if (receiveInsertAccountResultException != null)
@@ -446,7 +446,7 @@ namespace NorsaRa.Services
             }
 
             // A backend error is only surfaced when the gateway reported success.
-            if (!((CafisResult)modifyAccountCreditResult).Result)
+            if (!modifyAccountCreditResult.Result)
             {
                 CAFISErrorUtil.ThrowIfErrorWithCafisResult(modifyAccountCreditResult);
             }
