@@ -84,8 +84,7 @@ namespace LordeLor
 
             using (var str = new StreamReader(new MemoryStream(sjis), GetShiftJisEncoding()))
             {
-                string value = str.ReadToEnd();
-                return value;
+                return str.ReadToEnd();
             }
         }
     }

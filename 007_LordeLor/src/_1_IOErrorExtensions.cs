@@ -107,8 +107,7 @@ namespace LordeLor
             string raw2 = ResourceLoader.GetString(raw);
             // Resource strings are stored with escape sequences such as \n, and Unescape turns
             // them into real characters. A stray backslash in a resource can make Unescape throw.
-            string value = Regex.Unescape(raw2);
-            return value;
+            return Regex.Unescape(raw2);
         }
     }
 }

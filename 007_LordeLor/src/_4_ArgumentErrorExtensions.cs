@@ -112,8 +112,7 @@ namespace LordeLor
             }
             string raw2 = ResourceLoader.GetString(raw);
             // Escape sequences in the resource text are turned into real characters.
-            string value = Regex.Unescape(raw2);
-            return value;
+            return Regex.Unescape(raw2);
         }
     }
 }

@@ -105,16 +105,13 @@ namespace BRIVAREN.Response {
             var headers = message.Headers.ToString().Split('\n').Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => x.TrimEnd());
             var payload = await message.Content.ReadAsByteArrayAsync();
 
-            // Task.FromResult is already complete, so this await does not yield.
-            var resultData = await Task.FromResult(new ResponseData() {
+            return new ResponseData() {
                 StatusCode = statusCode,
                 ReasonPhrase = reasonPhrase,
                 Headers = string.Join("\n", headers),
 
                 Payload = payload,
-            });
-
-            return resultData;
+            };
         }
     }
 }

@@ -976,9 +976,7 @@ public class CafisService : ICafisService
             // 最初のリクエストを２回目
             result = func.Invoke();
         }
-        // The result is already computed, so awaiting Task.FromResult returns it at once. Keep the
-        // method async so that callers get a task.
-        return await Task.FromResult(result);
+        return result;
     }
 
     /// <summary>
@@ -1017,7 +1015,7 @@ public class CafisService : ICafisService
             // 最初のリクエストを２回目
             result = await func.Invoke();
         }
-        return await Task.FromResult(result);
+        return result;
     }
 
     // ワンタイムトークンで通信を実行
