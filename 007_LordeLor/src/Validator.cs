@@ -82,9 +82,9 @@ namespace LordeLor
         static string FromSJIS(byte[] sjis)
         {
 
-            using (var str = new StreamReader(new MemoryStream(sjis), GetShiftJisEncoding()))
+            using (var reader = new StreamReader(new MemoryStream(sjis), GetShiftJisEncoding()))
             {
-                return str.ReadToEnd();
+                return reader.ReadToEnd();
             }
         }
     }

@@ -73,41 +73,41 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _1_IOError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _1_IOError._1_IO:
-                    raw = "ERRMSG_IO"; // 入出力エラー
+                    key = "ERRMSG_IO"; // 入出力エラー
                     break;
                 case _1_IOError._1_0_1_GeneralReadWrite:
-                    raw = "ERRMSG_READ_WRITE"; // 読み込み・書き込み処理中にエラーが発生しました。
+                    key = "ERRMSG_READ_WRITE"; // 読み込み・書き込み処理中にエラーが発生しました。
                     break;
                 case _1_IOError._1_0_2_EOF:
-                    raw = "ERRMSG_EOF"; // 入出力時のデータの形式または長さが不正です。
+                    key = "ERRMSG_EOF"; // 入出力時のデータの形式または長さが不正です。
                     break;
                 case _1_IOError._1_1_FileSystem:
-                    raw = "ERRMSG_FILE_SYSTEM"; // フォルダ操作時にエラーが発生しました。
+                    key = "ERRMSG_FILE_SYSTEM"; // フォルダ操作時にエラーが発生しました。
                     break;
                 case _1_IOError._1_1_1_FileExist:
-                    raw = "ERRMSG_FILE_NOT_EXIST"; // ファイルが存在しません。
+                    key = "ERRMSG_FILE_NOT_EXIST"; // ファイルが存在しません。
                     break;
                 case _1_IOError._1_1_2_FileType:
-                    raw = "ERRMSG_FILE_TYPE"; // 指定された形式のファイルではありません。
+                    key = "ERRMSG_FILE_TYPE"; // 指定された形式のファイルではありません。
                     break;
                 case _1_IOError._1_1_3_FileCapacityOverflow:
-                    raw = "ERRMSG_FILE_OVERFLOW"; // ファイルに書き込める容量がありません。
+                    key = "ERRMSG_FILE_OVERFLOW"; // ファイルに書き込める容量がありません。
                     break;
                 case _1_IOError._1_1_4_FileSystemFormat:
-                    raw = "ERRMSG_FILE_FORMAT"; // フォーマットされていない記憶媒体です。
+                    key = "ERRMSG_FILE_FORMAT"; // フォーマットされていない記憶媒体です。
                     break;
                 default:
-                    raw = "ERRMSG_IO"; // 入出力エラー
+                    key = "ERRMSG_IO"; // 入出力エラー
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Resource strings are stored with escape sequences such as \n, and Unescape turns
             // them into real characters. A stray backslash in a resource can make Unescape throw.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
     }
 }

@@ -135,121 +135,121 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _2_ConnectionError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _2_ConnectionError._2_Connection:
-                    raw = "ERRMSG_CON"; // 通信エラーが発生しました。
+                    key = "ERRMSG_CON"; // 通信エラーが発生しました。
                     break;
                 case _2_ConnectionError._2_0_Undefined:
-                    raw = "ERRMSG_CON_0"; // 通信時に未定義のエラーが発生しました。
+                    key = "ERRMSG_CON_0"; // 通信時に未定義のエラーが発生しました。
                     break;
                 case _2_ConnectionError._2_2_UnableToObtainResource:
-                    raw = "ERRMSG_CON_2"; // 通信接続後のリソースの取得に失敗しました。
+                    key = "ERRMSG_CON_2"; // 通信接続後のリソースの取得に失敗しました。
                     break;
                 case _2_ConnectionError._2_5_OutOfNetwork:
-                    raw = "ERRMSG_CON_5"; // 通信可能なネットワーク環境（圏外ではないか）を確認すると解消する場合があります。
+                    key = "ERRMSG_CON_5"; // 通信可能なネットワーク環境（圏外ではないか）を確認すると解消する場合があります。
                     break;
                 case _2_ConnectionError._2_7_Timeout:
-                    raw = "ERRMSG_CON_7"; // 通信中に時間がかかりすぎている。
+                    key = "ERRMSG_CON_7"; // 通信中に時間がかかりすぎている。
                     break;
                 case _2_ConnectionError._2_8_UserCanceled:
-                    raw = "ERRMSG_CON_8"; // ユーザによる通信操作が取消されました。
+                    key = "ERRMSG_CON_8"; // ユーザによる通信操作が取消されました。
                     break;
                 case _2_ConnectionError._2_9_SystemCanceled:
-                    raw = "ERRMSG_CON_9"; // アプリケーションの制御処理によって通信が中断されました。
+                    key = "ERRMSG_CON_9"; // アプリケーションの制御処理によって通信が中断されました。
                     break;
                 case _2_ConnectionError._2_13_SelfMode:
-                    raw = "ERRMSG_CON_13"; // スマートフォン機能、携帯電話専用のブラウザのURLに不正な組み合わせがあります。
+                    key = "ERRMSG_CON_13"; // スマートフォン機能、携帯電話専用のブラウザのURLに不正な組み合わせがあります。
                     break;
                 case _2_ConnectionError._2_14_SSLError:
-                    raw = "ERRMSG_CON_14"; // SSLエラーが発生し、通信処理が中断しました。
+                    key = "ERRMSG_CON_14"; // SSLエラーが発生し、通信処理が中断しました。
                     break;
                 // Each HTTP status has its own resource key, so the wording can be changed per
                 // status in the resources without changing this code.
                 case _2_ConnectionError._2_10_HTTP:
-                    raw = "ERRMSG_CON_HTTP"; // サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP"; // サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP__1:
-                    raw = "ERRMSG_CON_HTTP__1"; // サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP__1"; // サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_100:
-                    raw = "ERRMSG_CON_HTTP_100"; // サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_100"; // サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_400:
-                    raw = "ERRMSG_CON_HTTP_400"; // サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_400"; // サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_401:
-                    raw = "ERRMSG_CON_HTTP_401"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_401"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_403:
-                    raw = "ERRMSG_CON_HTTP_403"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_403"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_404:
-                    raw = "ERRMSG_CON_HTTP_404"; // サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_404"; // サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_405:
-                    raw = "ERRMSG_CON_HTTP_405"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_405"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_406:
-                    raw = "ERRMSG_CON_HTTP_406"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_406"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_407:
-                    raw = "ERRMSG_CON_HTTP_407"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_407"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_408:
-                    raw = "ERRMSG_CON_HTTP_408"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_408"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_409:
-                    raw = "ERRMSG_CON_HTTP_409"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_409"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_410:
-                    raw = "ERRMSG_CON_HTTP_410"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_410"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_411:
-                    raw = "ERRMSG_CON_HTTP_411"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_411"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_412:
-                    raw = "ERRMSG_CON_HTTP_412"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_412"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_413:
-                    raw = "ERRMSG_CON_HTTP_413"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_413"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_414:
-                    raw = "ERRMSG_CON_HTTP_414"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_414"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_415:
-                    raw = "ERRMSG_CON_HTTP_415"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_415"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_500:
-                    raw = "ERRMSG_CON_HTTP_500"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_500"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_501:
-                    raw = "ERRMSG_CON_HTTP_501"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_501"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_502:
-                    raw = "ERRMSG_CON_HTTP_502"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_502"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_503:
-                    raw = "ERRMSG_CON_HTTP_503"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_503"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_504:
-                    raw = "ERRMSG_CON_HTTP_504"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_504"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_HTTP_505:
-                    raw = "ERRMSG_CON_HTTP_505"; //サーバにアクセスしましたが、レスポンスがありませんでした。
+                    key = "ERRMSG_CON_HTTP_505"; //サーバにアクセスしましたが、レスポンスがありませんでした。
                     break;
                 case _2_ConnectionError._2_10_FeliCa_HTTP:
-                    raw = "ERRMSG_FELICA_HTTP"; // FeliCaへの書き込みが失敗しました。
+                    key = "ERRMSG_FELICA_HTTP"; // FeliCaへの書き込みが失敗しました。
                     break;
                 default:
-                    raw = "ERRMSG_CON";
+                    key = "ERRMSG_CON";
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Escape sequences in the resource text are turned into real characters, so \n becomes
             // a line break.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
 
 

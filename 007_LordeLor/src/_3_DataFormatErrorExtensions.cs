@@ -67,37 +67,37 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _3_DataFormatError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _3_DataFormatError._3_DataFormat:
-                    raw = "ERRMSG_DATA_FORMAT"; // 表示・通信データの形式が不正です。
+                    key = "ERRMSG_DATA_FORMAT"; // 表示・通信データの形式が不正です。
                     break;
                 case _3_DataFormatError._3_1_VariableSet:
                     // The comments beside these keys describe XML and HTML parsing failures, while
                     // the enum names speak of variable sets. The text actually shown is whatever
                     // the resource key holds.
-                    raw = "ERRMSG_DATA_VAR_COL"; // サーバから受信したXMLの解析に失敗しました。
+                    key = "ERRMSG_DATA_VAR_COL"; // サーバから受信したXMLの解析に失敗しました。
                     break;
                 case _3_DataFormatError._3_2_VariableSetList:
-                    raw = "ERRMSG_DATA_VAR_LST"; // サーバから受信したHTML/CSS/Javascriptの解析に失敗しました。
+                    key = "ERRMSG_DATA_VAR_LST"; // サーバから受信したHTML/CSS/Javascriptの解析に失敗しました。
                     break;
                 case _3_DataFormatError._3_3_Contents:
-                    raw = "ERRMSG_DATA_CNT"; // サーバから受信したコンテンツの解析に失敗しました。
+                    key = "ERRMSG_DATA_CNT"; // サーバから受信したコンテンツの解析に失敗しました。
                     break;
                 case _3_DataFormatError._3_3_1_ContentsSignature:
-                    raw = "ERRMSG_DATA_CNT_SGN"; // ファイルの署名情報に不正があります。
+                    key = "ERRMSG_DATA_CNT_SGN"; // ファイルの署名情報に不正があります。
                     break;
                 case _3_DataFormatError._3_3_2_ContentsCommandNumber:
-                    raw = "ERRMSG_DATA_CNT_CMDNO"; // コマンド番号に対応する処理がありません
+                    key = "ERRMSG_DATA_CNT_CMDNO"; // コマンド番号に対応する処理がありません
                     break;
                 default:
-                    raw = "ERRMSG_DATA_FORMAT";
+                    key = "ERRMSG_DATA_FORMAT";
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Escape sequences in the resource text are turned into real characters.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
     }
 }

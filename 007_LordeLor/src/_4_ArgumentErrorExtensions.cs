@@ -77,42 +77,42 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _4_ArgumentError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _4_ArgumentError._4_Argument:
-                    raw = "ERRMSG_ARG"; // 機器やリーダーに設定されている値が不正です。
+                    key = "ERRMSG_ARG"; // 機器やリーダーに設定されている値が不正です。
                     break;
                 case _4_ArgumentError._4_1_ArgumentRange:
-                    raw = "ERRMSG_ARG_RNG"; // 固定文字数の中にカンマの指定があります。
+                    key = "ERRMSG_ARG_RNG"; // 固定文字数の中にカンマの指定があります。
                     break;
                 case _4_ArgumentError._4_2_ArgumentFormat:
-                    raw = "ERRMSG_ARG_FRM"; // 指定された文字列の形式と不一致です。
+                    key = "ERRMSG_ARG_FRM"; // 指定された文字列の形式と不一致です。
                     break;
                 case _4_ArgumentError._4_2_1_FormatVariable:
-                    raw = "ERRMSG_ARG_FRM_VAL"; // 変数名の形式が規定と違います。
+                    key = "ERRMSG_ARG_FRM_VAL"; // 変数名の形式が規定と違います。
                     break;
                 case _4_ArgumentError._4_2_2_FormatURL:
-                    raw = "ERRMSG_ARG_FRM_URL"; // URLの形式が規定と違います。
+                    key = "ERRMSG_ARG_FRM_URL"; // URLの形式が規定と違います。
                     break;
                 case _4_ArgumentError._4_2_3_FormatUUID:
-                    raw = "ERRMSG_ARG_FRM_UUID"; // UUIDの形式が規定と違います。
+                    key = "ERRMSG_ARG_FRM_UUID"; // UUIDの形式が規定と違います。
                     break;
                 case _4_ArgumentError._4_2_4_FormatFileName:
-                    raw = "ERRMSG_ARG_FRM_FLNM"; // ファイル名の形式が規定と違います。
+                    key = "ERRMSG_ARG_FRM_FLNM"; // ファイル名の形式が規定と違います。
                     break;
                 case _4_ArgumentError._4_3_ArrayRange:
                     // The comment beside this key gives a different wording from the 4-3 note in
                     // the header of this file. The text actually shown comes from the resource.
-                    raw = "ERRMSG_ARG_ARRY_RNG"; // parameterタグの順番とサーバ側で取得しようとした順番が違います
+                    key = "ERRMSG_ARG_ARRY_RNG"; // parameterタグの順番とサーバ側で取得しようとした順番が違います
                     break;
                 default:
-                    raw = "ERRMSG_ARG";
+                    key = "ERRMSG_ARG";
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Escape sequences in the resource text are turned into real characters.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
     }
 }

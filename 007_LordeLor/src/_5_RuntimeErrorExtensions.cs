@@ -95,54 +95,54 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _5_RuntimeError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _5_RuntimeError._5_Runtime:
-                    raw = "ERRMSG_RUN"; // サーバから受信したデータに不正がありました。
+                    key = "ERRMSG_RUN"; // サーバから受信したデータに不正がありました。
                     break;
                 case _5_RuntimeError._5_1_Attribute:
-                    raw = "ERRMSG_RUN_PROP"; // 参照先プロパティ整合性誤りが発生しました。
+                    key = "ERRMSG_RUN_PROP"; // 参照先プロパティ整合性誤りが発生しました。
                     break;
                 case _5_RuntimeError._5_1_1_AttributeVariableNotExist:
-                    raw = "ERRMSG_RUN_PROP_VAL"; // 参照先プロパティに代入元の型に対応する変数の型がない
+                    key = "ERRMSG_RUN_PROP_VAL"; // 参照先プロパティに代入元の型に対応する変数の型がない
                     break;
                 case _5_RuntimeError._5_1_2_AttributeObjectNotExist:
-                    raw = "ERRMSG_RUN_PROP_OBJ"; // 参照されたObjectが存在しません。
+                    key = "ERRMSG_RUN_PROP_OBJ"; // 参照されたObjectが存在しません。
                     break;
                 case _5_RuntimeError._5_2_Stack:
-                    raw = "ERRMSG_RUN_STK"; // スタック操作でエラーが発生しました。
+                    key = "ERRMSG_RUN_STK"; // スタック操作でエラーが発生しました。
                     break;
                 case _5_RuntimeError._5_2_1_StackEmpty:
-                    raw = "ERRMSG_RUN_STK_EMP"; // 対象が空スタック
+                    key = "ERRMSG_RUN_STK_EMP"; // 対象が空スタック
                     break;
                 case _5_RuntimeError._5_2_2_StackOverflow:
-                    raw = "ERRMSG_RUN_STK_OVER"; // 対象がスタックオーバーフロー
+                    key = "ERRMSG_RUN_STK_OVER"; // 対象がスタックオーバーフロー
                     break;
                 case _5_RuntimeError._5_2_3_StackDataType:
-                    raw = "ERRMSG_RUN_STK_TYPE"; // 対象が的外れのスタック型
+                    key = "ERRMSG_RUN_STK_TYPE"; // 対象が的外れのスタック型
                     break;
                 case _5_RuntimeError._5_3_List:
-                    raw = "ERRMSG_RUN_LST"; // リスト操作でエラーが発生しました。
+                    key = "ERRMSG_RUN_LST"; // リスト操作でエラーが発生しました。
                     break;
                 case _5_RuntimeError._5_3_1_ListStatus:
                     // 5-3-1 and 5-3-2 have separate keys, even though the comments next to them
                     // give the same text.
-                    raw = "ERRMSG_RUN_LST_STS"; // スクリプトで利用する変数・関数の指定に誤りがありました。
+                    key = "ERRMSG_RUN_LST_STS"; // スクリプトで利用する変数・関数の指定に誤りがありました。
                     break;
                 case _5_RuntimeError._5_3_2_ListRange:
-                    raw = "ERRMSG_RUN_LST_RNG"; // スクリプトで利用する変数・関数の指定に誤りがありました。
+                    key = "ERRMSG_RUN_LST_RNG"; // スクリプトで利用する変数・関数の指定に誤りがありました。
                     break;
                 case _5_RuntimeError._5_4_StringToInt:
-                    raw = "ERRMSG_RUN_STRNG_INT"; // 文字から数値へ変換できない場合。
+                    key = "ERRMSG_RUN_STRNG_INT"; // 文字から数値へ変換できない場合。
                     break;
                 default:
-                    raw = "ERRMSG_RUN";
+                    key = "ERRMSG_RUN";
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Escape sequences in the resource text are turned into real characters.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
     }
 }

@@ -50,37 +50,37 @@ namespace LordeLor
         /// </summary>
         public static string ErrorMessage(this _6_AuthorityError code)
         {
-            string raw;
+            string key;
             switch (code)
             {
                 case _6_AuthorityError._6_Authority:
-                    raw = "ERRMSG_AUTH";
+                    key = "ERRMSG_AUTH";
                     break;
                 case _6_AuthorityError._6_1_DataAccess:
-                    raw = "ERRMSG_AUTH_ACS";
+                    key = "ERRMSG_AUTH_ACS";
                     break;
                 case _6_AuthorityError._6_1_1_DataRegistration:
-                    raw = "ERRMSG_AUTH_ACS_REG";
+                    key = "ERRMSG_AUTH_ACS_REG";
                     break;
                 case _6_AuthorityError._6_1_2_DataDelete:
-                    raw = "ERRMSG_AUTH_ACS_DEL";
+                    key = "ERRMSG_AUTH_ACS_DEL";
                     break;
                 case _6_AuthorityError._6_1_3_DataRead:
-                    raw = "ERRMSG_AUTH_ACS_READ";
+                    key = "ERRMSG_AUTH_ACS_READ";
                     break;
                 case _6_AuthorityError._6_1_4_DataWrite:
-                    raw = "ERRMSG_AUTH_ACS_WRITE";
+                    key = "ERRMSG_AUTH_ACS_WRITE";
                     break;
                 case _6_AuthorityError._6_2_ScriptExecution:
-                    raw = "ERRMSG_AUTH_SCR";
+                    key = "ERRMSG_AUTH_SCR";
                     break;
                 default:
-                    raw = "ERRMSG_AUTH";
+                    key = "ERRMSG_AUTH";
                     break;
             }
-            string raw2 = ResourceLoader.GetString(raw);
+            string message = ResourceLoader.GetString(key);
             // Escape sequences in the resource text are turned into real characters.
-            return Regex.Unescape(raw2);
+            return Regex.Unescape(message);
         }
     }
 }

@@ -113,7 +113,7 @@ namespace NorsaRa
             // タイトルカラー設定
             Toolbar.SetTitleTextColor(Color.White);
             // カードの変更
-            this.CreditCardChangeButton.Click += (arg1, arg2) => {
+            this.CreditCardChangeButton.Click += (sender, e) => {
                 // Each transition goes through ExecuteTransitTask, so the navigation is wrapped by
                 // the view model rather than started directly from the click.
                 ViewModel.ExecuteTransitTask(() => {
@@ -126,7 +126,7 @@ namespace NorsaRa
             };
 
             // カードの名前変更
-            this.CreditCardNameChangeButton.Click += (arg1, arg2) => {
+            this.CreditCardNameChangeButton.Click += (sender, e) => {
                 ViewModel.ExecuteTransitTask(() => {
                     // The usage-change screen also reads the card from this extra and passes it on
                     // to the confirm screen.
@@ -137,7 +137,7 @@ namespace NorsaRa
             };
 
             // カードの登録解除
-            this.CreditCardUnregisterButton.Click += (arg1, arg2) => {
+            this.CreditCardUnregisterButton.Click += (sender, e) => {
                 ViewModel.ExecuteTransitTask(() => {
                     // The unregister confirm screen rebuilds its display from this JSON, so it
                     // must carry every field shown there.

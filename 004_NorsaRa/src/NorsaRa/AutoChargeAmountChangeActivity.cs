@@ -69,7 +69,7 @@ namespace NorsaRa
 			parseJson(json);
 
 			//ボタン押下
-			NextButton.Click += (arg1, arg2) =>
+			NextButton.Click += (sender, e) =>
 			{
 				ViewModel.ExecuteTransitTask(() =>
 				{

@@ -90,9 +90,9 @@ public  class ServerIFRepositoryBase
         });
 
         // 失敗時の処理
-        responseStream.OnRawData((arg1, arg2) =>
+        responseStream.OnRawData((request, response) =>
         {
-            OnRawData(arg1, arg2);
+            OnRawData(request, response);
         });
         responseStream.OnMessage(message =>
         {
@@ -120,9 +120,9 @@ public  class ServerIFRepositoryBase
     public async Task ProcessResponseStreamMesiaXMLAsync(ResponseStream<MesiaXML> responseStream, Func<TargetDataContents, bool> onDataContents = null)
     {
         // 失敗時の処理
-        responseStream.OnRawData((arg1, arg2) =>
+        responseStream.OnRawData((request, response) =>
         {
-            OnRawData(arg1, arg2);
+            OnRawData(request, response);
         });
         responseStream.OnMessage(message =>
         {

@@ -139,7 +139,7 @@ public class RailSeasonPassMenuViewModel : BRIVARENViewModelBase
 
     #region メンバ
 
-    #region durian
+    #region メニューボタン
 
     /// <summary>
     /// 「新規発行ボタン」をクリックしたら、以下の処理を実行します。
@@ -372,7 +372,7 @@ public class RailSeasonPassMenuViewModel : BRIVARENViewModelBase
     }
     #endregion
 
-    #region jacaranda
+    #region 予約証引換
 
     /// <summary>
     /// 鉄道の「予約証引換」をクリックしたら、以下の処理を実行します。

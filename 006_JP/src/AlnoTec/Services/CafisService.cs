@@ -949,12 +949,12 @@ public class CafisService : ICafisService
         // トークン遷移エラー発生時
         if (result.IsTokenExpired)
         {
-            string table;
-            RegistCustomerAccessTokenResult result2;
+            string customerAccessToken;
+            RegistCustomerAccessTokenResult registCustomerAccessTokenResult;
             try
             {
                 // トークンを取得
-                table = await CafisDelegate.GetCustomerAccessTokenAsync();
+                customerAccessToken = await CafisDelegate.GetCustomerAccessTokenAsync();
             }
             catch (Exception ex)
             {
@@ -964,14 +964,14 @@ public class CafisService : ICafisService
 #pragma warning restore CS0168
             }
             // customerAccessToken を Cafis に登録する
-            result2 = RegistCustomerAccessToken(table);
+            registCustomerAccessTokenResult = RegistCustomerAccessToken(customerAccessToken);
             // If the renewed token is rejected, the original request is not retried. The exception
             // carries the registration result, and the existing comment notes that the app must
             // then be restarted.
-            if (!result2.Result)
+            if (!registCustomerAccessTokenResult.Result)
             {
                 // customerAccessToken を Cafis への登録に失敗、アプリの再起動が必要
-                throw new RegistCustomerAccessTokenFailedException(result2);
+                throw new RegistCustomerAccessTokenFailedException(registCustomerAccessTokenResult);
             }
             // 最初のリクエストを２回目
             result = func.Invoke();
@@ -991,12 +991,12 @@ public class CafisService : ICafisService
         // トークン遷移エラー発生時
         if (result.IsTokenExpired)
         {
-            string result2;
+            string customerAccessToken;
             RegistCustomerAccessTokenResult registCustomerAccessTokenResult;
             try
             {
                 // トークンを取得
-                result2 = await CafisDelegate.GetCustomerAccessTokenAsync();
+                customerAccessToken = await CafisDelegate.GetCustomerAccessTokenAsync();
             }
             catch (Exception ex)
             {
@@ -1006,7 +1006,7 @@ public class CafisService : ICafisService
 #pragma warning restore CS0168
             }
             // customerAccessToken を Cafis に登録する
-            registCustomerAccessTokenResult = RegistCustomerAccessToken(result2);
+            registCustomerAccessTokenResult = RegistCustomerAccessToken(customerAccessToken);
             if (!registCustomerAccessTokenResult.Result)
             {
                 // customerAccessToken を Cafis への登録に失敗、アプリの再起動が必要
