@@ -82,10 +82,9 @@ namespace LordeLor
         static string FromSJIS(byte[] sjis)
         {
 
-            using (var str = new StreamReader(new MemoryStream(sjis), GetShiftJisEncoding()))
+            using (var reader = new StreamReader(new MemoryStream(sjis), GetShiftJisEncoding()))
             {
-                string value = str.ReadToEnd();
-                return value;
+                return reader.ReadToEnd();
             }
         }
     }
