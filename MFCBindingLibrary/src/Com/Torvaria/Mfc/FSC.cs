@@ -36,12 +36,7 @@ namespace Com.Torvaria.Mfc {
 		static Delegate cb_stop;
 		static Delegate cb_unbindMfc;
 		/// <summary>
-		/// Held weakly, and so far read only by the OperationRequested property, so an implementor
-		/// reachable from nowhere else may be collected and the property then reads as null.
-		/// </summary>
-		WeakReference weak_implementor_OperationRequested;
-		/// <summary>
-		/// Shared by the ErrorOccurred and Finished events: both add to and remove from the same
+		/// Shared by the ErrorOccurred and Finished events and OperationRequested: all use the same
 		/// implementor, which is the single listener passed to SetFSCEventListener.
 		/// </summary>
 		WeakReference weak_implementor_SetFSCEventListener;
@@ -415,20 +410,19 @@ namespace Com.Torvaria.Mfc {
 		/// </summary>
 		global::Com.Torvaria.Mfc.IFSCEventListenerImplementor ImplOperationRequested {
 			get {
-				if (weak_implementor_OperationRequested == null || !weak_implementor_OperationRequested.IsAlive)
+				if (weak_implementor_SetFSCEventListener == null || !weak_implementor_SetFSCEventListener.IsAlive)
 					return null;
-				return weak_implementor_OperationRequested.Target as global::Com.Torvaria.Mfc.IFSCEventListenerImplementor;
+				return weak_implementor_SetFSCEventListener.Target as global::Com.Torvaria.Mfc.IFSCEventListenerImplementor;
 			}
 			set {
 				// The second argument tracks resurrection, so the target stays reachable through
 				// finalization.
-				weak_implementor_OperationRequested = new WeakReference (value, true);
+				weak_implementor_SetFSCEventListener = new WeakReference (value, true);
 			}
 		}
 
 		/// <summary>
-		/// Unlike the events, setting this creates a separate implementor that is never passed to
-		/// SetFSCEventListener here, so assigning a handler alone registers nothing with Java.
+		/// Shares its implementor with the events above, since Java holds one FSCEventListener.
 		/// </summary>
 		public global::Com.Torvaria.Mfc.FSCEventOperationRequestedHandler OperationRequested {
 			get {
@@ -442,6 +436,7 @@ namespace Com.Torvaria.Mfc {
 				if (impl == null) {
 					impl = new global::Com.Torvaria.Mfc.IFSCEventListenerImplementor(this);
 					ImplOperationRequested = impl;
+					SetFSCEventListener (impl);
 				}
 				impl.OperationRequestedHandler = value;
 			}
