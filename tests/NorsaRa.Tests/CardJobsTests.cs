@@ -57,16 +57,18 @@ namespace NorsaRa.Tests
 			Assert.Equal (today.ToString ("yyyy/MM/dd"), Sub (run, "lastUseDateItem"));
 		}
 
-		// The card's detail shows its number; on its management menu the stored-fare use setting (the member menu's
-		// page) is written to the card by the chip, and the deposit refund, confirmed and then on the member menu's page,
-		// deletes the card: the server forgets it, the chip takes it off.
+		// The card's detail shows its number and its pass's term (one sold at the counter); on its management menu the
+		// stored-fare use setting (the member menu's page) is written to the card by the chip, and the deposit refund,
+		// confirmed and then on the member menu's page, deletes the card: the server forgets it, the chip takes it off.
 		[Fact]
 		public async Task CardDetail_ManagementMenu_DeletesTheCard ()
 		{
 			using var run = new StartTests.Run ();
-			var idm = await MemberCard (run, "goro@example.org");
+			var idm = await MemberCard (run, "goro@example.org", idm => run.Server.Passes.Add (new NorsaRaServer.NorsaRaServer.Pass { IDm = idm, Section = "中央－港町",
+				Company = "NorsaRa鉄道", ValidityTerm = "3ヶ月", Start = new DateTime (2025, 3, 7), End = new DateTime (2025, 6, 6), Bought = new DateTime (2025, 3, 7) }));
 			run.Host.Command ("click brivarenCardInfoButton");
 			Assert.Matches (@"^PB\w{3} \w{4} \w{4} \w{4}$", Sub (run, "cardIdItem"));
+			Assert.Contains ("2025.03.07〜2025.06.06", run.Host.Screen ());
 			run.Host.Command ("click ticketPurchaseButton");
 			run.Host.Command ("click sfSettingButton");
 			run.Host.Command ("item choice#0 0");

@@ -10,7 +10,7 @@ public class DateTimeUtil
 
     }
     /// <summary>
-    /// Month and day below 10 get a "-" prefix, not a zero, so 2024-03-07 becomes "2024.-3.-7".
+    /// Month and day below 10 get a "0" prefix, so 2024-03-07 becomes "2024.03.07".
     /// </summary>
     public static string ToDateString(DateTime dateTime)
     {
@@ -19,12 +19,12 @@ public class DateTimeUtil
         dateTimeString = dateTimeString + dateTime.Year.ToString() + ".";
         if (dateTime.Month < 10)
         {
-            dateTimeString += "-";
+            dateTimeString += "0";
         }
         dateTimeString = dateTimeString + dateTime.Month.ToString() + ".";
         if (dateTime.Day < 10)
         {
-            dateTimeString += "-";
+            dateTimeString += "0";
         }
         dateTimeString += dateTime.Day.ToString();
         return dateTimeString;
