@@ -213,15 +213,15 @@ namespace BRIVAREN.ViewModels
 			// 性別
 			switch (response.EN_Sex)
 			{
+				// UNDEFINED is given the same label as UNKNOWN. Any sex value that is not listed
+				// leaves Gender unchanged.
 				case ENUpgradeInputOnDisplayResponseData.Sex.UNKNOWN:
+				case ENUpgradeInputOnDisplayResponseData.Sex.UNDEFINED:
 					MemberRegistrationInfo.Gender = Android.App.Application.Context.GetString(ResourceConstant.String.Unkown);
 					break;
 				case ENUpgradeInputOnDisplayResponseData.Sex.MALE:
 					MemberRegistrationInfo.Gender = Android.App.Application.Context.GetString(ResourceConstant.String.Man);
 					break;
-				// UNDEFINED is given the same label as FEMALE. Any sex value that is not listed
-				// leaves Gender unchanged.
-				case ENUpgradeInputOnDisplayResponseData.Sex.UNDEFINED:
 				case ENUpgradeInputOnDisplayResponseData.Sex.FEMALE:
 					MemberRegistrationInfo.Gender = Android.App.Application.Context.GetString(ResourceConstant.String.Woman);
 					break;
