@@ -29,12 +29,6 @@ namespace NorsaRa
             CompleteButton = FindViewById<View>(Resource.Id.CompleteButton);
             Button1 = FindViewById<View>(Resource.Id.Button1);
 
-            // On re-creation from saved state this returns early, so the title color and both
-            // click handlers are set only on first creation.
-            if (savedInstanceState != null)
-            {
-                return;
-            }
             Toolbar.SetTitleTextColor(Color.White);
 
             this.CompleteButton.Click += (s, e) =>
