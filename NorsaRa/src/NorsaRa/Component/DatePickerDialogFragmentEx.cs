@@ -28,7 +28,7 @@ namespace NorsaRa.Component
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		private DatePickerDialogFragmentEx()
+		public DatePickerDialogFragmentEx()
 		{
 		}
 
@@ -42,8 +42,8 @@ namespace NorsaRa.Component
 		/// <returns></returns>
 		public static DatePickerDialogFragmentEx NewInstance(DateTime? from, DateTime? to, DateTime? current, int requestCode)
 		{
-			// The private constructor makes NewInstance the only way in, so Arguments is always
-			// filled.
+			// On re-creation the framework builds the fragment with the public constructor and
+			// restores Arguments itself, so Arguments is still filled.
 			DatePickerDialogFragmentEx fragment = new DatePickerDialogFragmentEx();
 
 			// 渡したい内容をbundleに詰める
