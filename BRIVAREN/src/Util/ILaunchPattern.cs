@@ -82,5 +82,9 @@ namespace BRIVAREN.Util
         mainCharge = mainUnregisteredAnonymous,
         mainSfSubmit = mainUnregisteredPersonalized,
         mainReauth = mainUnsubscribed,
+        entry = newMemberRegistration,
+        entryRailway = newRailMemberRegistration,
+        entryBus = newBusMemberRegistration,
+        userUpgrade = memberUpgrade,
     }
 }
